@@ -1,0 +1,11 @@
+using System;
+
+namespace ConfiguradorLinha2000.Alarmes
+{
+    public static class AlarmSpeak
+    {
+        public static void DitarAlarme(String texto)
+        {
+        }
+    }
+}

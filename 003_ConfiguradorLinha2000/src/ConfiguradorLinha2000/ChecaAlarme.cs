@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ConfiguradorLinha2000.DAL.SQLCE;
+using System.Data;
+using System.Threading;
+
+namespace ConfiguradorLinha2000
+{
+    /// <summary>
+    /// Run periodically, for example from a timer callback; compares the latest Load sample of each
+    /// alarm's pen with its set point and logs trigger and clear transitions.
+    /// </summary>
+    public class ChecaAlarme
+    {
+        private List<Alarme> als;
+        private List<DataSet> sources;
+        /// <summary>
+        /// Serialises runs: WaitOne blocks until the previous check calls Set.
+        /// </summary>
+        private AutoResetEvent events;
+        private List<object> ob = new List<object>(); 
+        public ChecaAlarme(List<Alarme> alarmes, List<DataSet> d, AutoResetEvent ev)
+        {
+            als = alarmes;
+            events = ev;
+            sources = d;
+        }
+
+        /// <summary>
+        /// The previous list is cleared before being replaced, which also empties it for any other
+        /// holder of that reference.
+        /// </summary>
+        public void SetarAlarmes(List<Alarme> alarmes)
+        {
+            als.Clear();
+            als = alarmes;
+        }
+
+        private void MostrarAlarme()
+        {
+
+        }
+
+        public void VerificarAlarmes(Object stateInfo)
+        {
+            events.WaitOne();
+            
+            if (als != null)
+            {
+                foreach (Alarme x in this.als)
+                {
+                    // Uses only the newest row of the pen's data set; an empty table makes the
+                    // index -1 and throws.
+                    DataRow df = sources[x.Pena].Tables[0].Rows[sources[x.Pena].Tables[0].Rows.Count - 1];
+                    
+                    if (x.TipoDoAlarme == Alarme.TIPOALARME.HI || x.TipoDoAlarme == Alarme.TIPOALARME.HIHI)
+                    {
+                        // Normalizado == false means the alarm is active. It clears only if an
+                        // alarm with the same name is in SplashForm.alarmesDisparados.
+                        if (x.Normalizado == false && ExisteNaColecao(x.NomeDoAlarme) == true)
+                        {
+                            // For HI/HIHI a load below the set point clears the alarm; for LO/LOLO
+                            // the comparisons are reversed. Equal values never change state.
+                            if (x.SetPoint > Convert.ToDouble(df["Load"]))
+                            {
+                                x.Normalizado = true;  // Seta como Normalizado para não registrar outro alarme
+                                x.UltimaOcorrencia = DateTime.Now;
+                                x.TipoDoEvento = 1;
+
+
+                                List<Alarme> alarmes;
+                                // TAG links this alarme to the copy stored when it triggered; if
+                                // no copy has that TAG, alarmes[0] throws before the null check.
+                                alarmes = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList();
+                                
+                                
+                                Alarme alre = alarmes[0];
+
+                                if (alre != null)
+                                {
+                                    alre.Normalizado = true;
+                                }
+
+                                AlarmesDAL al = new AlarmesDAL();
+                                al.InserirAlarme(x);
+                                al = null;
+                            }
+                        }
+                        else
+                        {
+                            if (x.SetPoint < Convert.ToDouble(df["Load"]) && x.Normalizado == true)
+                            {
+                                x.Normalizado = false;
+                                x.TipoDoEvento = 0;
+                                x.UltimaOcorrencia = DateTime.Now;
+                                // A new TAG from the current time marks this occurrence, so the
+                                // later clear can find its copy.
+                                x.TAG = DateTime.Now.ToBinary();
+
+                               
+
+                                // A copy is kept, so later changes to x do not alter the entry in
+                                // the shown list.
+                                Alarme sh = x.Clone();
+
+                                AlarmesDAL al = new AlarmesDAL();
+                               
+                                
+                                al.InserirAlarme(x);
+                                al = null;
+                               
+
+                                SplashForm.alarmesDisparados.Add(sh);
+                                SplashForm.MostrarAlarme(DateTime.Now.ToString() + ": " + sh.NomeDoAlarme);                                
+                            }
+                        }
+                    }
+                    else
+                        if (x.TipoDoAlarme == Alarme.TIPOALARME.LO || x.TipoDoAlarme == Alarme.TIPOALARME.LOLO)
+                        {
+                            if (x.Normalizado == false && ExisteNaColecao(x.NomeDoAlarme) == true)
+                            {
+                                if (x.SetPoint < Convert.ToDouble(df["Load"]))
+                                {
+                                    x.Normalizado = true;  // Seta como Normalizado para não registrar outro alarme
+                                    x.UltimaOcorrencia = DateTime.Now;
+                                    x.TipoDoEvento = 1;
+
+                                    List<Alarme> a;
+                                    a = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList();
+                                    Alarme alx = a[0];
+                                    if (alx != null)
+                                    {
+                                        alx.Normalizado = true;
+                                    }
+
+
+
+                                    AlarmesDAL al = new AlarmesDAL();
+                                    al.InserirAlarme(x);
+                                    al = null;
+                                }
+                            }
+                            else
+                            {
+                                if (x.SetPoint > Convert.ToDouble(df["Load"]) && x.Normalizado == true)
+                                {
+                                    x.Normalizado = false;
+                                    x.TipoDoEvento = 0;
+                                    x.UltimaOcorrencia = DateTime.Now;
+                                    x.TAG = DateTime.Now.ToBinary();
+                                    Alarme sh = x.Clone();
+                                    AlarmesDAL al = new AlarmesDAL();
+                                    al.InserirAlarme(x);
+                                    al = null;
+
+                                    SplashForm.alarmesDisparados.Add(sh);
+                                    SplashForm.MostrarAlarme(DateTime.Now.ToString() + ": " + sh.NomeDoAlarme);
+
+                                }
+                            }
+
+
+                        }
+
+                    
+                }
+            }
+           
+            // Releases the next waiting run; an exception above skips this, and later runs then
+            // stay blocked.
+            events.Set();
+        }
+
+      
+
+        private bool ExisteNaColecao(string nome)
+        {
+            return SplashForm.alarmesDisparados.Any(x => x.NomeDoAlarme == nome);
+
+        }
+    }
+}

@@ -1,0 +1,170 @@
+using System;
+using System.Runtime.Serialization.Formatters.Soap;
+using System.IO;
+using ConfiguradorLinha2000.Objetos;
+using System.Runtime.Serialization.Formatters.Binary;
+using ConfiguradorLinha2000.Logging;
+
+namespace ConfiguradorLinha2000
+{
+    public class Serializador
+    {
+
+        public bool serializarDadosDeModelo(Object obj)
+        {
+            System.Windows.Forms.SaveFileDialog save = new System.Windows.Forms.SaveFileDialog();
+            save.Filter = "Arquivos VR-Model | *.vrm";
+            if (save.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SoapFormatter f = new SoapFormatter();
+                FileStream arquivo = File.Create(save.FileName);
+                f.Serialize(arquivo, obj);
+                arquivo.Close();
+                return true;
+            }
+            return false;
+        }
+
+        public Object DeserializarDadosDeModelo()
+        {
+            System.Windows.Forms.OpenFileDialog open = new System.Windows.Forms.OpenFileDialog();
+            open.Filter = "Arquivos VR-Model | *.vrm";
+            if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SoapFormatter formatter = new SoapFormatter();
+                FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
+
+                Object md = formatter.Deserialize(arquivo);
+                arquivo.Close();
+                return md;
+
+            }
+
+
+            return null;
+        }
+
+
+
+        public bool serializarObjeto(Object obj)
+        {
+            System.Windows.Forms.SaveFileDialog save = new System.Windows.Forms.SaveFileDialog();
+            save.Filter = "Arquivos VR-Graph | *.vr3";
+            if (save.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SoapFormatter f = new SoapFormatter();
+                FileStream arquivo = File.Create(save.FileName);
+                f.Serialize(arquivo, obj);
+                arquivo.Close();
+                return true;
+            }
+            return false;
+        }
+
+        public void serializarObjeto(Object obj, bool isDefault)
+        {
+            SoapFormatter f = new SoapFormatter();
+            FileStream arquivo = File.Create(System.Windows.Forms.Application.StartupPath + "\\conf\\default.vr3");
+            f.Serialize(arquivo, obj);
+            arquivo.Close();
+        }
+
+
+        public void serializarObjetoConfiguracao(Object obj)
+        {
+            System.Windows.Forms.SaveFileDialog save = new System.Windows.Forms.SaveFileDialog();
+            save.Filter = "Arquivos VR-Conf | *.vrc";
+            if (save.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SoapFormatter f = new SoapFormatter();
+                FileStream arquivo = File.Create(save.FileName);
+                f.Serialize(arquivo, obj);
+                arquivo.Close();
+            }
+        }
+
+        public Object DeserializarObjetoConfiguracao()
+        {
+            System.Windows.Forms.OpenFileDialog open = new System.Windows.Forms.OpenFileDialog();
+            open.Filter = "Arquivos VR-Conf | *.vrc";
+            if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SoapFormatter f = new SoapFormatter();
+                FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
+                Object m;
+                try
+                {
+                    m = f.Deserialize(arquivo);
+                }
+                catch
+                {
+                    arquivo.Close();
+                    Mensageiro.ShowError("Arquivo inconsistente");
+                    return null;
+                }
+                arquivo.Close();
+                return m;
+            }
+            return null;
+        }
+
+        public Object DeserializarObjeto()
+        {
+            System.Windows.Forms.OpenFileDialog open = new System.Windows.Forms.OpenFileDialog();
+            open.Filter = "Arquivos VR-Graph | *.vr3";
+            if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SoapFormatter f = new SoapFormatter();
+                FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
+                Object m = f.Deserialize(arquivo);
+                arquivo.Close();
+                return m;
+            }
+            return null;
+        }
+
+        public Object DeserializarObjeto(string fileName)
+        {
+            SoapFormatter f = new SoapFormatter();
+            FileStream arquivo = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+            Object m = f.Deserialize(arquivo);
+            arquivo.Close();
+            return m;
+        }
+        
+        public Object DeserializarObjeto(Boolean def)
+        {
+            try
+            {
+                SoapFormatter f = new SoapFormatter();
+                FileStream arquivo = new FileStream(System.Windows.Forms.Application.StartupPath + "\\conf\\default.vr3", FileMode.Open, FileAccess.Read);
+                Object m = f.Deserialize(arquivo);
+                arquivo.Close();
+                return m;
+            }
+            catch
+            {
+                Log.EscreverErro("Erro 0002: Falha na deserialização do objeto");
+                return null;            
+            }
+        }
+        
+        public Objetos.Grafico lerObjeto()
+        {
+            System.Windows.Forms.OpenFileDialog open = new System.Windows.Forms.OpenFileDialog();
+            open.Filter = "Arquivos VR-Graph | *.vr3";
+            if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SoapFormatter f = new SoapFormatter();
+                FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
+                Objetos.Grafico m = (Objetos.Grafico)f.Deserialize(arquivo);
+                arquivo.Close();
+                return m;
+            }
+            return null;
+        
+        }
+
+        
+    }
+}

@@ -1,0 +1,4 @@
+namespace Grafico
+{
+    public delegate void ChartImageSave();
+}
