@@ -973,7 +973,7 @@ namespace Velsarix.CommSuper
             }
             int TamBits;
             lock (locker) {
-                FormaMsg(Tx, 7 + i, TxStr, out TamTx);
+                FormaMsg(Tx, 7 + Tx[6], TxStr, out TamTx);
                 inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
                 if ((inte == -2) && (Status == 220) && (NetAddress == 0)) /* Comando enviado sem resposta (broadcast) */
                     return 1;

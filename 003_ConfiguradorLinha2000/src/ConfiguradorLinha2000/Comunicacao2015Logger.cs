@@ -2,12 +2,6 @@
 using System;
 
 
-using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Chart;
-using ModbusRaw;
-
-
 #endregion
 
 namespace ConfiguradorLinha2000

@@ -36,6 +36,8 @@ namespace ConfiguradorLinha2000
         /// </summary>
         static public int IS_ACQ = 0; //indica se um processo de acquisicao está em andamento
         bool _persistente; //é usado para checar se um objeto reader não foi criado pinto-a-pinto e fechar a coneção do driver modbus quando o objeto é destruido.
+        public enum ErroParaMostrarComoStatus { Sucesso, ErroRedeLocal, ErroConexaoCLP }
+        public enum ErroImpressoNoGrafico { Ultimo, Zerado, Personalizado }
         /// <summary>
         /// Construtor do objeto leitor
         /// </summary>

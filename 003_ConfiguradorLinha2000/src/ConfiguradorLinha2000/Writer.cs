@@ -63,10 +63,10 @@ namespace ConfiguradorLinha2000
             endereco = Convert.ToByte(Properties.Settings.Default.ender);
             tcp_address = Convert.ToString(Properties.Settings.Default.ip);
             timeout_tcp = Convert.ToInt32(Properties.Settings.Default.timeout_tcp);
-            // Shares the serial driver held statically by Reader, so Reader(true) must have run
-            // first or _mb1 is null. _tcp is never assigned here, so in TCP mode this instance has
-            // no usable driver.
+            // Shares the drivers held statically by Reader, so Reader(true) must have run first or
+            // _mb1 and _tcp are null.
             _mb1 = Reader._md;
+            _tcp = Reader._tcp;
         }
 
         /// <summary>

@@ -46,6 +46,12 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
 
         public void ExcluirConfiguracaoPorModelo(Modelo rg)
         {
+            ConexaoSQLCE conexaoDAL = new ConexaoSQLCE();
+            SqlCeCommand comando = new SqlCeCommand();
+
+            comando.CommandText = "DELETE FROM configuracoes WHERE id_modelo = @id_modelo";
+            conexaoDAL.AddParameter(comando, "id_modelo", rg.Model, SqlDbType.NVarChar);
+            conexaoDAL.ExecuteNonQuery(comando);
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using ConfiguradorLinha2000.Objetos;
 using System.Data.SqlServerCe;
 using ConfiguradorLinha2000.Lixeiro;
 using System.Threading;
-using ConfiguradorLinha2000.Seguranca;
 
 namespace ConfiguradorLinha2000.DAL.SQLCE
 {

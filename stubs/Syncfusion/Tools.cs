@@ -1,0 +1,489 @@
+// Stand-in for the Syncfusion Windows Forms library (Syncfusion.Windows.Forms.Tools: tool strips, galleries,
+// mini toolbars, combo boxes, panels). Only the members the program calls; each control is the nearest
+// Windows Forms control, and the members that only set a look are kept as plain settings.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Syncfusion.Drawing;
+
+namespace Syncfusion.Windows.Forms.Tools
+{
+    public enum CaptionAlignment
+    {
+        Bottom,
+        Right,
+        Center
+    }
+
+    public enum DockStyleEx
+    {
+        Bottom = DockStyle.Bottom
+    }
+
+    public enum LauncherStyle
+    {
+        Metro,
+        Office2007,
+        Office12
+    }
+
+    public enum TextAlignment
+    {
+        Center
+    }
+
+    public enum ToolStripGalleryScrollerType
+    {
+        OneLine,
+        DropDown
+    }
+
+    public enum ToolstripGalleryBorderStyle
+    {
+        SolidFlat
+    }
+
+    public class ComboBoxAdv : ComboBox, ISupportInitialize
+    {
+        public class ImageIndexItem
+        {
+            public ImageIndexItem(ComboBoxAdv combo, string texto)
+            {
+            }
+        }
+
+        private readonly List<ImageIndexItem> imagens = new List<ImageIndexItem>();
+
+        public Border3DStyle Border3DStyle { get; set; }
+        public List<ImageIndexItem> ItemsImageIndexes { get { return imagens; } }
+        public Syncfusion.Windows.Forms.VisualStyle Style { get; set; }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>A panel whose background is painted with its BrushInfo (a gradient, when it has one).</summary>
+    public class GradientPanelExt : Panel, ISupportInitialize
+    {
+        public BrushInfo BackgroundColor { get; set; }
+        public Color BorderColor { get; set; }
+        public int BorderGap { get; set; }
+        public int CornerRadius { get; set; }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (BackgroundColor != null)
+                BackgroundColor.Pintar(e.Graphics, ClientRectangle);
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class MiniToolBar : ToolStripDropDown
+    {
+    }
+
+    public class StatusStripEx : StatusStrip
+    {
+        public new DockStyleEx Dock
+        {
+            get { return (DockStyleEx)base.Dock; }
+            set { base.Dock = (DockStyle)value; }
+        }
+    }
+
+    public class TabPageAdv : TabPage
+    {
+        public Image Image { get; set; }
+        public Size ImageSize { get; set; }
+        public Font TabFont { get; set; }
+        public bool ThemesEnabled { get; set; }
+    }
+
+    public class ToolStripComboBoxEx : ToolStripComboBox
+    {
+    }
+
+    /// <summary>A check box in a tool strip: a button that toggles Checked and is drawn with a check box.</summary>
+    public class ToolStripCheckBox : ToolStripButton
+    {
+        public ToolStripCheckBox()
+        {
+            CheckOnClick = true;
+        }
+
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            return ToolStripEx.TamanhoComMarca(this);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ToolStripEx.PintarComMarca(this, e.Graphics, false);
+        }
+    }
+
+    /// <summary>A radio button in a tool strip: clicking checks it and unchecks the other radio buttons of its strip.</summary>
+    public class ToolStripRadioButton : ToolStripButton
+    {
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            return ToolStripEx.TamanhoComMarca(this);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (Owner != null)
+                foreach (ToolStripItem item in Owner.Items)
+                    if (item != this && item is ToolStripRadioButton)
+                        ((ToolStripRadioButton)item).Checked = false;
+            Checked = true;
+            base.OnClick(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ToolStripEx.PintarComMarca(this, e.Graphics, true);
+        }
+    }
+
+    /// <summary>
+    /// A ribbon group: a tool strip with its caption (Text) drawn along the bottom and, when ShowLauncher is
+    /// set, a launcher box at the bottom right whose click raises LauncherClick.
+    /// </summary>
+    public class ToolStripEx : ToolStrip
+    {
+        public enum ColorScheme
+        {
+            Managed,
+            Silver
+        }
+
+        private const int AlturaLegenda = 16;
+        private bool mostrarLegenda;
+        private bool lancadorSelecionado;
+
+        public event EventHandler LauncherClick;
+
+        public ToolStripEx()
+        {
+            ShowCaption = true;
+        }
+
+        public CaptionAlignment CaptionAlignment { get; set; }
+        public Font CaptionFont { get; set; }
+        public Image Image { get; set; }
+        public LauncherStyle LauncherStyle { get; set; }
+        public ColorScheme OfficeColorScheme { get; set; }
+        public bool ShowLauncher { get; set; }
+
+        /// <summary>True while the mouse button is pressed on the launcher.</summary>
+        public bool LauncherSelected { get { return lancadorSelecionado; } }
+
+        /// <summary>Shows the caption; the strip keeps room for it below its items.</summary>
+        public bool ShowCaption
+        {
+            get { return mostrarLegenda; }
+            set
+            {
+                mostrarLegenda = value;
+                Padding = new Padding(Padding.Left, Padding.Top, Padding.Right, value ? AlturaLegenda : 0);
+            }
+        }
+
+        /// <summary>The visible items side by side, as tall as the tallest, with the room for the caption.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int largura = 0, altura = 0;
+            foreach (ToolStripItem item in Items)
+            {
+                if (!item.Available)
+                    continue;
+                Size s = TamanhoDe(item);
+                largura += s.Width;
+                altura = Math.Max(altura, s.Height);
+            }
+            return new Size(largura, altura) + Padding.Size;
+        }
+
+        private Rectangle Lancador
+        {
+            get { return new Rectangle(Width - 14, Height - 14, 11, 11); }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (mostrarLegenda)
+            {
+                Rectangle faixa = new Rectangle(0, Height - AlturaLegenda, Width - (ShowLauncher ? 14 : 0), AlturaLegenda);
+                TextRenderer.DrawText(e.Graphics, Text, CaptionFont ?? Font, faixa, ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            if (ShowLauncher)
+            {
+                Rectangle r = Lancador;
+                ControlPaint.DrawBorder(e.Graphics, r, ForeColor, ButtonBorderStyle.Solid);
+                e.Graphics.DrawLine(SystemPens.ControlText, r.Left + 3, r.Top + 3, r.Right - 3, r.Bottom - 3);
+                e.Graphics.DrawLine(SystemPens.ControlText, r.Right - 3, r.Bottom - 3, r.Right - 3, r.Bottom - 6);
+                e.Graphics.DrawLine(SystemPens.ControlText, r.Right - 3, r.Bottom - 3, r.Right - 6, r.Bottom - 3);
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            lancadorSelecionado = ShowLauncher && Lancador.Contains(e.Location);
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            bool clicou = lancadorSelecionado && Lancador.Contains(e.Location);
+            lancadorSelecionado = false;
+            base.OnMouseUp(e);
+            if (clicou && LauncherClick != null)
+                LauncherClick(this, EventArgs.Empty);
+        }
+
+        internal static Size TamanhoDe(ToolStripItem item)
+        {
+            return item.GetPreferredSize(Size.Empty) + item.Margin.Size;
+        }
+
+        // Check boxes and radio buttons of the strips: a mark, then the text.
+        internal static Size TamanhoComMarca(ToolStripItem item)
+        {
+            Size texto = TextRenderer.MeasureText(item.Text, item.Font);
+            return new Size(texto.Width + 20, Math.Max(texto.Height, 13) + 4);
+        }
+
+        internal static void PintarComMarca(ToolStripButton item, Graphics g, bool redondo)
+        {
+            Rectangle marca = new Rectangle(2, (item.Height - 13) / 2, 13, 13);
+            ButtonState estado = (item.Checked ? ButtonState.Checked : ButtonState.Normal) | (item.Enabled ? 0 : ButtonState.Inactive);
+            if (redondo)
+                ControlPaint.DrawRadioButton(g, marca, estado);
+            else
+                ControlPaint.DrawCheckBox(g, marca, estado);
+            Rectangle texto = new Rectangle(18, 0, item.Width - 18, item.Height);
+            TextRenderer.DrawText(g, item.Text, item.Font, texto, item.Enabled ? item.ForeColor : SystemColors.GrayText,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+        }
+    }
+
+    /// <summary>
+    /// Several small items in a ribbon group: a borderless tool strip hosted in the group that lays its Items out
+    /// top-down in columns of RowCount items.
+    /// </summary>
+    public class ToolStripPanelItem : ToolStripControlHost
+    {
+        public ToolStripPanelItem() : base(new ToolStrip())
+        {
+            ToolStrip faixa = (ToolStrip)Control;
+            faixa.Dock = DockStyle.None;
+            faixa.GripStyle = ToolStripGripStyle.Hidden;
+            faixa.AutoSize = false;
+            faixa.Padding = Padding.Empty;
+            faixa.LayoutStyle = ToolStripLayoutStyle.Flow;
+            ((FlowLayoutSettings)faixa.LayoutSettings).FlowDirection = FlowDirection.TopDown;
+            faixa.Renderer = new RenderizadorSemFundo();
+            RowCount = 3;
+        }
+
+        public ToolStripItemCollection Items { get { return ((ToolStrip)Control).Items; } }
+        public ToolStripLayoutStyle LayoutStyle { get; set; }
+        public int RowCount { get; set; }
+        public bool ShowItemToolTips { get; set; }
+        public bool Transparent { get; set; }
+
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            return Medir() + Padding.Size;
+        }
+
+        protected override void OnBoundsChanged()
+        {
+            Control.Size = Medir();
+            base.OnBoundsChanged();
+        }
+
+        /// <summary>The columns of RowCount visible items side by side, as tall as the tallest column.</summary>
+        private Size Medir()
+        {
+            int largura = 0, altura = 0, larguraColuna = 0, alturaColuna = 0, naColuna = 0;
+            foreach (ToolStripItem item in Items)
+            {
+                if (!item.Available)
+                    continue;
+                Size s = ToolStripEx.TamanhoDe(item);
+                larguraColuna = Math.Max(larguraColuna, s.Width);
+                alturaColuna += s.Height;
+                if (++naColuna == Math.Max(RowCount, 1))
+                {
+                    largura += larguraColuna;
+                    altura = Math.Max(altura, alturaColuna);
+                    larguraColuna = alturaColuna = naColuna = 0;
+                }
+            }
+            largura += larguraColuna;
+            altura = Math.Max(altura, alturaColuna);
+            return new Size(largura, altura + 1);
+        }
+
+        private class RenderizadorSemFundo : ToolStripProfessionalRenderer
+        {
+            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+            {
+                Control dono = e.ToolStrip.Parent;
+                using (Brush b = new SolidBrush(dono != null ? dono.BackColor : SystemColors.Control))
+                    e.Graphics.FillRectangle(b, e.AffectedBounds);
+            }
+
+            protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)
+            {
+            }
+        }
+    }
+
+    public class ToolStripGalleryItem : Component
+    {
+        public Image Image { get; set; }
+        public object Tag { get; set; }
+        public string Text { get; set; }
+        public string ToolTipText { get; set; }
+    }
+
+    public class ToolStripGalleryItemEventArgs : EventArgs
+    {
+        internal ToolStripGalleryItemEventArgs(ToolStripGalleryItem item)
+        {
+            GalleryItem = item;
+        }
+
+        public ToolStripGalleryItem GalleryItem { get; private set; }
+    }
+
+    /// <summary>
+    /// A gallery in a ribbon group: its Items shown as buttons (image and text) in a scrolling panel; a click
+    /// raises GalleryItemClicked with the item clicked. The buttons follow the Items as they change.
+    /// </summary>
+    public class ToolStripGallery : ToolStripControlHost
+    {
+        private class Itens : Collection<ToolStripGalleryItem>
+        {
+            internal ToolStripGallery galeria;
+
+            protected override void InsertItem(int index, ToolStripGalleryItem item)
+            {
+                base.InsertItem(index, item);
+                galeria.Montar();
+            }
+
+            protected override void SetItem(int index, ToolStripGalleryItem item)
+            {
+                base.SetItem(index, item);
+                galeria.Montar();
+            }
+
+            protected override void RemoveItem(int index)
+            {
+                base.RemoveItem(index);
+                galeria.Montar();
+            }
+
+            protected override void ClearItems()
+            {
+                base.ClearItems();
+                galeria.Montar();
+            }
+        }
+
+        private readonly Itens itens = new Itens();
+        private readonly ToolTip dicas = new ToolTip();
+
+        public event EventHandler<ToolStripGalleryItemEventArgs> GalleryItemClicked;
+
+        public ToolStripGallery() : base(new FlowLayoutPanel())
+        {
+            itens.galeria = this;
+            ((FlowLayoutPanel)Control).AutoScroll = true;
+            AutoSize = false;
+            ItemSize = new Size(70, 60);
+            ItemTextImageRelation = TextImageRelation.ImageAboveText;
+        }
+
+        public Collection<ToolStripGalleryItem> Items { get { return itens; } }
+        public ToolstripGalleryBorderStyle BorderStyle { get; set; }
+        public string CaptionText { get; set; }
+        public Size Dimensions { get; set; }
+        public Color ItemBackColor { get; set; }
+        public Size ItemImageSize { get; set; }
+        public Size ItemSize { get; set; }
+        public TextImageRelation ItemTextImageRelation { get; set; }
+        public ToolStripGalleryScrollerType ScrollerType { get; set; }
+        public bool ShowToolTip { get; set; }
+
+        /// <summary>The gallery keeps the size it is given; its items scroll inside it.</summary>
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            return Size;
+        }
+
+        protected override void OnBoundsChanged()
+        {
+            Control.Size = Size;
+            base.OnBoundsChanged();
+        }
+
+        private void Montar()
+        {
+            Control painel = Control;
+            painel.SuspendLayout();
+            while (painel.Controls.Count > 0)
+                painel.Controls[0].Dispose();
+            dicas.RemoveAll();
+            foreach (ToolStripGalleryItem item in itens)
+            {
+                Button botao = new Button();
+                botao.Size = ItemSize;
+                botao.Margin = new Padding(1);
+                botao.FlatStyle = FlatStyle.Flat;
+                botao.Text = item.Text;
+                botao.Image = item.Image;
+                botao.TextImageRelation = ItemTextImageRelation;
+                if (ItemBackColor != Color.Empty)
+                    botao.BackColor = ItemBackColor;
+                botao.Tag = item;
+                botao.Click += ItemClicado;
+                if (ShowToolTip && !string.IsNullOrEmpty(item.ToolTipText))
+                    dicas.SetToolTip(botao, item.ToolTipText);
+                painel.Controls.Add(botao);
+            }
+            painel.ResumeLayout();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                dicas.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void ItemClicado(object sender, EventArgs e)
+        {
+            if (GalleryItemClicked != null)
+                GalleryItemClicked(this, new ToolStripGalleryItemEventArgs((ToolStripGalleryItem)((Control)sender).Tag));
+        }
+    }
+
+    /// <summary>A band of ribbon groups in a form, laid out as the panel of a ribbon tab.</summary>
+    public class RibbonPanelMergeContainer : RibbonPanel
+    {
+        public CaptionAlignment CaptionAlignment { get; set; }
+    }
+}
