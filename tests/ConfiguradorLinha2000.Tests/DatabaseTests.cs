@@ -40,25 +40,7 @@ namespace ConfiguradorLinha2000.Tests
     [Collection("Database")]
     public class DatabaseTests
     {
-        // Runs acao, closing each message box it opens; returns their texts.
-        static List<string> Mensagens(Action acao)
-        {
-            var textos = new List<string>();
-            EventHandler fechar = (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        textos.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.Close();
-                        break;
-                    }
-            };
-            Application.Idle += fechar;
-            try { acao(); }
-            finally { Application.Idle -= fechar; }
-            return textos;
-        }
+        static List<string> Mensagens(Action acao) { return Ui.Mensagens(acao); }
 
         [Fact]
         public void Users()

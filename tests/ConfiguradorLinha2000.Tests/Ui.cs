@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ConfiguradorLinha2000.Tests
+{
+    // Drives modal windows from a test: each time the UI goes idle, the first visible window that `quem` accepts is
+    // handed to `agir` (once per window). Message boxes are closed and their texts returned.
+    public static class Ui
+    {
+        public static List<string> Mensagens(Action acao, Func<Form, bool> quem = null, Action<Form> agir = null)
+        {
+            var textos = new List<string>();
+            var vistos = new HashSet<Form>();
+            EventHandler tratar = (s, e) =>
+            {
+                foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (!f.Visible || vistos.Contains(f)) continue;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        vistos.Add(f);
+                        textos.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.Close();
+                        break;
+                    }
+                    if (quem != null && quem(f))
+                    {
+                        vistos.Add(f);
+                        agir(f);
+                        break;
+                    }
+                }
+            };
+            Application.Idle += tratar;
+            try { acao(); }
+            finally { Application.Idle -= tratar; }
+            return textos;
+        }
+
+        // Runs acao; when a modal window of type T shows, agir works on it (and should close it).
+        public static List<string> Modal<T>(Action acao, Action<T> agir) where T : Form
+        {
+            return Mensagens(acao, f => f is T, f => agir((T)f));
+        }
+    }
+}
