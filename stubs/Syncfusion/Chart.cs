@@ -165,7 +165,8 @@ namespace Syncfusion.Windows.Forms.Chart
                 if (t.Visible)
                     topo = Math.Max(topo, t.Bottom);
             ChartMargins m = ChartAreaMargins ?? new ChartMargins(0, 0, 0, 0);
-            Rectangle area = Rectangle.FromLTRB(m.esquerda + 60, topo + m.topo + Font.Height / 2, Width - m.direita - 10, Height - m.baixo - Font.Height - 6);
+            bool tituloX = !string.IsNullOrEmpty(PrimaryXAxis.Title), tituloY = !string.IsNullOrEmpty(PrimaryYAxis.Title);
+            Rectangle area = Rectangle.FromLTRB(m.esquerda + 60, topo + m.topo + Font.Height / 2 + (tituloY ? Font.Height : 0), Width - m.direita - 10, Height - m.baixo - Font.Height - 6 - (tituloX ? Font.Height : 0));
             ultimaArea = Rectangle.Empty;
 
             if (area.Width > 10 && area.Height > 10)
@@ -178,6 +179,12 @@ namespace Syncfusion.Windows.Forms.Chart
                     g.DrawLine(px, area.Left, area.Bottom, area.Right, area.Bottom);
                     g.DrawLine(py, area.Left, area.Top, area.Left, area.Bottom);
                 }
+                if (tituloX)
+                    using (Brush b = new SolidBrush(PrimaryXAxis.TitleColor))
+                        g.DrawString(PrimaryXAxis.Title, Font, b, area.Left + (area.Width - g.MeasureString(PrimaryXAxis.Title, Font).Width) / 2, area.Bottom + Font.Height + 6);
+                if (tituloY)
+                    using (Brush b = new SolidBrush(PrimaryYAxis.TitleColor))
+                        g.DrawString(PrimaryYAxis.Title, Font, b, m.esquerda, area.Top - Font.Height - Font.Height / 2);
             }
 
             foreach (ChartTitle t in Titles)

@@ -242,6 +242,9 @@ namespace Syncfusion.Windows.Forms.Chart
             intervalo = interval;
             tipo = type;
         }
+
+        public DateTime Start { get { return inicio; } }
+        public DateTime End { get { return fim; } }
     }
 
     public class LineInfo
@@ -254,6 +257,7 @@ namespace Syncfusion.Windows.Forms.Chart
     {
         readonly ChartControl dono;
         ChartDateTimeRange faixa;
+        string titulo;
 
         internal ChartAxis(ChartControl dono)
         {
@@ -269,6 +273,13 @@ namespace Syncfusion.Windows.Forms.Chart
         {
             get { return faixa; }
             set { faixa = value; dono.FaixaMudou(); }
+        }
+
+        /// <summary>Text painted beside the axis in TitleColor (under the X axis, above the Y axis).</summary>
+        public string Title
+        {
+            get { return titulo; }
+            set { titulo = value; dono.Invalidate(); }
         }
 
         public Color ForeColor { get; set; }

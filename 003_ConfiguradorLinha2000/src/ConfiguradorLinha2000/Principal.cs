@@ -5,20 +5,15 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using VR2000.Formulas;
 using System.IO;
 using System.Threading;
-using VR2000.Objetos;
 using System.Linq;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using AlarmesDAL = ConfiguradorLinha2000.DAL.SQLCE.AlarmesDAL;
 using Syncfusion;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Events;
 using Syncfusion.Drawing;
-using Syncfusion.Windows.Forms.Tools.XPMenus;
-using Syncfusion.WinChart;
 using Syncfusion.Windows.Forms;
 using ConfiguradorLinha2000;
 using ConfiguradorLinha2000.Alarmes;
@@ -32,7 +27,6 @@ using ConfiguradorLinha2000.Properties;
 using Velsarix.ZIP;
 using Grafico;
 using Win= Syncfusion.Windows.Forms;
-using ConfiguradorLinha2000.DataBase.SQLCE;
 using System.Management;
 
 namespace ConfiguradorLinha2000
@@ -111,7 +105,10 @@ namespace ConfiguradorLinha2000
         void FinalizacaoDoForm(object sender, FormClosingEventArgs e)
         {
             // Ends the whole application, including chart windows opened outside the MDI area.
-            Application.Exit();   
+            // Application.Exit closes this form again (ApplicationExitCall); under Mono calling
+            // Exit once more from there recurses without end.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();   
         }
         /// <summary>
         /// Libera a trava de alarmes do form principal
@@ -165,7 +162,7 @@ namespace ConfiguradorLinha2000
                 // to its MDI child.
                 it.Tag = item.Handle.ToInt64();
                 it.ToolTipText = it.Text;
-                it.Image = Image.FromFile(Application.StartupPath + @"\ICO\Window.png");
+                it.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Window.png"));
                 janelasGallery.Items.Add(it);
             }
             // When no MDI child is left, the ribbon returns to the Geral tab.
@@ -583,7 +580,7 @@ namespace ConfiguradorLinha2000
         {
             LockScreenForm system = new LockScreenForm();
             // The taskbar is hidden before the modal lock screen opens.
-            Taskbar.Hide();
+            WindowsUtils.Hide();
             system.ShowDialog();
         }
         #endregion

@@ -5,14 +5,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using System.Linq.Expressions;
-using Syncfusion.Windows.Forms.Tools.XPMenus;
 using System.IO;
 using System.Drawing.Drawing2D;
 using Syncfusion.Windows.Forms.Chart;
 using System.Data;
 using System.Data.SqlServerCe;
 using ConfiguradorLinha2000;
-using ConfiguradorLinha2000.Controladores;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using ConfiguradorLinha2000.Logging;
 using ConfiguradorLinha2000.Objetos;
@@ -20,11 +18,8 @@ using ConfiguradorLinha2000.Lixeiro;
 using ConfiguradorLinha2000.Graficos;
 using ConfiguradorLinha2000.Properties;
 using ConfiguradorLinha2000.FlushLoader;
-using Syncfusion.Chart;
 using System.Diagnostics.Eventing.Reader;
 using System.Xml.Serialization;
-using ConfiguradorLinha2000.DAL.Memory;
-using ConfiguradorLinha2000.Relatorio;
 
 namespace Grafico
 {
@@ -43,7 +38,6 @@ namespace Grafico
         private CircularGraphRenderer renderer;
         private bool offline = false;
         private List<Pena> penas = new List<Pena>();
-        private bool isFirstTime = false;
         String loadFile = "";
         private bool secionarCirc = false;
         private bool f1isdown = false;
@@ -51,7 +45,6 @@ namespace Grafico
         private int maxPenasPorModelo;
         private bool[] correto = new bool[4];
         private System.Windows.Forms.Timer alarmCheckTimer = new System.Windows.Forms.Timer();
-        private ConfiguradorLinha2000.Graficos.GraficoConfiguracaoForm _conf = null;
         private bool noConn = false;
 
         public string nomeDoGraficoLogger = "";
@@ -784,7 +777,7 @@ namespace Grafico
             {
                 if (DateTime.TryParse(fData, out dfData))
                 {
-                    aquisitarDados(dData, dfData);
+                    aquisitarDados(sData, fData);
                     aquisicaoInicialPanelItem.Visible = false;
                     aquisicaoFinalPanelItem.Visible = false;
                     aquisitarButton.Visible = false;

@@ -9,7 +9,6 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Text;
 using System.Windows.Forms;
 using ConfiguradorLinha2000;
-using ConfiguradorLinha2000.Exceptions;
 using ConfiguradorLinha2000.Alarmes;
 using ConfiguradorLinha2000.Lixeiro;
 using ConfiguradorLinha2000.Logging;

@@ -362,7 +362,7 @@ namespace Grafico
                         }
                         catch
                         {
-                            Logging.Log.EscreverErro("Erro 0088: Falha ao parar o gráfico(Não foi possível completar a limpeza do buffer).");
+                            ConfiguradorLinha2000.Logging.Log.EscreverErro("Erro 0088: Falha ao parar o gráfico(Não foi possível completar a limpeza do buffer).");
                         }
                         // The pause button is unchecked after the clear. The tables are already
                         // reset at this point.

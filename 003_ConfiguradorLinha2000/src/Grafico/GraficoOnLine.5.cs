@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using ConfiguradorLinha2000;
-using Syncfusion.Windows.Forms.Grid;
 
 namespace Grafico
 {

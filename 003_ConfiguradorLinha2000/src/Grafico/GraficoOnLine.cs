@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlServerCe;
-using ModbusRaw;
 using System.Threading;
 using ConfiguradorLinha2000;
 using System.Net.Sockets;
@@ -13,8 +12,6 @@ using System.Collections.Generic;
 using System.IO;
 using Syncfusion.XlsIO;
 using Syncfusion.Windows.Forms.Chart;
-using Syncfusion.Windows.Forms.Grid;
-using ConfiguradorLinha2000.Trends;
 using System.IO.Ports;
 using ConfiguradorLinha2000.Objetos;
 using ConfiguradorLinha2000.Graficos;
@@ -22,9 +19,7 @@ using ConfiguradorLinha2000.Alarmes;
 using System.IO.Compression;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Runtime.Serialization.Formatters.Binary;
-using VR2000;
 using Syncfusion.Windows.Forms;
-using ConfiguradorLinha2000.Aquisicao;
 using ConfiguradorLinha2000.ControleCircular;
 
 
@@ -32,11 +27,9 @@ namespace Grafico
 {
     public partial class GraficoOnLine : Office2007Form
     {        
-        AutoResetEvent autoEvent = new AutoResetEvent(true);
         System.Threading.Timer stateTimer;
         System.Threading.Timer flushTimer;
         System.Threading.Timer alarmTimer;
-        AutoResetEvent autoResetDBSave = new AutoResetEvent(true);
         System.Threading.Timer dbSaveTimer;
         
         
@@ -46,11 +39,8 @@ namespace Grafico
         DBSave dal;
         SaveFlush flush;
         ChecaAlarme alarmCheck;
-        List<object> isUpdated = new List<object>();
-        string erroNaLeitura = string.Empty;
         ChartInteractiveCursor cursorDoGrafico;
         ChartInteractiveCursor cursorDoGraficoLimite;
-        List<Pena> penas = new List<Pena>();
         public DateTime dataNow;
         public DateTime dataInicio;
         OpenFileDialog op;
@@ -65,35 +55,22 @@ namespace Grafico
             get;
             set;
         }
-        bool[] correto = new bool[4];
         bool errorOnLoggerLoad;
-        bool noConn;
         int lastMousePosition;
         public int idDaPenaAtual;
         int angulo;
         int circularChartFlushTime;
-        int maxPenasPorModelo;
         int[] CASAS_DECIMAIS;
         int indexFormatoLinear = 0;
         Color lastColor;
-        System.Windows.Forms.Timer alarmCheckTimer;
         System.Windows.Forms.Timer tmr;
         System.Windows.Forms.Timer suicide;
-        string loadFile = "", nomeDoGraficoLogger = "";
-        string[] formatacaoDaLegenda = new string[12];
-        string[] formatos = new String[] { "dd/MM/yyyy - HH:mm tt", "dd/MM - HH:mm tt", "dd - HH:mm tt", "HH:mm:ss tt", "HH:mm tt", "HH tt" };
-        string ultimoBackup = string.Empty;
-        DateTime ultimaOcorrencia = new DateTime(DateTime.MinValue.Ticks);
         ConfiguracaoGrafico _conf;
         List<Alarme> al;
         ChartTitle legendaEmEdicao;
         ConfiguradorLinha2000.Objetos.CartaCircular cartaAtual;
-        Color padrao;
         GraficoControl ctr;
         Point localLegenda;
-        Comentario listaComentarios = new Comentario();
-        ChartTitle legendaComentarios = new ChartTitle();
-        bool goToCircle = false;
 
         public MyChart grafico;
         

@@ -4,7 +4,6 @@ using System.Management;
 using System.IO;
 using System.Windows.Forms;
 using ConfiguradorLinha2000;
-using License;
 namespace Licenca
 {
     public static class GetKey
@@ -58,7 +57,7 @@ namespace Licenca
             String keystr = "";
             if (File.Exists(Application.StartupPath + @"\lic.pil"))
             {
-                Cripto r = new Cripto();
+                CriptoAES r = new CriptoAES();
                 StreamReader sw = new StreamReader(Application.StartupPath + @"\lic.pil");
                 keystr = sw.ReadToEnd();
                 sw.Close();

@@ -7,7 +7,6 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Management;
 using ConfiguradorLinha2000.Classes_Auxiliares;
 using ConfiguradorLinha2000.DAL.SQLCE;
-using ConfiguradorLinha2000.Extras;
 using ConfiguradorLinha2000.Objetos;
 
 namespace ConfiguradorLinha2000.Forms

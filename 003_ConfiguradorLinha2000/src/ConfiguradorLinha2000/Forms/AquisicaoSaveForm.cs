@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ConfiguradorLinha2000.DAL.SQLCE;
-using ConfiguradorLinha2000.Grafico;
-using ConfiguradorLinha2000.Helpers;
 using ConfiguradorLinha2000.Logger;
 using ConfiguradorLinha2000.Objetos;
 

@@ -152,7 +152,7 @@ namespace ConfiguradorLinha2000.Logger
         }
         private void ObterDataInicial()
         {
-            string[] data = ConfiguradorLinha2000.Logger.Comunicacao2015Logger.ObterDadosDaUltimaAquisicao();
+            string[] data = ConfiguradorLinha2000.Comunicacao2015Logger.ObterDadosDaUltimaAquisicao();
             var dia = data[0].Split('!')[0];
             dataInicial = Convert.ToDateTime(dia + " " + data[0].Split('!')[1]);
         }
