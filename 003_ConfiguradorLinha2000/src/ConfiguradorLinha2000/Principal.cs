@@ -2585,7 +2585,7 @@ namespace ConfiguradorLinha2000
                 sb.AppendLine("\r\nNUM\tVALOR\tREGISTRO\r\n");
                 // Each log line pairs index i, the value read at i, and the register whose address
                 // is i.
-                for (int i = 0; i < ret.Length - 1; i++)
+                for (int i = 0; i < ret.Length; i++)
                 {
                     Registro aux = GetRegister.ObterRegistroPeloEndereco(rg, i);
                     sb.AppendLine(i + "\t" + Convert.ToString(ret[i]) + "\t" + aux.nome + " - " + aux.descricao);

@@ -6,8 +6,6 @@ using ConfiguradorLinha2000.Objetos;
 
 namespace ConfiguradorLinha2000
 {
-    public class CadUsuarioForm : Form { }
-    public class ShowUsersForm : Form { }
     public class ModelosForm : Form { }
     public class LoadingForm : Form
     {
@@ -16,24 +14,5 @@ namespace ConfiguradorLinha2000
         public void EnableProgressBar(int maximo, int passo) { }
         public void ChangeText(string texto) { }
         public void PerformStep() { }
-    }
-    public class ReadingForm : Form
-    {
-        public bool FATAL_ERROR = true;
-        public ReadingForm(ref int[] valores) { }
-        public ReadingForm(ref bool[] valores) { }
-    }
-    public class WriteRegForm : Form
-    {
-        public string valorPre = "";
-        public int ValorFinal;
-        public WriteRegForm() { }
-        public WriteRegForm(Registro registro) { }
-        public WriteRegForm(ref Registro registro, bool b) { }
-        public WriteRegForm(Coil coil) { }
-    }
-    public class LogViewForm : Form
-    {
-        public LogViewForm(string texto) { }
     }
 }
