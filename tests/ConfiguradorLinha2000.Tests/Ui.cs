@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The tests share static state (settings, message boxes, port 502), so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ConfiguradorLinha2000.Tests
 {
     // Drives modal windows from a test: each time the UI goes idle, the first visible window that `quem` accepts is
@@ -15,7 +18,10 @@ namespace ConfiguradorLinha2000.Tests
             var vistos = new HashSet<Form>();
             EventHandler tratar = (s, e) =>
             {
-                foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                List<Form> abertas;
+                try { abertas = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)); }
+                catch (InvalidOperationException) { return; }
+                foreach (Form f in abertas)
                 {
                     if (!f.Visible || vistos.Contains(f)) continue;
                     if (f.GetType().Name == "MessageBoxForm")

@@ -28,8 +28,10 @@ namespace ConfiguradorLinha2000
         /// </summary>
         private void CarregarModelos(string selecionado)
         {
-            // Principal.PopulateComboDeModelos() (MdiParent) precisa ser chamado aqui quando
-            // Principal compilar, para o combo de modelos mostrar a alteração.
+            // O combo de modelos da janela principal mostra a alteração.
+            Principal principal = MdiParent as Principal;
+            if (principal != null)
+                principal.PopulateComboDeModelos();
             modelosList.Items.Clear();
             foreach (Modelo md in new ModeloDal().ObterModelosCadastrados())
                 modelosList.Items.Add(md.Model);
