@@ -151,7 +151,7 @@ namespace ConfiguradorLinha2000.Forms
 
                 try
                 {
-                    // The full register and coil pass repeats once for each value from _start to
+                    // The full register and coil pass goes to each node address from _start to
                     // _stop. When _stop is below _start, nothing is written.
                     for (int i = _start; i <= _stop; i++)
                     {
@@ -181,7 +181,7 @@ namespace ConfiguradorLinha2000.Forms
 
                                 Invoke(new Action(() => { this.regLbl.Text = String.Format("Escrevendo registro {0} de {1}", Math.Abs(ii - total), total); }));
 
-                                var write = wr.EscreverRegistroEX(ii, Convert.ToInt16(_val[ii]));
+                                var write = wr.EscreverRegistroEX(ii, Convert.ToInt16(_val[ii]), i);
 
                                 IncrementProgress();
 
@@ -196,7 +196,7 @@ namespace ConfiguradorLinha2000.Forms
                                             System.Threading.Thread.Sleep(delay);
                                             reader.LerRegistro(ii);
                                         }
-                                    write = wr.EscreverRegistroEX(ii, Convert.ToInt16(_val[ii]));
+                                    write = wr.EscreverRegistroEX(ii, Convert.ToInt16(_val[ii]), i);
                                     if (write == 0)
                                     {
                                         switch (write)
@@ -231,7 +231,7 @@ namespace ConfiguradorLinha2000.Forms
                             // Invoke waits for the UI thread, so the ii captured here is still the
                             // current value when the label is set.
                             Invoke(new Action(() => { this.regLbl.Text = String.Format("Escrevendo coil {0} de {1}", ii, total); }));
-                            wr.EscreverCoilEX(ii, Convert.ToChar(_coils[ii]));
+                            wr.EscreverCoilEX(ii, Convert.ToChar(_coils[ii]), i);
 
                             IncrementProgress();
                         }
