@@ -26,13 +26,13 @@ namespace ConfiguradorLinha2000.Tests
         static readonly MethodInfo Main = typeof(SplashForm).Assembly.EntryPoint;
         const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        static T C<T>(object o, string nome) { return (T)o.GetType().GetField(nome, Todos).GetValue(o); }
-        static void Clicar(object p, string item) { C<ToolStripItem>(p, item).PerformClick(); }
+        internal static T C<T>(object o, string nome) { return (T)o.GetType().GetField(nome, Todos).GetValue(o); }
+        internal static void Clicar(object p, string item) { C<ToolStripItem>(p, item).PerformClick(); }
         static string Texto(object p, string item) { return C<ToolStripItem>(p, item).Text; }
         static DataRow[] Eventos() { return new AlarmesDAL().ObterAlarmes().Tables[0].Rows.Cast<DataRow>().Reverse().ToArray(); }
 
         // Answers Yes to the questions (Mensageiro.Question) asked while acao runs.
-        static void Sim(Action acao)
+        internal static void Sim(Action acao)
         {
             EventHandler sim = (s, e) =>
             {
@@ -44,7 +44,7 @@ namespace ConfiguradorLinha2000.Tests
         }
 
         // Answers each Mono file dialog shown while acao runs with the next path.
-        static List<string> Arquivos(Action acao, params string[] caminhos)
+        internal static List<string> Arquivos(Action acao, params string[] caminhos)
         {
             var fila = new Queue<string>(caminhos);
             return Ui.Mensagens(acao, f => f.GetType().Name == "DialogForm", f =>
@@ -56,7 +56,7 @@ namespace ConfiguradorLinha2000.Tests
         }
 
         // The admin logged in, the main window open while acao runs (its gallery timer outlives it: stopped).
-        static void ComPrincipal(Action<Principal> acao)
+        internal static void ComPrincipal(Action<Principal> acao)
         {
             var admin = new User { login = "admin", pass = Cripto.GetMD5Hash("admin") };
             Assert.True(new UserDAL().ChecarUsuario(admin));
