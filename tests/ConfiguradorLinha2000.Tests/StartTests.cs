@@ -50,6 +50,9 @@ namespace ConfiguradorLinha2000.Tests
             return Ui.Mensagens(acao, f => f.GetType().Name == "DialogForm", f =>
             {
                 object fd = f.GetType().GetField("owner", Todos).GetValue(f);
+                // The dialog opens in its last folder (~/.mono/mwf_config), else ~/Desktop, and refuses either if it is gone.
+                object vista = typeof(FileDialog).GetField("mwfFileView", Todos).GetValue(fd);
+                vista.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(vista, new object[] { null, Path.GetDirectoryName(fila.Peek()) });
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Todos).GetValue(fd)).Text = fila.Dequeue();
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Todos).Invoke(fd, new object[] { null, EventArgs.Empty });
             });
