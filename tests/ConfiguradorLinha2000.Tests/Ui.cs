@@ -9,7 +9,8 @@ using System.Windows.Forms;
 namespace ConfiguradorLinha2000.Tests
 {
     // Drives modal windows from a test: each time the UI goes idle, the first visible window that `quem` accepts is
-    // handed to `agir` (once per window). Message boxes are closed and their texts returned.
+    // handed to `agir` (once per window). Message boxes are closed and their texts returned (not those another handler
+    // has already answered).
     public static class Ui
     {
         public static List<string> Mensagens(Action acao, Func<Form, bool> quem = null, Action<Form> agir = null)
@@ -23,7 +24,7 @@ namespace ConfiguradorLinha2000.Tests
                 catch (InvalidOperationException) { return; }
                 foreach (Form f in abertas)
                 {
-                    if (!f.Visible || vistos.Contains(f)) continue;
+                    if (!f.Visible || vistos.Contains(f) || f.DialogResult != DialogResult.None) continue;
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         vistos.Add(f);
