@@ -28,6 +28,7 @@ namespace Syncfusion.Windows.Forms.Chart
             PrimaryYAxis = new ChartAxis(this);
             Title = new ChartTitle();
             Legend = new ChartLegend();
+            Controls.Add(Legend);
             ToolBar = new ChartToolBar();
             BorderAppearance = new ChartBorderAppearance();
             ChartAreaMargins = new ChartMargins(10, 10, 10, 10);
@@ -56,6 +57,9 @@ namespace Syncfusion.Windows.Forms.Chart
         public float Tilt { get; set; }
 
         public event EventHandler VisibleRangeChanged;
+
+        /// <summary>Raised after the series and cursors are painted, to paint over the plot area (the clip rectangle).</summary>
+        public event PaintEventHandler ChartAreaPaint;
 
         internal void FaixaMudou()
         {
@@ -121,7 +125,7 @@ namespace Syncfusion.Windows.Forms.Chart
             }
             if (cursor == null || cursor.Series == null)
                 return;
-            DateTime alvo = ultimoInicio + TimeSpan.FromTicks((long)((x - ultimaArea.Left) / (double)ultimaArea.Width * (ultimoFim - ultimoInicio).Ticks));
+            DateTime alvo = ultimoInicio + TimeSpan.FromTicks((long)(((PrimaryXAxis.Inversed ? ultimaArea.Right - x : x - ultimaArea.Left)) / (double)ultimaArea.Width * (ultimoFim - ultimoInicio).Ticks));
             ChartPointIndexer pontos = cursor.Series.Points;
             int melhor = -1;
             long distancia = long.MaxValue;
@@ -138,9 +142,10 @@ namespace Syncfusion.Windows.Forms.Chart
                 cursor.XPosition = melhor;
         }
 
-        static float X(DateTime d, Rectangle area, DateTime inicio, DateTime fim)
+        float X(DateTime d, Rectangle area, DateTime inicio, DateTime fim)
         {
-            double x = area.Left + (d - inicio).Ticks / (double)(fim - inicio).Ticks * area.Width;
+            double x = (d - inicio).Ticks / (double)(fim - inicio).Ticks * area.Width;
+            x = PrimaryXAxis.Inversed ? area.Right - x : area.Left + x;
             return (float)Math.Max(-1e6, Math.Min(1e6, x));
         }
 
@@ -159,6 +164,8 @@ namespace Syncfusion.Windows.Forms.Chart
             g.SmoothingMode = SmoothingMode;
             using (Brush fundo = new SolidBrush(BackColor))
                 g.FillRectangle(fundo, ClientRectangle);
+            if (BackgroundImage != null)
+                g.DrawImage(BackgroundImage, ClientRectangle);
 
             int topo = 0;
             foreach (ChartTitle t in Titles)
@@ -174,6 +181,8 @@ namespace Syncfusion.Windows.Forms.Chart
                 if (ChartInterior != null)
                     ChartInterior.Pintar(g, area);
                 PintarSeries(g, area);
+                if (ChartAreaPaint != null)
+                    ChartAreaPaint(this, new PaintEventArgs(g, area));
                 using (Pen px = new Pen(PrimaryXAxis.LineType.ForeColor), py = new Pen(PrimaryYAxis.LineType.ForeColor))
                 {
                     g.DrawLine(px, area.Left, area.Bottom, area.Right, area.Bottom);
@@ -190,6 +199,8 @@ namespace Syncfusion.Windows.Forms.Chart
             foreach (ChartTitle t in Titles)
                 if (t.Visible)
                     t.Desenhar(g, t.Bounds);
+            if (Legend.Visible)
+                Legend.Desenhar(g, Legend.Bounds);
         }
 
         void PintarSeries(Graphics g, Rectangle area)
@@ -237,6 +248,15 @@ namespace Syncfusion.Windows.Forms.Chart
                 min -= 1;
                 max += 1;
             }
+            MinMaxInfo faixaY = PrimaryYAxis.Range;
+            int passosY = 5;
+            if (faixaY != null && faixaY.Max > faixaY.Min)
+            {
+                min = faixaY.Min;
+                max = faixaY.Max;
+                if (faixaY.Interval > 0)
+                    passosY = (int)Math.Max(1, Math.Min(50, Math.Round((max - min) / faixaY.Interval)));
+            }
 
             // Grid and labels: X every interval of the range (or five steps), Y in five steps.
             TimeSpan passo = TimeSpan.Zero;
@@ -244,23 +264,41 @@ namespace Syncfusion.Windows.Forms.Chart
                 passo = faixa.tipo == ChartDateTimeIntervalType.Hours ? TimeSpan.FromHours(faixa.intervalo) : TimeSpan.FromMinutes(faixa.intervalo);
             if (passo <= TimeSpan.Zero || (fim - inicio).Ticks / passo.Ticks > 50)
                 passo = TimeSpan.FromTicks(Math.Max(1, (fim - inicio).Ticks / 5));
-            string formato = (fim - inicio).TotalDays >= 1 ? "dd/MM HH:mm" : "HH:mm:ss";
+            string formato = !string.IsNullOrEmpty(PrimaryXAxis.DateTimeFormat) ? PrimaryXAxis.DateTimeFormat : (fim - inicio).TotalDays >= 1 ? "dd/MM HH:mm" : "HH:mm:ss";
             using (Pen gx = new Pen(PrimaryXAxis.GridLineType.ForeColor), gy = new Pen(PrimaryYAxis.GridLineType.ForeColor))
-            using (Brush tx = new SolidBrush(PrimaryXAxis.ForeColor), ty = new SolidBrush(PrimaryYAxis.ForeColor))
+            using (Pen mx = new Pen(PrimaryXAxis.GridLineType.ForeColor) { DashStyle = DashStyle.Dot }, my = new Pen(PrimaryYAxis.GridLineType.ForeColor) { DashStyle = DashStyle.Dot })
+            using (Brush tx = new SolidBrush(PrimaryXAxis.ForeColor), ty = new SolidBrush(PrimaryYAxis.ForeColor), faixa2 = new SolidBrush(Color.FromArgb(40, PrimaryYAxis.GridLineType.ForeColor)))
             {
                 for (DateTime d = inicio; d <= fim; d += passo)
                 {
                     float x = X(d, area, inicio, fim);
-                    g.DrawLine(gx, x, area.Top, x, area.Bottom);
+                    if (PrimaryXAxis.DrawGrid)
+                        g.DrawLine(gx, x, area.Top, x, area.Bottom);
+                    if (PrimaryXAxis.DrawMinorGrid && d + passo <= fim)
+                        g.DrawLine(mx, X(d + TimeSpan.FromTicks(passo.Ticks / 2), area, inicio, fim), area.Top, X(d + TimeSpan.FromTicks(passo.Ticks / 2), area, inicio, fim), area.Bottom);
                     string texto = d.ToString(formato);
                     SizeF tam = g.MeasureString(texto, Font);
-                    g.DrawString(texto, Font, tx, x - tam.Width / 2, area.Bottom + 3);
+                    if (PrimaryXAxis.LabelRotate)
+                    {
+                        GraphicsState girado = g.Save();
+                        g.TranslateTransform(x, area.Bottom + 3);
+                        g.RotateTransform(PrimaryXAxis.LabelRotateAngle);
+                        g.DrawString(texto, Font, tx, 0, 0);
+                        g.Restore(girado);
+                    }
+                    else
+                        g.DrawString(texto, Font, tx, x - tam.Width / 2, area.Bottom + 3);
                 }
-                for (int i = 0; i <= 5; i++)
+                for (int i = 0; i <= passosY; i++)
                 {
-                    double v = min + (max - min) * i / 5;
+                    double v = min + (max - min) * i / passosY;
                     float y = Y(v, area, min, max);
-                    g.DrawLine(gy, area.Left, y, area.Right, y);
+                    if (PrimaryYAxis.InterlacedGrid && i % 2 == 1)
+                        g.FillRectangle(faixa2, area.Left, y, area.Width, Y(min + (max - min) * (i - 1) / passosY, area, min, max) - y);
+                    if (PrimaryYAxis.DrawMinorGrid && i > 0)
+                        g.DrawLine(my, area.Left, Y(v - (max - min) / passosY / 2, area, min, max), area.Right, Y(v - (max - min) / passosY / 2, area, min, max));
+                    if (PrimaryYAxis.DrawGrid)
+                        g.DrawLine(gy, area.Left, y, area.Right, y);
                     string texto = v.ToString("0.##");
                     SizeF tam = g.MeasureString(texto, Font);
                     g.DrawString(texto, Font, ty, area.Left - tam.Width - 3, y - tam.Height / 2);
@@ -273,7 +311,7 @@ namespace Syncfusion.Windows.Forms.Chart
             {
                 if (!s.Visible)
                     continue;
-                using (Pen caneta = new Pen(s.Cor))
+                using (Pen caneta = new Pen(s.Cor, s.Style.Border.Width) { DashStyle = s.Style.Border.DashStyle })
                 {
                     PointF anterior = PointF.Empty;
                     bool temAnterior = false;

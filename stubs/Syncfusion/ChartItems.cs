@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Syncfusion.Drawing;
 
@@ -42,6 +43,8 @@ namespace Syncfusion.Windows.Forms.Chart
     {
         readonly ChartSeries serie;
         Color cor = Color.Black;
+        float largura = 1;
+        DashStyle estilo = DashStyle.Solid;
 
         internal ChartLineInfo(ChartSeries serie)
         {
@@ -52,6 +55,20 @@ namespace Syncfusion.Windows.Forms.Chart
         {
             get { return cor; }
             set { cor = value; serie.Atualizar(); }
+        }
+
+        /// <summary>The width of the line painted.</summary>
+        public float Width
+        {
+            get { return largura; }
+            set { largura = value; serie.Atualizar(); }
+        }
+
+        /// <summary>The dash pattern of the line painted.</summary>
+        public DashStyle DashStyle
+        {
+            get { return estilo; }
+            set { estilo = value; serie.Atualizar(); }
         }
     }
 
@@ -245,6 +262,8 @@ namespace Syncfusion.Windows.Forms.Chart
 
         public DateTime Start { get { return inicio; } }
         public DateTime End { get { return fim; } }
+        public double Interval { get { return intervalo; } }
+        public ChartDateTimeIntervalType Type { get { return tipo; } }
     }
 
     public class LineInfo
@@ -287,6 +306,43 @@ namespace Syncfusion.Windows.Forms.Chart
         public LineInfo LineType { get; private set; }
         public bool Margin { get; set; }
         public Color TitleColor { get; set; }
+
+        // What the paint reads; a change repaints.
+        bool grade = true, subdivisao, alternada, girar, invertido;
+        float angulo;
+        string formato;
+        MinMaxInfo faixaY;
+
+        /// <summary>Grid lines at each interval.</summary>
+        public bool DrawGrid { get { return grade; } set { grade = value; dono.Invalidate(); } }
+        /// <summary>A fainter grid line halfway between those of DrawGrid.</summary>
+        public bool DrawMinorGrid { get { return subdivisao; } set { subdivisao = value; dono.Invalidate(); } }
+        /// <summary>Every other band between the grid lines of the Y axis shaded in its grid colour.</summary>
+        public bool InterlacedGrid { get { return alternada; } set { alternada = value; dono.Invalidate(); } }
+        /// <summary>The X labels turned by LabelRotateAngle degrees.</summary>
+        public bool LabelRotate { get { return girar; } set { girar = value; dono.Invalidate(); } }
+        public float LabelRotateAngle { get { return angulo; } set { angulo = value; dono.Invalidate(); } }
+        /// <summary>The X axis runs from right to left.</summary>
+        public bool Inversed { get { return invertido; } set { invertido = value; dono.Invalidate(); } }
+        /// <summary>The .NET format of the X labels; empty, one chosen by the span shown.</summary>
+        public string DateTimeFormat { get { return formato; } set { formato = value; dono.Invalidate(); } }
+        /// <summary>The Y range painted in place of the range of the values shown; null, the latter.</summary>
+        public MinMaxInfo Range { get { return faixaY; } set { faixaY = value; dono.Invalidate(); } }
+    }
+
+    /// <summary>A set range of an axis: from Min to Max, a grid line every Interval.</summary>
+    public class MinMaxInfo
+    {
+        public MinMaxInfo(double min, double max, double interval)
+        {
+            Min = min;
+            Max = max;
+            Interval = interval;
+        }
+
+        public double Min { get; private set; }
+        public double Max { get; private set; }
+        public double Interval { get; private set; }
     }
 
     public class ChartDockControl : Control
@@ -379,14 +435,75 @@ namespace Syncfusion.Windows.Forms.Chart
         }
     }
 
-    public class ChartLegend
+    public enum ChartDockingFlags { None, Movable }
+
+    /// <summary>
+    /// The names of the series whose legend item is visible, each after a square of its colour, in
+    /// a row at Location; while Behavior is Movable it is dragged with the left button.
+    /// </summary>
+    public class ChartLegend : ChartDockControl
     {
-        public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public Point Location { get; set; }
+        Point pega;
+        bool arrastando;
+
+        public ChartLegend()
+        {
+            Behavior = ChartDockingFlags.Movable;
+        }
+
         public ChartOrientation Orientation { get; set; }
         public ChartDock Position { get; set; }
-        public bool Visible { get; set; }
+        public ChartDockingFlags Behavior { get; set; }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            arrastando = e.Button == MouseButtons.Left && Behavior == ChartDockingFlags.Movable;
+            pega = e.Location;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (arrastando)
+                Location = new Point(Left + e.X - pega.X, Top + e.Y - pega.Y);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            arrastando = false;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Desenhar(e.Graphics, ClientRectangle);
+        }
+
+        /// <summary>Paints the legend in r, after sizing the control to what it lists.</summary>
+        internal void Desenhar(Graphics g, Rectangle r)
+        {
+            ChartControl grafico = Parent as ChartControl;
+            if (grafico == null)
+                return;
+            float x = r.Left + 4;
+            using (Brush texto = new SolidBrush(ForeColor))
+            using (Pen borda = new Pen(ForeColor))
+            {
+                foreach (ChartSeries s in grafico.Series)
+                {
+                    if (!s.LegendItem.Visible)
+                        continue;
+                    using (Brush cor = new SolidBrush(s.Cor))
+                        g.FillRectangle(cor, x, r.Top + (Height - 10) / 2, 10, 10);
+                    g.DrawString(s.Name, Font, texto, x + 12, r.Top + 2);
+                    x += 20 + g.MeasureString(s.Name, Font).Width;
+                }
+                Size = new Size((int)x - r.Left, Font.Height + 4);
+                g.DrawRectangle(borda, r.Left, r.Top, Width - 1, Height - 1);
+            }
+        }
     }
 
     public class ChartMargins

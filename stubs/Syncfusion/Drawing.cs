@@ -34,6 +34,11 @@ namespace Syncfusion.Drawing
             get { return cores.Length > 0 ? cores[0] : Color.Empty; }
         }
 
+        public Color BackColor
+        {
+            get { return Cor; }
+        }
+
         /// <summary>Fills the rectangle: a diagonal gradient between the first and last colour, or the one colour.</summary>
         internal void Pintar(Graphics g, Rectangle r)
         {

@@ -9,7 +9,7 @@ using Xunit;
 namespace ConfiguradorLinha2000.Tests
 {
     /// <summary>Test classes marked [Collection("device")] share one running device.</summary>
-    [CollectionDefinition("device")]
+    [CollectionDefinition("device", DisableParallelization = true)]
     public class DeviceCollection : ICollectionFixture<DeviceFixture> { }
 
     /// <summary>

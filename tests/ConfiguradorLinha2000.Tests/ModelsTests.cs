@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ConfiguradorLinha2000.DAL.SQLCE;
@@ -96,6 +97,75 @@ namespace ConfiguradorLinha2000.Tests
                 Assert.Contains("Informe o nome do modelo.", Assert.Single(Criar(f, " ")));
                 Assert.Empty(new ModeloDal().ObterModelosCadastrados());
             }
+        }
+
+        // Modelos opens one "Cadastro de Modelos" child; a model saved there shows in the main window's combo.
+        [Fact]
+        public void ModelosPeloPrincipal()
+        {
+            StartTests.ComPrincipal(p =>
+            {
+                StartTests.Clicar(p, "modeloBtn");
+                StartTests.Clicar(p, "modeloBtn");
+                var f = (ModelosForm)Assert.Single(p.MdiChildren);
+                Assert.Equal("CADASTRO DE MODELOS", f.Text.ToUpper());
+                Criar(f, "LT-100");
+                Assert.Equal(new[] { "LT-100" }, StartTests.C<ToolStripComboBox>(p, "modeloCombo").Items.Cast<string>());
+                Excluir(f);
+            });
+        }
+
+        // The model with its registers, coils and presets, as read back from the database.
+        static string Conteudo(string nome)
+        {
+            var md = new ModeloDal().ObterModelosPorNome(nome);
+            var regs = new RegistroDal().ObterRegistrosPorModelo(md);
+            return md.IgnorarRegistros + " " + regs.Count + " " + new CoilDal().ObterRegistrosPorModelo(md).Count + " "
+                + regs[11].nome + " " + new ValoresPreDal().ObterValorPreDifinidoPorRegistro(regs[11], 1);
+        }
+
+        [Fact]
+        public void CopyAToB()
+        {
+            using (var f = new ModelosForm())
+            {
+                f.Show();
+                Criar(f, "LT-100");
+                C<TextBox>(f, "copiaTxt").Text = "LT-100B";
+                Assert.Equal(new[] { "Operação de cópia concluída." }, Ui.Mensagens(() => C<Button>(f, "copiarBtn").PerformClick()));
+                Assert.Equal("LT-100B", C<ListBox>(f, "modelosList").SelectedItem);
+                Assert.Equal("3;4 12 8 SP-11 Ligado", Conteudo("LT-100B"));
+                Excluir(f);
+                C<ListBox>(f, "modelosList").SelectedItem = "LT-100";
+                Excluir(f);
+            }
+        }
+
+        // Export (file dialog, tray message through the main window), delete, import into the empty database, import again.
+        [Fact]
+        public void ExportThenImportIntoAnEmptyDatabase()
+        {
+            string vrm = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".vrm");
+            StartTests.ComPrincipal(p =>
+            {
+                SplashForm.frm = p;
+                try
+                {
+                    StartTests.Clicar(p, "modeloBtn");
+                    var f = (ModelosForm)p.MdiChildren[0];
+                    Criar(f, "LT-100");
+                    Assert.Empty(StartTests.Arquivos(() => C<Button>(f, "exportarBtn").PerformClick(), vrm));
+                    Excluir(f);
+                    Assert.Empty(new ModeloDal().ObterModelosCadastrados());
+                    Assert.Equal(new[] { "Registro inserido!" }, StartTests.Arquivos(() => C<Button>(f, "importarBtn").PerformClick(), vrm));
+                    Assert.Equal("3;4 12 8 SP-11 Ligado", Conteudo("LT-100"));
+                    Assert.Contains("O modelo já se encontra cadastrado!", Assert.Single(StartTests.Arquivos(() => C<Button>(f, "importarBtn").PerformClick(), vrm)));
+                    C<ListBox>(f, "modelosList").SelectedItem = "LT-100";
+                    Excluir(f);
+                }
+                finally { SplashForm.frm = null; }
+            });
+            File.Delete(vrm);
         }
     }
 }

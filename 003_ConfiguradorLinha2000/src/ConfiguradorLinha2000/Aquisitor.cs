@@ -144,6 +144,16 @@ namespace ConfiguradorLinha2000
         public Aquisitor(List<VerticalProgressBar> bg, AutoResetEvent ev)
         {
             barGraph = bg;
+            canais = bg.Count;
+            _isUpdated = new List<object>();
+            // As the chart does: each channel is scaled by the decimals its DP- register holds on
+            // the instrument (registers at consecutive addresses); none when it does not answer.
+            int[] casas = new RegistroDal().ObterRegistrosPontoDecimalPorModelo(new ModeloDal().ObterModelosPorNome(Properties.Settings.Default.modelo_atual));
+            ushort[] lidas = casas.Length > 0 ? rd.LerMultiplosRegistros(casas[0], casas.Length, true) : null;
+            for (int a = 0; a < 12; a++)
+            {
+                FATOR[a] = lidas != null && a < lidas.Length ? Math.Pow(10, lidas[a]) : 1d;
+            }
             events = ev;
             events.Set();
             sinalizado = Properties.Settings.Default.tipo_dado == "1" ? false : true;
@@ -155,6 +165,11 @@ namespace ConfiguradorLinha2000
 
         private void AtualizarValores()
         {
+            if (barGraph != null)
+            {
+                AtualizarBarras();
+                return;
+            }
             int ch = 0;
             // The same array is reused for every channel; Rows.Add copies the values, so reusing
             // it does not alter rows already added.
@@ -210,6 +225,11 @@ namespace ConfiguradorLinha2000
                     SplashForm.AlterarStatusDaLeitura(Status.FalhaNoEnvio);
                     break;
             }
+            if (barGraph != null)
+            {
+                MostrarErroNasBarras(id_lost_comm);
+                return;
+            }
             switch (id_lost_comm)
             {
                 // Policy 0 repeats the last value of each channel; a channel with no rows yet
@@ -246,6 +266,68 @@ namespace ConfiguradorLinha2000
                     break;
                 default:
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Bar-graph path of AtualizarValores: the values read, signed or not as the chart takes
+        /// them, scaled by each channel's factor.
+        /// </summary>
+        private void AtualizarBarras()
+        {
+            double[] valores = new double[canais];
+            for (int ch = 0; ch < canais; ch++)
+            {
+                valores[ch] = (sinalizado && valoresLidos[ch] > 32767 ? valoresLidos[ch] - 65536 : valoresLidos[ch]) / FATOR[ch];
+            }
+            MoverBarras(valores);
+            SplashForm.AlterarStatusDaLeitura(Status.Normal);
+        }
+
+        /// <summary>
+        /// Bar-graph path of MostrarErro: policy 0 leaves the bars at the last values, 1 shows
+        /// zero and 2 the configured comm_error_value.
+        /// </summary>
+        private void MostrarErroNasBarras(int id_lost_comm)
+        {
+            if (id_lost_comm != 1 && id_lost_comm != 2)
+                return;
+            double[] valores = new double[canais];
+            for (int d = 0; d < canais; d++)
+            {
+                valores[d] = id_lost_comm == 1 ? 0 : Convert.ToInt32(Properties.Settings.Default.comm_error_value);
+            }
+            MoverBarras(valores);
+        }
+
+        /// <summary>
+        /// Moves the bars on their UI thread. All bars share one scale, grown to the largest value
+        /// shown so far, so they compare; a negative value leaves its bar empty. Each bar's Text
+        /// carries the value for the window to show.
+        /// </summary>
+        private void MoverBarras(double[] valores)
+        {
+            try
+            {
+                barGraph[0].BeginInvoke(new Action(() =>
+                {
+                    int maximo = barGraph[0].Maximum;
+                    foreach (double v in valores)
+                    {
+                        maximo = Math.Max(maximo, (int)Math.Ceiling(v));
+                    }
+                    for (int ch = 0; ch < canais; ch++)
+                    {
+                        barGraph[ch].Maximum = maximo;
+                        barGraph[ch].Value = Math.Max(0, (int)valores[ch]);
+                        barGraph[ch].Text = valores[ch].ToString();
+                    }
+                }));
+            }
+            catch (Exception e)
+            {
+                // The window was closed while this scan ran.
+                ConfiguradorLinha2000.Logging.Log.EscreverErro("Erro 0001: Falha na aquisição\n" + e.ToString());
             }
         }
 

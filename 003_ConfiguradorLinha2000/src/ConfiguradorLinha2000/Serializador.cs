@@ -63,6 +63,8 @@ namespace ConfiguradorLinha2000
 
         public void serializarObjeto(Object obj, bool isDefault)
         {
+            // The conf folder is not made by anything else.
+            Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\conf");
             SoapFormatter f = new SoapFormatter();
             FileStream arquivo = File.Create(System.Windows.Forms.Application.StartupPath + "\\conf\\default.vr3");
             f.Serialize(arquivo, obj);

@@ -70,6 +70,7 @@ namespace Grafico
         {
             InitializeComponent();
             this.Controls.RemoveByKey("alarmControlRibbon");
+            modoOffline = offline;
             InicializacaoGrafico();
         }
         public GraficoOnLine(bool offline, List<DataSet> ds)

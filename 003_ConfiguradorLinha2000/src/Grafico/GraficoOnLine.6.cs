@@ -1,16 +1,30 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Chart;
 using ConfiguradorLinha2000;
+using ConfiguradorLinha2000.Classes_Auxiliares;
 using ConfiguradorLinha2000.Objetos;
 
 namespace Grafico
 {
     public partial class GraficoOnLine : Office2007Form
     {
+        /// <summary>
+        /// The default colours of the pens, in pen order.
+        /// </summary>
+        static readonly Color[] coresDasPenas = { Color.Blue, Color.Red, Color.Green, Color.DarkOrange, Color.Purple, Color.Brown, Color.DeepPink, Color.Teal, Color.Olive, Color.Navy, Color.Maroon, Color.Gray };
+
+        /// <summary>
+        /// Copies the rows acquired into the series, as the chart is not bound to the DataSets.
+        /// </summary>
+        System.Windows.Forms.Timer atualizadorDasPenas;
+
         /// <summary>
         /// One DataSet per pen, each with one table of the columns "Date" and "Load".
         /// </summary>
@@ -32,8 +46,13 @@ namespace Grafico
             if (novaSerie)
             {
                 serie = new ChartSeries { Name = penas[idDaPena].nomeDaPena };
+                if (!penas[idDaPena].corDaPena.IsEmpty)
+                {
+                    serie.Style.Interior = new BrushInfo(penas[idDaPena].corDaPena);
+                }
                 grafico.Series.Add(serie);
                 bindingSeries.Add(serie);
+                graficoConf.AdicionarPena(serie.Name);
             }
             else
             {
@@ -71,10 +90,27 @@ namespace Grafico
         }
 
         /// <summary>
-        /// One pen per DataSet of bindingsSources, named as GraficoLoad names them.
+        /// On-line: one DataSet per pen, named by its channel number as the history tables are
+        /// (historian_ch1, …), each started with a (now, 0) row as a flush leaves them. Off-line: one
+        /// pen per DataSet of bindingsSources, named as GraficoLoad names them.
         /// </summary>
         private void AdicionarPenas2()
         {
+            if (!modoOffline)
+            {
+                bindingsSources.Clear();
+                for (int i = 0; i < penas.Count; i++)
+                {
+                    DataSet ds = new DataSet((i + 1).ToString());
+                    DataTable tabela = ds.Tables.Add();
+                    tabela.Columns.Add("Date", typeof(DateTime));
+                    tabela.Columns.Add("Load", typeof(double));
+                    tabela.Rows.Add(DateTime.Now, 0);
+                    bindingsSources.Add(ds);
+                    InserirDadosNoGrafico(true, ds, i);
+                }
+                return;
+            }
             penas.Clear();
             for (int i = 0; i < bindingsSources.Count; i++)
             {
@@ -94,22 +130,108 @@ namespace Grafico
             grafico.ChartArea.InteractiveCursors.Clear();
             grafico.Series.Clear();
             bindingSeries.Clear();
+            graficoConf.penasCheckedListBox.Items.Clear();
         }
 
+        /// <summary>
+        /// Gives every pen the width chosen in "Espessura Pena".
+        /// </summary>
         private void ConfigurarEspessuraDaLinha()
         {
+            float espessura;
+            if (float.TryParse(espessuraPenaComboBox.Text, out espessura))
+            {
+                foreach (ChartSeries s in grafico.Series)
+                {
+                    s.Style.Border.Width = espessura;
+                }
+            }
         }
 
+        /// <summary>
+        /// Gives every pen the line style (a DashStyle name) chosen in "Estilo Pena".
+        /// </summary>
         private void ConfigurarEstiloDaLinha()
         {
+            if (estiloPenasComboBox.SelectedItem != null)
+            {
+                DashStyle estilo = (DashStyle)Enum.Parse(typeof(DashStyle), estiloPenasComboBox.SelectedItem.ToString());
+                foreach (ChartSeries s in grafico.Series)
+                {
+                    s.Style.Border.DashStyle = estilo;
+                }
+            }
         }
 
+        /// <summary>
+        /// The chart as it opens with no configuration file: a 10-minute window in 10 divisions,
+        /// thin solid lines, today's whole day in the history period boxes and, on-line, auto scroll
+        /// on and one pen per input of the current model with the decimal places the instrument
+        /// gave (SetarMaxPenas).
+        /// </summary>
         private void InicializarGraficoDefault()
         {
+            unidadeTempoCombo.SelectedIndex = 1;
+            gradeXTextBox.Text = "10";
+            periodoXTextBox.Text = "10";
+            espessuraPenaComboBox.SelectedIndex = 0;
+            estiloPenasComboBox.SelectedIndex = 0;
+            dataInicialTextBox.Text = DateTime.Today.ToShortDateString();
+            horaInicialTextBox.Text = "00:00:00";
+            dataFinalTextBox.Text = DateTime.Today.ToShortDateString();
+            horaFinalTextBox.Text = "23:59:59";
+            penas.Clear();
+            for (int i = 0; i < maxPenasPorModelo; i++)
+            {
+                Pena pena = new Pena(i);
+                pena.nomeDaPena = "Canal" + (i + 1);
+                pena.NumeroDeCasasDecimais = i < CASAS_DECIMAIS.Length ? CASAS_DECIMAIS[i] : 0;
+                pena.corDaPena = coresDasPenas[i % coresDasPenas.Length];
+                penas.Add(pena);
+            }
+            if (!modoOffline)
+            {
+                autoScrollCheckBox.Checked = true;
+                atualizadorDasPenas = new System.Windows.Forms.Timer(components);
+                atualizadorDasPenas.Tick += AtualizarPenas;
+                atualizadorDasPenas.Interval = 500;
+                atualizadorDasPenas.Start();
+            }
         }
 
+        /// <summary>
+        /// The default chart with the saved configuration over it. The pens keep the decimal places
+        /// the instrument gave and take the rest of their settings from the file, by index.
+        /// </summary>
         private void ReconfigurarGrafico(ConfiguracaoGrafico conf)
         {
+            InicializarGraficoDefault();
+            eixoXTxt.Text = conf.tituloEixoX;
+            eixoYTxt.Text = conf.tituloEixoY;
+            nomeGraficoTxt.Text = conf.tituloGrafico;
+            grafico.BackColor = conf.corDoFundo;
+            grafico.ChartInterior = new BrushInfo(conf.corDoGrafico);
+            grafico.ForeColor = conf.corDoTexto;
+            if (mostraGradeBtn.Checked != conf.mostrarGrade)
+            {
+                mostraGradeChk_Click(null, null);
+            }
+            mostraMinorGradeChk.Checked = conf.mostrarMinorGrade;
+            maxTxt.Text = conf.valorMaximo;
+            minTxt.Text = conf.valorMinimo;
+            unidadeTempoCombo.Text = conf.unidade;
+            gradeXTextBox.Text = conf.divisaoX;
+            periodoXTextBox.Text = conf.intervalo;
+            formatoDataComboBox.SelectedIndex = conf.formatoX;
+            unidEngComboBox.Text = conf.unidadeEngenharia;
+            estiloGraficoComboBox.SelectedIndex = conf.estiloGrafico;
+            estiloPenasComboBox.SelectedIndex = conf.estiloPena;
+            espessuraPenaComboBox.SelectedIndex = conf.espessuraPena;
+            for (int i = 0; conf.penas != null && i < conf.penas.Length && i < penas.Count; i++)
+            {
+                conf.penas[i].NumeroDeCasasDecimais = penas[i].NumeroDeCasasDecimais;
+                penas[i] = conf.penas[i];
+            }
         }
 
         /// <summary>
@@ -173,12 +295,25 @@ namespace Grafico
         }
 
         /// <summary>
-        /// Runs every second while auto scroll is on: the series are not bound to the DataSets, so it
-        /// copies the rows acquired since the last tick (all of them again after a flush restarted
-        /// the tables) and moves the X range up to now.
+        /// Runs every second while auto scroll is on and moves the X range up to now.
         /// </summary>
         private void Tick(object sender, EventArgs e)
         {
+            dataNow = DateTime.Now;
+            AlterarDateTimeRange();
+        }
+
+        /// <summary>
+        /// Copies the rows acquired since the last tick into the series (all of them again after a
+        /// flush or End restarted the tables). It skips the tick while the acquisition, the flush or
+        /// the alarm check holds the tables.
+        /// </summary>
+        private void AtualizarPenas(object sender, EventArgs e)
+        {
+            if (!autoEvent.WaitOne(0))
+            {
+                return;
+            }
             try
             {
                 for (int i = 0; i < bindingsSources.Count && i < grafico.Series.Count; i++)
@@ -195,24 +330,45 @@ namespace Grafico
                     }
                 }
             }
-            catch
+            finally
             {
-                // The acquisition thread changed a table meanwhile; the next tick catches up.
+                autoEvent.Set();
             }
-            dataNow = DateTime.Now;
-            AlterarDateTimeRange();
         }
 
+        /// <summary>
+        /// Marks a date box of the history period: red text while it holds no valid date. campo is
+        /// its slot in correto (3 start date, 2 end date, 1 start time, 0 end time).
+        /// </summary>
         private void AjusteData(int campo, ToolStripTextBox caixa)
         {
+            DateTime data;
+            MarcarCampo(campo, caixa, DateTime.TryParse(caixa.Text, out data));
         }
 
+        /// <summary>
+        /// A double-click fills the box with the date picked in the calendar.
+        /// </summary>
         private void AjusteData_DoubleClick(int campo, ToolStripTextBox caixa)
         {
+            DateTime data = DateSelect.ObterData(Control.MousePosition);
+            // MinValue means no date was picked, and the box is left as it was.
+            if (data != DateTime.MinValue)
+            {
+                caixa.Text = data.ToShortDateString();
+            }
         }
 
         private void AjusteHora(int campo, ToolStripTextBox caixa)
         {
+            TimeSpan hora;
+            MarcarCampo(campo, caixa, TimeSpan.TryParse(caixa.Text, out hora) && hora < TimeSpan.FromDays(1));
+        }
+
+        private void MarcarCampo(int campo, ToolStripTextBox caixa, bool valido)
+        {
+            correto[campo] = valido;
+            caixa.ForeColor = valido ? Color.Black : Color.Red;
         }
 
         #region Handlers wired in InitializeComponent
@@ -294,8 +450,15 @@ namespace Grafico
             aquisitarDados(agora.AddHours(-(loadByTimeCombo.SelectedIndex + 1)).ToString(), agora.ToString());
         }
 
-        private void estiloPenasComboBox_SelectedIndexChanged(object sender, EventArgs e) { }
-        private void espessuraPenaComboBox_SelectedIndexChanged(object sender, EventArgs e) { }
+        private void estiloPenasComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ConfigurarEstiloDaLinha();
+        }
+
+        private void espessuraPenaComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ConfigurarEspessuraDaLinha();
+        }
         #endregion
     }
 }

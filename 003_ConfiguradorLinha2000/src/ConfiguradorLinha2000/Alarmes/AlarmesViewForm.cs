@@ -182,14 +182,14 @@ namespace ConfiguradorLinha2000.Alarmes
             DateTime dt = DateSelect.ObterData(MousePosition);
             // MinValue means no date was chosen, so the field is left as it was.
             if (dt != DateTime.MinValue)
-                startDateTxt.Text = dt + "00:00:00";
+                startDateTxt.Text = dt.ToShortDateString() + " 00:00:00";
         }
 
         private void endDateTxt_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             DateTime dt = DateSelect.ObterData(MousePosition);
             if (dt != DateTime.MinValue)
-                endDateTxt.Text = dt + "00:00:00";
+                endDateTxt.Text = dt.ToShortDateString() + " 00:00:00";
         }
 
         private void apagarLoginButton_Click(object sender, EventArgs e)

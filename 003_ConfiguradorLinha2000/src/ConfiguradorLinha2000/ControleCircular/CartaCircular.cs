@@ -5,7 +5,8 @@ namespace ConfiguradorLinha2000.ControleCircular
 {
     /// <summary>
     /// The chart card the user drags onto the chart: it shows its time span over its picture and
-    /// holds it in c, the Objetos.CartaCircular that is dragged.
+    /// holds it in c, the Objetos.CartaCircular that is dragged. A new Tempo makes a new c, so the
+    /// card dropped before (the chart's current one) keeps its own.
     /// </summary>
     public class CartaCircular : UserControl
     {
@@ -14,7 +15,7 @@ namespace ConfiguradorLinha2000.ControleCircular
         public int Tempo
         {
             get { return c.Tempo; }
-            set { c.Tempo = value; Invalidate(); }
+            set { c = new ConfiguradorLinha2000.Objetos.CartaCircular { Tempo = value, UnidadeDeTempo = c.UnidadeDeTempo }; Invalidate(); }
         }
 
         public string UnidadeDeTempo

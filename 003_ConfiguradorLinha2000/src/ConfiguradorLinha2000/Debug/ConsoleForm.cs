@@ -38,6 +38,8 @@ namespace ConfiguradorLinha2000.Debug
             // long. Because Enter has already put a line break into the box, the result keeps its
             // trailing "\r\n". For example, "...VR2000>collect\r\n" gives "collect\r\n".
             string command = consoleTxt.Text.Substring(i + 7, consoleTxt.Text.Length - i -7);
+            // Under Mono the Enter typed into the box is "\n"; the commands below expect "\r\n".
+            command = command.Replace("\r\n", "\n").Replace("\n", "\r\n");
             consoleTxt.Text += "VR2000>";
             consoleTxt.SelectionStart = consoleTxt.Text.Length;
             return command;
@@ -393,6 +395,9 @@ namespace ConfiguradorLinha2000.Debug
 
             foreach (System.Diagnostics.ProcessThread th in ltc)
             {
+                // Mono on Linux counts the threads but leaves every entry null.
+                if (th == null)
+                    continue;
                 DateTime DtStart = th.StartTime;
                 TimeSpan TmCPU = th.TotalProcessorTime;
                 int iCurPriority = th.BasePriority;

@@ -1,11 +1,12 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace ConfiguradorLinha2000
 {
     /// <summary>
     /// Janela de espera mostrada com ShowDialog na sua própria thread enquanto outra thread trabalha;
-    /// quem a abre encerra a thread ao terminar.
+    /// quem a abre encerra a thread (Thread.Abort) ao terminar.
     /// </summary>
     public partial class LoadingForm : Form
     {
@@ -18,6 +19,24 @@ namespace ConfiguradorLinha2000
         {
             InitializeComponent();
             textoLbl.Text = texto;
+        }
+
+        /// <summary>
+        /// Roda a janela no laço de mensagens da sua thread e a fecha quando a thread é abortada. Não é
+        /// modal: no Mono o ShowDialog desabilitaria as janelas das outras threads, e o Abort, saltando o
+        /// fim do laço, as deixaria desabilitadas e esta janela aberta.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            try
+            {
+                Application.Run(this);
+            }
+            catch (ThreadAbortException)
+            {
+                Dispose();
+            }
+            return DialogResult;
         }
 
         /// <summary>

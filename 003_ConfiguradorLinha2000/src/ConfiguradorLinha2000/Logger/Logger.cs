@@ -146,7 +146,7 @@ namespace ConfiguradorLinha2000.Logger
                     t.Abort();
                     Lixeiro.CatadorDeLixo.Lixo(t);
                 }
-                throw new Exception(string.Format("Erro na leitura do logger causado por {0}", ex.Message));
+                throw new Exception(string.Format("Erro na leitura do logger causada por {0}", ex.Message));
             }
 
         }
