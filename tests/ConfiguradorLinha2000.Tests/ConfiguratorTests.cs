@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ConfiguradorLinha2000.Configurador;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using ConfiguradorLinha2000.Forms;
 using ConfiguradorLinha2000.Objetos;
@@ -77,18 +78,76 @@ namespace ConfiguradorLinha2000.Tests
             });
         }
 
-        [Fact]
-        public void LerConfiguracaoMostraAArvorePorCategoria()
+        // "Ler Configuração" read from the device ("Executar Leitura"), then acao on its form and register tree.
+        static void LerConfiguracao(Action<ValuesTreeViewForm, TreeView> acao)
         {
-            device.Grava(5, 0, 10, 11, 12, 13);
             StartTests.ComPrincipal(p =>
             {
                 Handler(p, "configReadBtn_Click");
                 var f = p.MdiChildren.OfType<ValuesTreeViewForm>().Single();
-                Assert.Empty(Ui.Mensagens(() => typeof(ValuesTreeViewForm).GetMethod("goBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty })));
-                var arvore = (TreeView)f.Controls.Find("registrosTreeView", true)[0];
+                Assert.Empty(Ui.Mensagens(() => Chamar(f, "goBtn_Click", null)));
+                acao(f, (TreeView)f.Controls.Find("registrosTreeView", true)[0]);
+            });
+        }
+
+        static void Chamar(Form f, string metodo, object quem)
+        {
+            f.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new[] { quem, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void LerConfiguracaoMostraAArvorePorCategoria()
+        {
+            device.Grava(5, 0, 10, 11, 12, 13);
+            LerConfiguracao((f, arvore) =>
+            {
                 Assert.Equal("Valor Atual: 13", arvore.Nodes["SET.P"].Nodes["R3"].Nodes["R3"].Text);
                 Assert.Equal("Valor Atual: 10", arvore.Nodes["GERAL"].Nodes["R0"].Nodes["R0"].Text);
+            });
+        }
+
+        [Fact]
+        public void DuploCliqueNoRegistroEscreveEMostraONovoValor()
+        {
+            device.Grava(5, 0, 10, 11, 12, 13);
+            LerConfiguracao((f, arvore) =>
+            {
+                arvore.SelectedNode = arvore.Nodes["SET.P"].Nodes["R3"];
+                Ui.Modal<WriteRegForm>(() => Chamar(f, "NodeDoubleClick", arvore), w =>
+                {
+                    w.Controls.Find("novoTxt", true)[0].Text = "55";
+                    Assert.Empty(Ui.Mensagens(((Button)w.Controls.Find("escreverBtn", true)[0]).PerformClick));
+                    w.Close();
+                });
+                Assert.Equal("Valor Atual: 55", arvore.Nodes["SET.P"].Nodes["R3"].Nodes["R3"].Text);
+                Assert.Equal(55, new Reader().LerRegistro(3));
+            });
+        }
+
+        [Fact]
+        public void ConfiguradorAvancadoLeEscreveEMarcaOQueNaoFica()
+        {
+            device.Grava(5, 0, 10, 11, 12, 13);
+            LerConfiguracao((f, arvore) =>
+            {
+                Chamar(f, "advConfBtn_Click", null);
+                var adv = f.MdiParent.MdiChildren.OfType<AdvEditForm>().Single();
+                StartTests.Sim(() => Assert.Empty(Ui.Mensagens(() => Chamar(adv, "refreshRegisterBtn_Click", null))));
+                var grid = StartTests.C<DataGridView>(adv, "registrosDataGrid");
+                Assert.Equal(new object[] { "10", "13" }, new[] { grid.Rows[0].Cells["value"].Value, grid.Rows[3].Cells["value"].Value });
+                Assert.Equal(3, StartTests.C<DataGridView>(adv, "coilsDataGrid").Rows.Count - 1);
+                Assert.Empty(SavedConfTests.Editar(adv, 2, "44"));
+                Assert.Equal(44, new Reader().LerRegistro(2));
+                Assert.NotEqual(System.Drawing.Color.Red, grid.Rows[2].Cells["value"].Style.BackColor);
+                // Above 65535 nothing is written (Writer answers 0): the message, and the value read back turns red.
+                Assert.Contains("Não é possível realizar a função pedida pelo Mestre!", Assert.Single(SavedConfTests.Editar(adv, 1, "70000")));
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[1].Cells["value"].Style.BackColor);
+                Assert.Equal(11, grid.Rows[1].Cells["value"].Value);
+                // The cell flashes for about 3 s with the grid disabled, then the grid is enabled again.
+                var fim = DateTime.Now.AddSeconds(10);
+                while (!grid.Enabled && DateTime.Now < fim) Application.DoEvents();
+                Assert.True(grid.Enabled);
+                adv.Close();
             });
         }
     }
