@@ -23,11 +23,9 @@ namespace ConfiguradorLinha2000.Forms
         public AquisicaoConfForm()
         {
             
-            // The loading dialog runs modally on its own thread so it stays on screen while
-            // InitializeComponent and the connection check in Load run on the UI thread; Load
-            // aborts it on both branches.
+            // The loading dialog runs modally on its own thread so it stays on screen while the
+            // connection check in Load runs on the UI thread; Load starts and aborts it.
             t = new Thread(Loading);
-            t.Start();
             InitializeComponent();
         }
 
@@ -104,10 +102,17 @@ namespace ConfiguradorLinha2000.Forms
         private void AquisicaoConfForm_Load(object sender, EventArgs e)
         {
            Reader r = new Reader();
-            
+             t.Start();
+             bool conectado = r.ChecarConexao();
+             // The dialog's thread is ended before the fields are filled: under Mono a second
+             // thread pumping X events takes the events this one waits for, and the form hangs.
+             t.Abort();
+             t.Join();
+             t = null;
+
              // Without a connection no timer runs and the fields stay unfilled, but the channel
              // list is still trimmed to the model below.
-             if (r.ChecarConexao())
+             if (conectado)
              {
                  LerEstadoAtual();
                  LerConfiguracaoDeData();
@@ -122,14 +127,9 @@ namespace ConfiguradorLinha2000.Forms
                  tmr.Tick += new EventHandler(TimerTick);
                  tmr.Interval = 5000;
                  tmr.Enabled = true;
-
-                 t.Abort();
-                 t = null;
              }
              else
              {
-                 t.Abort();
-                 t = null;
                  estadoLabel.Text = "Nenhum instrumento encontrado";
                  Mensageiro.ShowError("Não foi detectado instrumento. Certifique-se\nde conectar o instrumento para salvar sua configuração");
              }
@@ -776,13 +776,14 @@ namespace ConfiguradorLinha2000.Forms
             if (Int32.TryParse(numIntervaloBaseTxt.Text, out val))
             {
                 // Out-of-range values, zero included, become "1", which raises this handler again
-                // with a valid value. Empty or non-numeric text shows the error on every change.
+                // with a valid value. Non-numeric text shows the error on every change.
                 if (val > 30000 || val <= 0)
                 {
                     numIntervaloBaseTxt.Text = "1";
                 }
             }
-            else
+            // Mono empties the box before each new text it is given, so an empty box is let pass.
+            else if (numIntervaloBaseTxt.Text != "")
             {
                 Mensageiro.ShowError("Apenas números são aceitos. Intervalo de 0 a 30000");
             }

@@ -24,16 +24,21 @@ namespace ConfiguradorLinha2000
         /// <summary>
         /// Roda a janela no laço de mensagens da sua thread e a fecha quando a thread é abortada. Não é
         /// modal: no Mono o ShowDialog desabilitaria as janelas das outras threads, e o Abort, saltando o
-        /// fim do laço, as deixaria desabilitadas e esta janela aberta.
+        /// fim do laço, as deixaria desabilitadas e esta janela aberta. O laço roda num bloco finally, onde o
+        /// Abort espera: caindo dentro de um tratamento de mensagem, o Mono o tomaria por erro e fecharia todas
+        /// as janelas (Application.Exit). O laço vê o pedido de Abort e sai.
         /// </summary>
         public new DialogResult ShowDialog()
         {
-            try
+            try { }
+            finally
             {
-                Application.Run(this);
-            }
-            catch (ThreadAbortException)
-            {
+                Show();
+                while ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
                 Dispose();
             }
             return DialogResult;

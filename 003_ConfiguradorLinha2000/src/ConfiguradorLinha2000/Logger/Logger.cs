@@ -29,11 +29,11 @@ namespace ConfiguradorLinha2000.Logger
         private int totalDeRegistrosLidos { get; set; }
         private List<DataSet> ds = new List<DataSet>();
         private List<Pena> _p;
-        private LoadingForm waitForm;
+        private LoadingForm waitForm = new LoadingForm();
         public Logger(List<DataSet> dataSetList, List<Pena> penas)
         {
             // The dialog runs on its own thread so that it stays responsive while Iniciar blocks
-            // this one. waitForm may still be null when PopulateDataSets first uses it.
+            // this one. waitForm is made before, so PopulateDataSets always finds it.
             t = new Thread(new ThreadStart(Loading));
             t.Start();
             ds = dataSetList;
@@ -64,7 +64,6 @@ namespace ConfiguradorLinha2000.Logger
         private void Loading()
         {
 
-            waitForm = new LoadingForm();
             waitForm.ShowDialog();
         }
         private void CalcularFatorConversao()
@@ -144,6 +143,7 @@ namespace ConfiguradorLinha2000.Logger
                     // If any step fails, the loading dialog thread is stopped before the error is
                     // rethrown with its message wrapped.
                     t.Abort();
+                    t.Join();
                     Lixeiro.CatadorDeLixo.Lixo(t);
                 }
                 throw new Exception(string.Format("Erro na leitura do logger causada por {0}", ex.Message));
@@ -257,6 +257,7 @@ namespace ConfiguradorLinha2000.Logger
             // The loading dialog thread is aborted once all pages are read. Conversion runs
             // afterwards without it.
             t.Abort();
+            t.Join();
             t = null;
             object[] valores = new object[2];
             DateTime valoresData = dataInicial;
