@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ConfiguradorLinha2000.Classes_Auxiliares;
+using ConfiguradorLinha2000.DAL.SQLCE;
+using ConfiguradorLinha2000.Forms;
+using ConfiguradorLinha2000.Objetos;
+using ConfiguradorLinha2000.Properties;
+using Xunit;
+
+namespace ConfiguradorLinha2000.Tests
+{
+    /// <summary>The bar graphs need both the device and the database: they run after the parallel collections.</summary>
+    [CollectionDefinition("bargraph", DisableParallelization = true)]
+    public class BarGraphCollection { }
+
+    // Issue 16: the bar graphs as Principal opens them, in TCP mode against stubs/ModbusDevice. Model LT-100 has four
+    // inputs; its DP- registers 20..23 hold 0, 0, 0 and 1 decimals.
+    [Collection("bargraph")]
+    public class BarGraphTests : IClassFixture<DatabaseFixture>, IClassFixture<DeviceFixture>, IDisposable
+    {
+        const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static readonly string[] Chaves = { "modo_com", "ip", "timeout_tcp", "tipo_dado", "scan_min_time", "modelo_atual", "comm_error_type", "comm_error_value" };
+        static readonly Modelo Lt = new Modelo { Model = "LT-100", Entradas = 4 };
+        readonly Dictionary<string, object> antes = Chaves.ToDictionary(c => c, c => Settings.Default[c]);
+        readonly DeviceFixture device;
+        readonly Principal p;
+
+        public BarGraphTests(DeviceFixture device)
+        {
+            this.device = device;
+            string[] valores = { "tcp", "127.0.0.1", "200", "0", "200", "LT-100", "2", "7" };
+            for (int i = 0; i < Chaves.Length; i++) Settings.Default[Chaves[i]] = valores[i];
+            new ModeloDal().InserirModelo(Lt);
+            for (int i = 1; i <= 4; i++)
+                new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-" + i, endereco = 19 + i });
+            device.Grava(5, 20, 0, 0, 0, 1);
+            device.Grava(5, 0, 100, 200, 300, 400);
+            string ico = Path.Combine(Application.StartupPath, "ICO", "Window.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(ico));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ICO", "Window.png"), ico, true);
+            p = SplashForm.frm = new Principal();
+            Assert.Empty(Ui.Mensagens(p.Show));
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in p.MdiChildren) f.Close();
+            // Lets a scan already running finish with the main window still there.
+            Mostram(() => false, 500);
+            Mostram(() => !SplashForm.controleDaThread);
+            C<System.Windows.Forms.Timer>(p, "atualizadorJanelas").Stop();
+            p.Dispose();
+            SplashForm.frm = null;
+            new RegistroDal().ExcluirRegistrosPorModelo(Lt);
+            new ModeloDal().ExcluirModelo(Lt);
+            foreach (var c in antes) Settings.Default[c.Key] = c.Value;
+        }
+
+        static T C<T>(object o, string nome) { return (T)o.GetType().GetField(nome, Todos).GetValue(o); }
+
+        static bool Mostram(Func<bool> ok, int ms = 5000)
+        {
+            for (DateTime fim = DateTime.Now.AddMilliseconds(ms); !ok() && DateTime.Now < fim; Thread.Sleep(20)) Application.DoEvents();
+            return ok();
+        }
+
+        List<string> Bargraphs() { return Ui.Mensagens(() => C<ToolStripItem>(p, "bargraphsBtn").PerformClick()); }
+
+        // Each bar's fill and the value shown under it.
+        static string Barras(BarGraphForm f)
+        {
+            return string.Join(" ", C<List<VerticalProgressBar>>(f, "barras").Select(b => b.Value + "=" + b.Parent.Controls[2].Text));
+        }
+
+        [Fact]
+        public void AsBarrasSeguemOInstrumento()
+        {
+            Assert.Empty(Bargraphs());
+            var f = p.MdiChildren.OfType<BarGraphForm>().Single();
+            Assert.True(Mostram(() => Barras(f) == "100=100 200=200 300=300 40=40"), Barras(f));
+            device.Grava(5, 0, 500);
+            Assert.True(Mostram(() => Barras(f) == "500=500 200=200 300=300 40=40"), Barras(f));
+        }
+
+        [Fact]
+        public void SemRespostaAsBarrasMostramComm_error_value()
+        {
+            Assert.Empty(Bargraphs());
+            var f = p.MdiChildren.OfType<BarGraphForm>().Single();
+            Assert.True(Mostram(() => Barras(f) == "100=100 200=200 300=300 40=40"), Barras(f));
+            // The device hangs: it keeps the connection but answers nothing until it goes on.
+            int pid = C<Process>(device, "device").Id;
+            Process.Start("kill", "-STOP " + pid).WaitForExit();
+            try { Assert.True(Mostram(() => Barras(f) == "7=7 7=7 7=7 7=7"), Barras(f)); }
+            finally { Process.Start("kill", "-CONT " + pid).WaitForExit(); }
+        }
+
+        [Fact]
+        public void RecusadoComAConfiguracaoDoLoggerAberta()
+        {
+            Ui.Mensagens(() => C<ToolStripItem>(p, "aquisicoesConfBtn").PerformClick());
+            Assert.Single(p.MdiChildren.OfType<AquisicaoConfForm>());
+            Assert.Contains("Não é possível abrir os bargraphs enquanto existir janela de configuração do logger aberta!", Assert.Single(Bargraphs()));
+            Assert.Empty(p.MdiChildren.OfType<BarGraphForm>());
+        }
+    }
+}
