@@ -77,7 +77,8 @@ namespace ConfiguradorLinha2000.Tests
             return p.MdiChildren.OfType<GraficoOnLine>().Last();
         }
 
-        // Answers r to the message boxes shown while acao runs; returns their texts.
+        // Answers r to the message boxes shown while acao runs; returns their texts. A timer, not Application.Idle:
+        // Mono raises no Idle inside a box opened by a timer tick during DoEvents (Espera), as Suicide_me's question is.
         static List<string> Responder(DialogResult r, Action acao)
         {
             var textos = new List<string>();
@@ -89,8 +90,10 @@ namespace ConfiguradorLinha2000.Tests
                     m.DialogResult = r;
                 }
             };
-            Application.Idle += h;
-            try { acao(); } finally { Application.Idle -= h; }
+            var t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += h;
+            t.Start();
+            try { acao(); } finally { t.Dispose(); }
             return textos;
         }
 
@@ -242,6 +245,64 @@ namespace ConfiguradorLinha2000.Tests
                 SplashForm.alarmesDisparados.Clear();
                 g.Close();
                 Assert.True(g.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void SemRespostaOsCanaisRecebemComm_error_value()
+        {
+            Settings.Default.comm_error_type = "2";
+            Settings.Default.comm_error_value = "-7";
+            ComGrafico((p, g) =>
+            {
+                Tecla(g, Keys.S);
+                Assert.True(Espera(() => Y(g, 0) == 123.4));
+                // The reader reopens a closed link, so the instrument is unplugged by pointing the link where none is.
+                Reader._tcp.CloseConnection();
+                Reader._tcp = new Velsarix.CommSuper.ModbusTCP("127.0.0.2", 1000, 3);
+                Assert.True(Espera(() => Y(g, 0) == -7 && Y(g, 1) == -7));
+            });
+        }
+
+        [Fact]
+        public void SemInstrumentoOfereceADemonstracao()
+        {
+            Settings.Default.ip = "127.0.0.2";
+            ComGrafico((p, g) =>
+            {
+                var msgs = Responder(DialogResult.No, () => Espera(() => g.IsDisposed));
+                Assert.Equal("Não foi detectado instrumento. Deseja executar uma demonstração?", Assert.Single(msgs));
+                g = Abrir(p);
+                Responder(DialogResult.Yes, () => Espera(() => C<Label>(g, "demoLabel").Visible));
+                Assert.Equal("MODO DEMO", C<Label>(g, "demoLabel").Text);
+                Tecla(g, Keys.S);
+                Assert.True(Espera(() => Y(g, 1) >= 100 && Y(g, 1) <= 300));
+            });
+        }
+
+        [Fact]
+        public void OrdemERecolhimentoDasFaixasGuardados()
+        {
+            // The icons the collapse button swaps are read from the program folder, which is the test host's.
+            foreach (string f in new[] { "Expandir.png", "Esconder.png" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ICO"));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ICO", f), Path.Combine(Application.StartupPath, "ICO", f), true);
+            }
+            ComGrafico((p, g) =>
+            {
+                var penas = C<ToolStripEx>(g, "penasToolStrip");
+                typeof(Control).GetMethod("OnDragDrop", Todos).Invoke(C<ToolStripEx>(g, "controleGraficoToolStrip"),
+                    new object[] { new DragEventArgs(new DataObject(penas), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+                int posicao = penas.Parent.Controls.GetChildIndex(penas);
+                Assert.StartsWith("penasToolStrip;", Settings.Default.ordem_tools);
+                C<ToolStripButton>(g, "EsconderExpandir5").PerformClick();
+                Assert.Contains("penasToolStrip;True;", Settings.Default.expandir_esconder);
+                g.Close();
+                g = Abrir(p);
+                penas = C<ToolStripEx>(g, "penasToolStrip");
+                Assert.Equal(posicao, penas.Parent.Controls.GetChildIndex(penas));
+                Assert.True(C<ToolStripButton>(g, "EsconderExpandir5").Checked);
             });
         }
 

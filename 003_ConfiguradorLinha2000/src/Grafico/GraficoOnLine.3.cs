@@ -610,7 +610,7 @@ namespace Grafico
                 {
                     // A missing icon file throws, and the catch below drops the whole toggle, so
                     // the group keeps its state.
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Expandir.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir1.Image = img;
                     EsconderExpandir1.Checked = true;
                     EsconderExpandir1.Text = "Expandir";
@@ -619,7 +619,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Esconder.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir1.Image = img;
                     EsconderExpandir1.Checked = false;
                     EsconderExpandir1.Text = "Esconder";
@@ -640,7 +640,7 @@ namespace Grafico
             {
                 if (EsconderExpandir2.Checked == false)
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Expandir.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir2.Image = img;
                     EsconderExpandir2.Checked = true;
                     EsconderExpandir2.Text = "Expandir";
@@ -650,7 +650,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Esconder.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir2.Image = img;
                     EsconderExpandir2.Checked = false;
                     EsconderExpandir2.Text = "Esconder";
@@ -672,7 +672,7 @@ namespace Grafico
             {
                 if (EsconderExpandir3.Checked == false)
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Expandir.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir3.Image = img;
                     EsconderExpandir3.Checked = true;
                     EsconderExpandir3.Text = "Expandir";
@@ -684,7 +684,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Esconder.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir3.Image = img;
                     EsconderExpandir3.Checked = false;
                     EsconderExpandir3.Text = "Esconder";
@@ -708,7 +708,7 @@ namespace Grafico
             {
                 if (EsconderExpandir4.Checked == false)
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Expandir.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir4.Image = img;
                     EsconderExpandir4.Checked = true;
                     EsconderExpandir4.Text = "Expandir";
@@ -718,7 +718,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Esconder.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir4.Image = img;
                     EsconderExpandir4.Checked = false;
                     EsconderExpandir4.Text = "Esconder";
@@ -740,7 +740,7 @@ namespace Grafico
             {
                 if (EsconderExpandir5.Checked == false)
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Expandir.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir5.Image = img;
                     EsconderExpandir5.Checked = true;
                     EsconderExpandir5.Text = "Expandir";
@@ -749,7 +749,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Esconder.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir5.Image = img;
                     EsconderExpandir5.Checked = false;
                     EsconderExpandir5.Text = "Esconder";
@@ -770,7 +770,7 @@ namespace Grafico
             {
                 if (EsconderExpandir6.Checked == false)
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Expandir.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir6.Image = img;
                     EsconderExpandir6.Checked = true;
                     EsconderExpandir6.Text = "Expandir";
@@ -778,7 +778,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Application.StartupPath + @"\ICO\Esconder.png");
+                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir6.Image = img;
                     EsconderExpandir6.Checked = false;
                     EsconderExpandir6.Text = "Esconder";
