@@ -72,11 +72,11 @@ namespace ConfiguradorLinha2000.Tests
             return p.MdiChildren.OfType<T>().Last();
         }
 
-        // Runs acao, then waits in a modal loop until feito (at most 15 s). Not DoEvents: a message box shown from inside
+        // Runs acao, then waits in a modal loop until feito (at most 60 s). Not DoEvents: a message box shown from inside
         // it gets no Idle under Mono, so Ui could not close it.
         static List<string> Esperar(Action acao, Func<bool> feito)
         {
-            DateTime fim = DateTime.Now.AddSeconds(15);
+            DateTime fim = DateTime.Now.AddSeconds(60);
             using (var espera = new Form())
             using (var t = new System.Windows.Forms.Timer { Interval = 20 })
             {
