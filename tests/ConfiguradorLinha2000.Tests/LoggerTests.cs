@@ -72,16 +72,21 @@ namespace ConfiguradorLinha2000.Tests
             return p.MdiChildren.OfType<T>().Last();
         }
 
-        // Runs acao, then waits in a modal loop until feito (at most 60 s). Not DoEvents: a message box shown from inside
-        // it gets no Idle under Mono, so Ui could not close it.
+        // Waits in a modal loop, running acao from its first tick, until feito (at most 60 s). Not DoEvents: a message
+        // box shown from inside it gets no Idle under Mono, so Ui could not close it. acao runs once the loop's window
+        // exists: under Mono two threads creating windows at once (the download's LoadingForm) can deadlock X11.
         static List<string> Esperar(Action acao, Func<bool> feito)
         {
             DateTime fim = DateTime.Now.AddSeconds(60);
             using (var espera = new Form())
             using (var t = new System.Windows.Forms.Timer { Interval = 20 })
             {
-                t.Tick += (s, e) => { if (feito() || DateTime.Now > fim) espera.Close(); };
-                return Ui.Mensagens(() => { acao(); t.Start(); espera.ShowDialog(); t.Stop(); });
+                t.Tick += (s, e) =>
+                {
+                    if (acao != null) { Action a = acao; acao = null; a(); }
+                    else if (feito() || DateTime.Now > fim) espera.Close();
+                };
+                return Ui.Mensagens(() => { t.Start(); espera.ShowDialog(); t.Stop(); });
             }
         }
 
