@@ -103,6 +103,11 @@ namespace ConfiguradorLinha2000.Tests
             {
                 Assert.Equal("Valor Atual: 13", arvore.Nodes["SET.P"].Nodes["R3"].Nodes["R3"].Text);
                 Assert.Equal("Valor Atual: 10", arvore.Nodes["GERAL"].Nodes["R0"].Nodes["R0"].Text);
+                // J28: the list view shows every register flat, then the tree comes back from the same reading.
+                Chamar(f, "modoListaBtn_Click", null);
+                Assert.Equal("3 - R3", arvore.Nodes["R3"].Text);
+                Chamar(f, "modoArvoreBtn_Click", null);
+                Assert.Equal("Valor Atual: 13", arvore.Nodes["SET.P"].Nodes["R3"].Nodes["R3"].Text);
             });
         }
 
