@@ -75,7 +75,7 @@ namespace ConfiguradorLinha2000.Tests
         // Waits in a modal loop, running acao from its first tick, until feito (at most 60 s). Not DoEvents: a message
         // box shown from inside it gets no Idle under Mono, so Ui could not close it. acao runs once the loop's window
         // exists: under Mono two threads creating windows at once (the download's LoadingForm) can deadlock X11.
-        static List<string> Esperar(Action acao, Func<bool> feito)
+        internal static List<string> Esperar(Action acao, Func<bool> feito)
         {
             DateTime fim = DateTime.Now.AddSeconds(60);
             using (var espera = new Form())
