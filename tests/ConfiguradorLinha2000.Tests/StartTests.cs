@@ -36,8 +36,9 @@ namespace ConfiguradorLinha2000.Tests
         {
             EventHandler sim = (s, e) =>
             {
-                foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
-                    if (m.GetType().Name == "MessageBoxForm" && m.Text == "Confirmação") m.DialogResult = DialogResult.Yes;
+                lock (Ui.Vez)
+                    foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
+                        if (m.GetType().Name == "MessageBoxForm" && m.Text == "Confirmação") m.DialogResult = DialogResult.Yes;
             };
             Application.Idle += sim;
             try { acao(); } finally { Application.Idle -= sim; }

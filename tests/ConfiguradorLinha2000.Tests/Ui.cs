@@ -13,6 +13,10 @@ namespace ConfiguradorLinha2000.Tests
     // has already answered).
     public static class Ui
     {
+        // Idle comes on every thread that runs a message loop (a box shown from a worker too): handlers that answer
+        // message boxes take this lock, so a box is answered once.
+        internal static readonly object Vez = new object();
+
         public static List<string> Mensagens(Action acao, Func<Form, bool> quem = null, Action<Form> agir = null)
         {
             var textos = new List<string>();
@@ -24,12 +28,15 @@ namespace ConfiguradorLinha2000.Tests
                 catch (InvalidOperationException) { return; }
                 foreach (Form f in abertas)
                 {
-                    if (!f.Visible || vistos.Contains(f) || f.DialogResult != DialogResult.None) continue;
+                    if (!f.Visible || vistos.Contains(f)) continue;
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        vistos.Add(f);
-                        textos.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.Close();
+                        lock (Vez)
+                        {
+                            if (f.DialogResult != DialogResult.None || !vistos.Add(f)) continue;
+                            textos.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.Close();
+                        }
                         break;
                     }
                     if (quem != null && quem(f))
