@@ -53,7 +53,14 @@ namespace ConfiguradorLinha2000.Tests
                 object fd = f.GetType().GetField("owner", Todos).GetValue(f);
                 // The dialog opens in its last folder (~/.mono/mwf_config), else ~/Desktop, and refuses either if it is gone.
                 object vista = typeof(FileDialog).GetField("mwfFileView", Todos).GetValue(fd);
+                // Each folder is listed by a worker thread that answers through the dialog: the dialog closes only after
+                // they end (a worker answering a closed dialog ends the process).
+                object vfs = vista.GetType().GetField("vfs", Todos).GetValue(vista);
+                Func<System.Threading.Thread> listando = () => (System.Threading.Thread)vfs.GetType().GetField("worker", Todos).GetValue(vfs);
+                System.Threading.Thread primeiro = listando();
                 vista.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(vista, new object[] { null, Path.GetDirectoryName(fila.Peek()) });
+                foreach (var t in new[] { primeiro, listando() })
+                    if (t != null) t.Join(10000);
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Todos).GetValue(fd)).Text = fila.Dequeue();
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Todos).Invoke(fd, new object[] { null, EventArgs.Empty });
             });
