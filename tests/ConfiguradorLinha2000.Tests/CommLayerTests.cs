@@ -13,10 +13,7 @@ namespace ConfiguradorLinha2000.Tests
         public CommLayerTests(DeviceFixture device)
         {
             this.device = device;
-            Settings.Default.modo_com = "tcp";
-            Settings.Default.ip = "127.0.0.1";
-            Settings.Default.ender = "1";
-            Settings.Default.timeout_tcp = "1000";
+            DeviceFixture.PelaRede();
         }
 
         [Fact]

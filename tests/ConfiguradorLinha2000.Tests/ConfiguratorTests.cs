@@ -20,10 +20,7 @@ namespace ConfiguradorLinha2000.Tests
         public ConfiguratorTests(DeviceFixture device, DatabaseFixture db)
         {
             this.device = device;
-            Settings.Default.modo_com = "tcp";
-            Settings.Default.ip = "127.0.0.1";
-            Settings.Default.ender = "1";
-            Settings.Default.timeout_tcp = "1000";
+            DeviceFixture.PelaRede();
             Settings.Default.tipo_dado = "1";
             Settings.Default.modelo_atual = "LT-9";
             if (new ModeloDal().ObterModelosPorNome("LT-9") != null) return;

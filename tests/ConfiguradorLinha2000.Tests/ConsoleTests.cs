@@ -45,10 +45,7 @@ namespace ConfiguradorLinha2000.Tests
         {
             ajustes = ajustes.Concat(new[] { "modo_com", "ip", "ender", "timeout_tcp" }).ToArray();
             object[] antes = ajustes.Select(a => Settings.Default[a]).ToArray();
-            Settings.Default.modo_com = "tcp";
-            Settings.Default.ip = "127.0.0.1";
-            Settings.Default.ender = "1";
-            Settings.Default.timeout_tcp = "1000";
+            DeviceFixture.PelaRede();
             try
             {
                 StartTests.ComPrincipal(p =>

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
+using ConfiguradorLinha2000.Properties;
 using Velsarix.CommSuper;
 using Xunit;
 
@@ -32,6 +33,15 @@ namespace ConfiguradorLinha2000.Tests
             for (int i = 0; ; i++)
                 try { using (new TcpClient("127.0.0.1", 502)) break; }
                 catch (SocketException) { if (i == 100 || device.HasExited) throw; Thread.Sleep(100); }
+        }
+
+        /// <summary>The program's settings pointed at this device: TCP, 127.0.0.1, node 1, 1 s timeout.</summary>
+        public static void PelaRede()
+        {
+            Settings.Default.modo_com = "tcp";
+            Settings.Default.ip = "127.0.0.1";
+            Settings.Default.ender = "1";
+            Settings.Default.timeout_tcp = "1000";
         }
 
         /// <summary>Writes valores from endereco on in bank banco, then selects bank 5 again.</summary>

@@ -15,10 +15,7 @@ namespace ConfiguradorLinha2000.Tests
         public ReadWriteFormsTests(DeviceFixture device)
         {
             this.device = device;
-            Settings.Default.modo_com = "tcp";
-            Settings.Default.ip = "127.0.0.1";
-            Settings.Default.ender = "1";
-            Settings.Default.timeout_tcp = "1000";
+            DeviceFixture.PelaRede();
             Settings.Default.tipo_dado = "1";
         }
 
