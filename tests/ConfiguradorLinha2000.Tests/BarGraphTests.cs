@@ -27,7 +27,7 @@ namespace ConfiguradorLinha2000.Tests
         const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static readonly string[] Chaves = { "modo_com", "ip", "timeout_tcp", "tipo_dado", "scan_min_time", "modelo_atual", "comm_error_type", "comm_error_value" };
         static readonly Modelo Lt = new Modelo { Model = "LT-100", Entradas = 4 };
-        readonly Dictionary<string, object> antes = Chaves.ToDictionary(c => c, c => Settings.Default[c]);
+        readonly AjustesGuardados antes = new AjustesGuardados(Chaves);
         readonly DeviceFixture device;
         readonly Principal p;
 
@@ -59,7 +59,7 @@ namespace ConfiguradorLinha2000.Tests
             SplashForm.frm = null;
             new RegistroDal().ExcluirRegistrosPorModelo(Lt);
             new ModeloDal().ExcluirModelo(Lt);
-            foreach (var c in antes) Settings.Default[c.Key] = c.Value;
+            antes.Dispose();
         }
 
         static T C<T>(object o, string nome) { return (T)o.GetType().GetField(nome, Todos).GetValue(o); }

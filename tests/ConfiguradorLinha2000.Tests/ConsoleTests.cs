@@ -43,22 +43,15 @@ namespace ConfiguradorLinha2000.Tests
         // The console of a main window in TCP mode; the settings named are restored afterwards.
         static void ComConsole(Action<Principal, ConsoleForm, Func<string, string>> acao, params string[] ajustes)
         {
-            ajustes = ajustes.Concat(new[] { "modo_com", "ip", "ender", "timeout_tcp" }).ToArray();
-            object[] antes = ajustes.Select(a => Settings.Default[a]).ToArray();
-            DeviceFixture.PelaRede();
-            try
+            using (new AjustesGuardados(ajustes.Concat(new[] { "modo_com", "ip", "ender", "timeout_tcp" }).ToArray()))
             {
+                DeviceFixture.PelaRede();
                 StartTests.ComPrincipal(p =>
                 {
                     Func<string, string> digitar;
                     using (ConsoleForm cf = AbrirConsole(p, out digitar))
                         acao(p, cf, digitar);
                 });
-            }
-            finally
-            {
-                for (int i = 0; i < ajustes.Length; i++) Settings.Default[ajustes[i]] = antes[i];
-                Settings.Default.Save();
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using ConfiguradorLinha2000.Properties;
@@ -58,6 +60,20 @@ namespace ConfiguradorLinha2000.Tests
             device.Kill();
             device.WaitForExit();
             File.Delete(arquivo);
+        }
+    }
+
+    /// <summary>The settings named, as they were when it was made; Dispose puts them back and saves them.</summary>
+    public sealed class AjustesGuardados : IDisposable
+    {
+        readonly Dictionary<string, object> antes;
+
+        public AjustesGuardados(params string[] chaves) { antes = chaves.ToDictionary(c => c, c => Settings.Default[c]); }
+
+        public void Dispose()
+        {
+            foreach (var c in antes) Settings.Default[c.Key] = c.Value;
+            Settings.Default.Save();
         }
     }
 }

@@ -28,15 +28,16 @@ namespace ConfiguradorLinha2000.Tests
     public class GraficoTests : IClassFixture<DatabaseFixture>, IClassFixture<DeviceFixture>, IDisposable
     {
         const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        static readonly string[] Chaves = { "modo_com", "ip", "timeout_tcp", "tipo_dado", "scan_min_time", "flush_time", "db_save_time", "modelo_atual", "salvar_em_BD", "show_penas", "ordem_tools", "expandir_esconder", "comm_error_type", "comm_error_value" };
-        readonly Dictionary<string, object> antes = Chaves.ToDictionary(c => c, c => Settings.Default[c]);
+        readonly AjustesGuardados antes = new AjustesGuardados("modo_com", "ip", "ender", "timeout_tcp", "tipo_dado", "scan_min_time", "flush_time",
+            "db_save_time", "modelo_atual", "salvar_em_BD", "show_penas", "ordem_tools", "expandir_esconder", "comm_error_type", "comm_error_value");
         readonly DeviceFixture device;
 
         public GraficoTests(DeviceFixture device)
         {
             this.device = device;
+            DeviceFixture.PelaRede();
             var s = Settings.Default;
-            s.modo_com = "tcp"; s.ip = "127.0.0.1"; s.timeout_tcp = "1000"; s.tipo_dado = "0"; s.scan_min_time = "200";
+            s.tipo_dado = "0"; s.scan_min_time = "200";
             s.flush_time = "600000"; s.modelo_atual = "LT-100"; s.salvar_em_BD = false; s.show_penas = s.ordem_tools = s.expandir_esconder = "";
             if (new ModeloDal().ObterModelosPorNome("LT-100") == null)
             {
@@ -50,8 +51,7 @@ namespace ConfiguradorLinha2000.Tests
 
         public void Dispose()
         {
-            foreach (var c in antes) Settings.Default[c.Key] = c.Value;
-            Settings.Default.Save();
+            antes.Dispose();
         }
 
         static T C<T>(object o, string nome) { return (T)o.GetType().GetField(nome, Todos).GetValue(o); }

@@ -22,10 +22,9 @@ namespace ConfiguradorLinha2000.Tests
     public class LoggerTests : IClassFixture<DatabaseFixture>, IDisposable
     {
         const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        static readonly string[] Ajustes = { "modo_com", "ip", "ender", "timeout_tcp", "modelo_atual" };
         static readonly Modelo Lt = new Modelo { Model = "LT-100", Registros = 30, Entradas = 4 };
         static readonly DateTime Inicio = new DateTime(2024, 3, 13, 14, 0, 0);
-        readonly object[] antes = Ajustes.Select(a => Settings.Default[a]).ToArray();
+        readonly AjustesGuardados antes = new AjustesGuardados("modo_com", "ip", "ender", "timeout_tcp", "modelo_atual");
         readonly CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
         readonly DeviceFixture device;
         readonly Principal p = new Principal();
@@ -34,8 +33,8 @@ namespace ConfiguradorLinha2000.Tests
         {
             this.device = device;
             CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            string[] valores = { "tcp", "127.0.0.1", "1", "1000", "LT-100" };
-            for (int i = 0; i < Ajustes.Length; i++) Settings.Default[Ajustes[i]] = valores[i];
+            DeviceFixture.PelaRede();
+            Settings.Default.modelo_atual = "LT-100";
             new ModeloDal().InserirModelo(Lt);
             for (int i = 1; i <= 3; i++)
                 new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-" + i, endereco = 19 + i });
@@ -57,7 +56,7 @@ namespace ConfiguradorLinha2000.Tests
             Principal._gr = null;
             new RegistroDal().ExcluirRegistrosPorModelo(Lt);
             new ModeloDal().ExcluirModelo(Lt);
-            for (int i = 0; i < Ajustes.Length; i++) Settings.Default[Ajustes[i]] = antes[i];
+            antes.Dispose();
             CultureInfo.DefaultThreadCurrentCulture = null;
             Thread.CurrentThread.CurrentCulture = cultura;
         }
