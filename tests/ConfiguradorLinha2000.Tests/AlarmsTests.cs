@@ -232,7 +232,7 @@ namespace ConfiguradorLinha2000.Tests
     // J52, J51 and J53 on the on-line trend as the main window opens it, acquiring from the device as GraficoTests
     // sets it up (LT-100: channel 0 with one decimal on pen Canal1).
     [Collection("grafico")]
-    public class AlarmesNoGraficoTests : IClassFixture<DatabaseFixture>, IClassFixture<DeviceFixture>
+    public class AlarmesNoGraficoTests : IClassFixture<DeviceFixture>
     {
         readonly DeviceFixture device;
         public AlarmesNoGraficoTests(DeviceFixture device) { this.device = device; }
@@ -256,7 +256,8 @@ namespace ConfiguradorLinha2000.Tests
                         f.Close();
                     });
                     C<ToolStripButton>(g, "startBtn").PerformClick();
-                    Func<string> eventos = () => string.Join(",", new AlarmesDAL().ObterAlarmes().Tables[0].Rows.Cast<DataRow>().Select(r => r["nome_alarme"] + " " + r["id_evento"]));
+                    Func<string> eventos = () => string.Join(",", new AlarmesDAL().ObterAlarmes().Tables[0].Rows.Cast<DataRow>()
+                        .Where(r => r["nome_alarme"].Equals("T1")).Select(r => r["nome_alarme"] + " " + r["id_evento"]));
                     Action galeria = () => AlarmsTests.Chamar(g, "ChecarAlarmes", null, null);
                     var itens = C<ToolStripGallery>(g, "galeriaDeAlarmes");
                     Color padrao = C<Color>(g, "padrao");
@@ -281,7 +282,7 @@ namespace ConfiguradorLinha2000.Tests
                     // The acknowledgement keeps the time of the occurrence it answers.
                     Assert.Empty(Ui.Modal<AlarmesViewForm>(() => AlarmsTests.Chamar(g, "MostrarAnunciadorAlarmeLauncher", null, null), f =>
                     {
-                        Assert.Equal("T1/Alarme,T1/Reconhecido,T1/Normalizado", AlarmsTests.Nomes(AlarmsTests.Grade(f)));
+                        Assert.Equal("T1/Alarme,T1/Reconhecido,T1/Normalizado", string.Join(",", AlarmsTests.Nomes(AlarmsTests.Grade(f)).Split(',').Where(n => n.StartsWith("T1/"))));
                         f.Close();
                     }));
 

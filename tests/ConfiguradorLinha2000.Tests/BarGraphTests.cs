@@ -22,7 +22,7 @@ namespace ConfiguradorLinha2000.Tests
     // Issue 16: the bar graphs as Principal opens them, in TCP mode against stubs/ModbusDevice. Model LT-100 has four
     // inputs; its DP- registers 20..23 hold 0, 0, 0 and 1 decimals.
     [Collection("bargraph")]
-    public class BarGraphTests : IClassFixture<DatabaseFixture>, IClassFixture<DeviceFixture>, IDisposable
+    public class BarGraphTests : IClassFixture<DeviceFixture>, IDisposable
     {
         const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static readonly string[] Chaves = { "modo_com", "ip", "timeout_tcp", "tipo_dado", "scan_min_time", "modelo_atual", "comm_error_type", "comm_error_value" };
@@ -41,9 +41,6 @@ namespace ConfiguradorLinha2000.Tests
                 new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-" + i, endereco = 19 + i });
             device.Grava(5, 20, 0, 0, 0, 1);
             device.Grava(5, 0, 100, 200, 300, 400);
-            string ico = Path.Combine(Application.StartupPath, "ICO", "Window.png");
-            Directory.CreateDirectory(Path.GetDirectoryName(ico));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ICO", "Window.png"), ico, true);
             p = SplashForm.frm = new Principal();
             Assert.Empty(Ui.Mensagens(p.Show));
         }

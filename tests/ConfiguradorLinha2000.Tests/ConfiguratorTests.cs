@@ -13,22 +13,29 @@ namespace ConfiguradorLinha2000.Tests
 {
     // Issue 9: the on-line configurator as Principal opens it, in TCP mode against the device stand-in.
     [Collection("device")]
-    public class ConfiguratorTests : IClassFixture<DatabaseFixture>
+    public class ConfiguratorTests : IDisposable
     {
         readonly DeviceFixture device;
+        static readonly Modelo Lt = new Modelo { Model = "LT-9", Descricao = "", Registros = 4, Coils = 3, Entradas = 2, IgnorarRegistros = "" };
 
-        public ConfiguratorTests(DeviceFixture device, DatabaseFixture db)
+        public ConfiguratorTests(DeviceFixture device)
         {
             this.device = device;
             DeviceFixture.PelaRede();
             Settings.Default.tipo_dado = "1";
             Settings.Default.modelo_atual = "LT-9";
-            if (new ModeloDal().ObterModelosPorNome("LT-9") != null) return;
-            new ModeloDal().InserirModelo(new Modelo { Model = "LT-9", Descricao = "", Registros = 4, Coils = 3, Entradas = 2, IgnorarRegistros = "" });
+            new ModeloDal().InserirModelo(Lt);
             for (int i = 0; i < 4; i++)
                 new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-9", nome = "R" + i, descricao = "reg " + i, endereco = i, Categoria = i < 2 ? "GERAL" : "SET.P" });
             for (int i = 0; i < 3; i++)
                 new CoilDal().InserirRegistro(new Coil { idDoModelo = "LT-9", nome = "C" + i, descricao = "coil " + i, endereco = i, Categoria = "SAIDAS" });
+        }
+
+        public void Dispose()
+        {
+            new RegistroDal().ExcluirRegistrosPorModelo(Lt);
+            new CoilDal().ExcluirRegistrosPorModelo(Lt);
+            new ModeloDal().ExcluirModelo(Lt);
         }
 
         static void Handler(Principal p, string nome)

@@ -15,7 +15,7 @@ namespace ConfiguradorLinha2000.Tests
 {
     /// <summary>Issue 15: the system console as Principal opens it; registers in TCP mode against stubs/ModbusDevice.</summary>
     [Collection("device")]
-    public class ConsoleTests : IClassFixture<DatabaseFixture>
+    public class ConsoleTests
     {
         const string Prompt = "\r\nVR2000>";
 
@@ -87,6 +87,7 @@ namespace ConfiguradorLinha2000.Tests
                 Assert.EndsWith(">max points= 1\r\n" + Prompt, digitar("show max points"));
                 // Two on-line readings of channel 1 saved as Dbsave saves them: the period brings back one.
                 var h = new HistorianDAL();
+                DateTime t0 = DateTime.Now.AddSeconds(-3);
                 var ds = new DataSet("1");
                 DataTable t = ds.Tables.Add();
                 t.Columns.Add("Date", typeof(DateTime));
@@ -96,7 +97,7 @@ namespace ConfiguradorLinha2000.Tests
                     t.Rows.Add(DateTime.Now.AddSeconds(-i), 1.5);
                     h.SalvarDataSetOnlineParaHistorico(new List<DataSet> { ds });
                 }
-                Assert.Single(Assert.Single(h.ObterDadosDeAquisicaoOnLinePorData(DateTime.Now.AddMinutes(-1), DateTime.Now)).Tables[0].Rows);
+                Assert.Single(Assert.Single(h.ObterDadosDeAquisicaoOnLinePorData(t0, DateTime.Now)).Tables[0].Rows);
             }, "recover_max_points");
         }
 

@@ -12,30 +12,8 @@ using Xunit;
 
 namespace ConfiguradorLinha2000.Tests
 {
-    // The DAL opens Application.StartupPath\db\…; under dotnet test on Mono that is the test host's own
-    // folder (Environment.GetCommandLineArgs()[0]), so a fresh copy of the built databases goes there for
-    // the run and is removed afterwards.
-    public class DatabaseFixture : IDisposable
-    {
-        public static readonly string Db = Path.Combine(Application.StartupPath, "db");
-
-        public DatabaseFixture()
-        {
-            string feito = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db");
-            if (Directory.Exists(Db)) Directory.Delete(Db, true);
-            Directory.CreateDirectory(Path.Combine(Db, "mod"));
-            File.Copy(Path.Combine(feito, "VR2000.sdf"), Path.Combine(Db, "VR2000.sdf"));
-            File.Copy(Path.Combine(feito, "mod", "historian.sdf"), Path.Combine(Db, "mod", "historian.sdf"));
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(Db, true);
-        }
-    }
-
     [CollectionDefinition("Database")]
-    public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
+    public class DatabaseCollection { }
 
     [Collection("Database")]
     public class DatabaseTests
@@ -84,14 +62,14 @@ namespace ConfiguradorLinha2000.Tests
                 md.Descricao = "outro";
                 dal.AtualizarModelo(md);
                 Assert.Equal("outro", dal.ObterModelosPorNome("vr-t").Descricao);
-                Assert.Equal("3;4", Assert.Single(dal.ObterModelosCadastrados()).IgnorarRegistros);
+                Assert.Equal("3;4", dal.ObterModelosCadastrados().Single(m => m.Model == "VR-T").IgnorarRegistros);
 
                 var cfg = new ConfiguracaoDal();
                 cfg.InserirConfiguracao(new Configuracao { idModelo = "VR-T", Nome = "c", Data = DateTime.Now, idResponsavel = 1 });
                 Assert.Single(cfg.ObterConfiguracoesPorModelo(md));
                 dal.ExcluirModelo(md);
                 Assert.Null(dal.ObterModelosPorNome("VR-T"));
-                Assert.Empty(cfg.ObterConfiguracoes());
+                Assert.Empty(cfg.ObterConfiguracoesPorModelo(md));
             }));
         }
 
@@ -162,7 +140,7 @@ namespace ConfiguradorLinha2000.Tests
             {
                 var h = new HistorianDAL();
                 DateTime t0 = DateTime.Today.AddDays(1 - DateTime.Today.Day);
-                Assert.True(File.Exists(Path.Combine(DatabaseFixture.Db, "historian", t0.Year.ToString(), t0.Month + ".sdf")));
+                Assert.True(File.Exists(Path.Combine(PastaDoPrograma.Db, "historian", t0.Year.ToString(), t0.Month + ".sdf")));
                 h.SalvarDataSetParaHistorico(new List<DataSet> { Canal("1", t0, 3), Canal("12", t0, 1) }, 7);
 
                 var salvo = h.ObterDadosDeAquisicaoSalva(7);
@@ -195,7 +173,7 @@ namespace ConfiguradorLinha2000.Tests
         [Fact]
         public void BackupCompressedAndRestored()
         {
-            string db = Path.Combine(DatabaseFixture.Db, "VR2000.sdf"), pbk = Path.GetTempFileName(), volta = Path.GetTempFileName();
+            string db = Path.Combine(PastaDoPrograma.Db, "VR2000.sdf"), pbk = Path.GetTempFileName(), volta = Path.GetTempFileName();
             Velsarix.ZIP.Compactador.CompressToFile(db, pbk);
             Velsarix.ZIP.Compactador.UnCompressToFile(pbk, volta);
             Assert.Equal(File.ReadAllBytes(db), File.ReadAllBytes(volta));

@@ -25,12 +25,13 @@ namespace ConfiguradorLinha2000.Tests
     // Issue 11: the on-line trend as Principal opens it, in TCP mode against stubs/ModbusDevice. Model LT-100 has two
     // inputs; its DP- registers 100 and 101 hold 1 and 2 decimals; channels 0 and 1 hold 1234 and 65535.
     [Collection("grafico")]
-    public class GraficoTests : IClassFixture<DatabaseFixture>, IClassFixture<DeviceFixture>, IDisposable
+    public class GraficoTests : IClassFixture<DeviceFixture>, IDisposable
     {
         const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         readonly AjustesGuardados antes = new AjustesGuardados("modo_com", "ip", "ender", "timeout_tcp", "tipo_dado", "scan_min_time", "flush_time",
             "db_save_time", "modelo_atual", "salvar_em_BD", "show_penas", "ordem_tools", "expandir_esconder", "comm_error_type", "comm_error_value");
         readonly DeviceFixture device;
+        static readonly Modelo Lt = new Modelo { Model = "LT-100", Descricao = "", IgnorarRegistros = "", Entradas = 2 };
 
         public GraficoTests(DeviceFixture device)
         {
@@ -39,18 +40,17 @@ namespace ConfiguradorLinha2000.Tests
             var s = Settings.Default;
             s.tipo_dado = "0"; s.scan_min_time = "200";
             s.flush_time = "600000"; s.modelo_atual = "LT-100"; s.salvar_em_BD = false; s.show_penas = s.ordem_tools = s.expandir_esconder = "";
-            if (new ModeloDal().ObterModelosPorNome("LT-100") == null)
-            {
-                new ModeloDal().InserirModelo(new Modelo { Model = "LT-100", Descricao = "", IgnorarRegistros = "", Entradas = 2 });
-                new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-1", endereco = 100 });
-                new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-2", endereco = 101 });
-            }
+            new ModeloDal().InserirModelo(Lt);
+            new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-1", endereco = 100 });
+            new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-2", endereco = 101 });
             device.Grava(5, 100, 1, 2);
             device.Grava(5, 0, 1234, 65535);
         }
 
         public void Dispose()
         {
+            new RegistroDal().ExcluirRegistrosPorModelo(Lt);
+            new ModeloDal().ExcluirModelo(Lt);
             antes.Dispose();
         }
 
@@ -111,6 +111,8 @@ namespace ConfiguradorLinha2000.Tests
             }
             finally
             {
+                // The window gallery's timer first: a failing tick would keep the charts open.
+                C<System.Windows.Forms.Timer>(p, "atualizadorJanelas").Stop();
                 SplashForm.nivelUsuario = true;
                 SplashForm.alarmesDisparados.Clear();
                 foreach (var g in p.MdiChildren.OfType<GraficoOnLine>()) g.Close();
@@ -283,12 +285,6 @@ namespace ConfiguradorLinha2000.Tests
         [Fact]
         public void OrdemERecolhimentoDasFaixasGuardados()
         {
-            // The icons the collapse button swaps are read from the program folder, which is the test host's.
-            foreach (string f in new[] { "Expandir.png", "Esconder.png" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ICO"));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ICO", f), Path.Combine(Application.StartupPath, "ICO", f), true);
-            }
             ComGrafico((p, g) =>
             {
                 var penas = C<ToolStripEx>(g, "penasToolStrip");

@@ -19,7 +19,7 @@ namespace ConfiguradorLinha2000.Tests
     // Issue 14: the data logger through the windows Principal opens, against the device with model LT-100 (4 inputs,
     // decimals DP-1..DP-3 at registers 20..22), in pt-BR as the program parses its dates.
     [Collection("device")]
-    public class LoggerTests : IClassFixture<DatabaseFixture>, IDisposable
+    public class LoggerTests : IDisposable
     {
         const BindingFlags Todos = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static readonly Modelo Lt = new Modelo { Model = "LT-100", Registros = 30, Entradas = 4 };
@@ -39,9 +39,6 @@ namespace ConfiguradorLinha2000.Tests
             for (int i = 1; i <= 3; i++)
                 new RegistroDal().InserirRegistro(new Registro { idDoModelo = "LT-100", nome = "DP-" + i, endereco = 19 + i });
             device.Grava(5, 20, 1, 0, 2);
-            string ico = Path.Combine(Application.StartupPath, "ICO", "Window.png");
-            Directory.CreateDirectory(Path.GetDirectoryName(ico));
-            if (!File.Exists(ico)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ICO", "Window.png"), ico);
             SplashForm.frm = p;
             Assert.Empty(Ui.Mensagens(p.Show));
         }

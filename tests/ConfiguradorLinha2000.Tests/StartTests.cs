@@ -168,9 +168,6 @@ namespace ConfiguradorLinha2000.Tests
         [Fact]
         public void GaleriaDeJanelas()
         {
-            string ico = Path.Combine(Application.StartupPath, "ICO", "Window.png");
-            Directory.CreateDirectory(Path.GetDirectoryName(ico));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ICO", "Window.png"), ico, true);
             ComPrincipal(p =>
             {
                 var a = new Form { Text = "A", MdiParent = p };
@@ -396,7 +393,7 @@ namespace ConfiguradorLinha2000.Tests
             using (var gz = new GZipStream(File.OpenRead(pbk), CompressionMode.Decompress))
                 gz.CopyTo(copia);
             File.Delete(pbk);
-            Assert.Equal(File.ReadAllBytes(Path.Combine(DatabaseFixture.Db, "VR2000.sdf")), copia.ToArray());
+            Assert.Equal(File.ReadAllBytes(Path.Combine(PastaDoPrograma.Db, "VR2000.sdf")), copia.ToArray());
         }
     }
 }

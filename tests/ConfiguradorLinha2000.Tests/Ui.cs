@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 // The tests share static state (settings, message boxes, port 502), so they run one at a time.
@@ -10,7 +11,7 @@ namespace ConfiguradorLinha2000.Tests
 {
     // Drives modal windows from a test: each time the UI goes idle, the first visible window that `quem` accepts is
     // handed to `agir` (once per window). Message boxes are closed and their texts returned (not those another handler
-    // has already answered).
+    // has already answered). A window whose `agir` fails is closed, and the failure is thrown once acao returns.
     public static class Ui
     {
         // Idle comes on every thread that runs a message loop (a box shown from a worker too): handlers that answer
@@ -21,6 +22,7 @@ namespace ConfiguradorLinha2000.Tests
         {
             var textos = new List<string>();
             var vistos = new HashSet<Form>();
+            ExceptionDispatchInfo falha = null;
             EventHandler tratar = (s, e) =>
             {
                 List<Form> abertas;
@@ -42,7 +44,8 @@ namespace ConfiguradorLinha2000.Tests
                     if (quem != null && quem(f))
                     {
                         vistos.Add(f);
-                        agir(f);
+                        try { agir(f); }
+                        catch (Exception ex) { falha = falha ?? ExceptionDispatchInfo.Capture(ex); f.Close(); }
                         break;
                     }
                 }
@@ -50,6 +53,7 @@ namespace ConfiguradorLinha2000.Tests
             Application.Idle += tratar;
             try { acao(); }
             finally { Application.Idle -= tratar; }
+            if (falha != null) falha.Throw();
             return textos;
         }
 
