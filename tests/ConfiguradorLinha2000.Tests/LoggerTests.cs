@@ -127,6 +127,17 @@ namespace ConfiguradorLinha2000.Tests
             Assert.Equal("1110", string.Concat(C<Syncfusion.Windows.Forms.Tools.ToolStripPanelItem>(f, "canaisPanel").Items.Cast<ToolStripButton>().Select(c => c.Checked ? 1 : 0)));
         }
 
+        // A Serial-Serial recording running on the device (500 = 1, 501 = 2): the button offers to stop it.
+        [Fact]
+        public void GravacaoSerialEmAndamentoMostraStop()
+        {
+            device.Grava(5, 500, 1, 2);
+            var f = Abrir<AquisicaoConfForm>("aquisicoesConfBtn");
+            device.Grava(5, 500, 0, 0);
+            Assert.Equal("Serial-Serial", Txt(f, "modoAquisicaoCombo"));
+            Assert.Equal("Stop", C<ToolStrip>(f, "startAquisicaoToolstrip").Text);
+        }
+
         [Fact]
         public void AcertaORelogio()
         {

@@ -334,13 +334,13 @@ namespace ConfiguradorLinha2000.Forms
                     // file leaves the button unchanged.
                     if (bits[0] == 1 & bits[1] == 2)
                     {
-                        Image timg = Image.FromFile(Application.StartupPath + @"\ICO\stop.png");
+                        Image timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "stop.png"));
                         startAquisicaoBtn.Image = timg;
                         startAquisicaoToolstrip.Text = "Stop";
                     }
                     else
                     {
-                        Image timg = Image.FromFile(Application.StartupPath + @"\ICO\play.png");
+                        Image timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "play.png"));
                         startAquisicaoBtn.Image = timg;
                         startAquisicaoToolstrip.Text = "Start";
 
@@ -526,13 +526,13 @@ namespace ConfiguradorLinha2000.Forms
                     // from registers 500 and 501.
                     if (startAquisicaoToolstrip.Text == "Start")
                     {
-                        timg = Image.FromFile(Application.StartupPath + @"\ICO\stop.png");
+                        timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "stop.png"));
                         startAquisicaoBtn.Image = timg;
                         startAquisicaoToolstrip.Text = "Stop";
                     }
                     else
                     {
-                        timg = Image.FromFile(Application.StartupPath + @"\ICO\play.png");
+                        timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "play.png"));
                         startAquisicaoBtn.Image = timg;
                         startAquisicaoToolstrip.Text = "Start";
                     }
