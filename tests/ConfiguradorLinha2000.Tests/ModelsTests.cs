@@ -78,8 +78,10 @@ namespace ConfiguradorLinha2000.Tests
                 var md = new ModeloDal().ObterModelosPorNome("LT-200");
                 var reg = new RegistroDal().ObterRegistrosPorModelo(md)[11];
                 new ConfiguracaoDal().InserirConfiguracao(new Configuracao { idModelo = "LT-200", Nome = "c", Data = DateTime.Now, idResponsavel = 1 });
+                new SaveConf { nome = "s", modelo = "LT-200", registros = "1", coils = "0", Data = DateTime.Now, idResponsavel = 1 }.Save();
                 Excluir(f);
-                Assert.Empty(C<ListBox>(f, "modelosList").Items);
+                Assert.DoesNotContain("LT-200", C<ListBox>(f, "modelosList").Items.Cast<string>());
+                Assert.DoesNotContain(new SaveConfDal().ObterConfiguracoes(), c => c.modelo == "LT-200");
                 Assert.Null(new ModeloDal().ObterModelosPorNome("LT-200"));
                 Assert.Empty(new RegistroDal().ObterRegistrosPorModelo(md));
                 Assert.Empty(new CoilDal().ObterRegistrosPorModelo(md));

@@ -123,11 +123,14 @@ namespace ConfiguradorLinha2000.Forms
             {
                 var registro = reader.LerRegistroUsandoConexaoExistente(registroVersao);
                 // The register read from the instrument at registroVersao is compared with the
-                // value at the same index in _val. Answering No returns before any register is
-                // written.
-                if (Convert.ToInt16(_val[registroVersao]) != registro)
+                // 16 bits of the value at the same index in _val. Answering No returns before any
+                // register is written.
+                if ((ushort)Convert.ToInt32(_val[registroVersao]) != registro)
                     if (Mensageiro.Question("Versão do software incompatível!\r\nContinuar?") == DialogResult.No)
-                        return; 
+                    {
+                        Reader.IS_ACQ--;
+                        return;
+                    }
 
                 var total = this._val.Count();
                 // Delayed writing is on only when the setting is exactly "yes" (case-sensitive). A
@@ -181,7 +184,7 @@ namespace ConfiguradorLinha2000.Forms
 
                                 Invoke(new Action(() => { this.regLbl.Text = String.Format("Escrevendo registro {0} de {1}", Math.Abs(ii - total), total); }));
 
-                                var write = wr.EscreverRegistroEX(ii, Convert.ToInt16(_val[ii]), i);
+                                var write = wr.EscreverRegistroEX(ii, (short)Convert.ToInt32(_val[ii]), i);
 
                                 IncrementProgress();
 
@@ -196,7 +199,7 @@ namespace ConfiguradorLinha2000.Forms
                                             System.Threading.Thread.Sleep(delay);
                                             reader.LerRegistro(ii);
                                         }
-                                    write = wr.EscreverRegistroEX(ii, Convert.ToInt16(_val[ii]), i);
+                                    write = wr.EscreverRegistroEX(ii, (short)Convert.ToInt32(_val[ii]), i);
                                     if (write == 0)
                                     {
                                         switch (write)
@@ -252,6 +255,7 @@ namespace ConfiguradorLinha2000.Forms
             else
             {
                 // Set so the caller can tell that no instrument answered.
+                Reader.IS_ACQ--;
                 FATAL_ERROR = true;
                 Mensageiro.ShowError("Instrumento não detectado!");
             }

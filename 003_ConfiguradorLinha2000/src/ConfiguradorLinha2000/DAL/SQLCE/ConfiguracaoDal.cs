@@ -52,6 +52,11 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
             comando.CommandText = "DELETE FROM configuracoes WHERE id_modelo = @id_modelo";
             conexaoDAL.AddParameter(comando, "id_modelo", rg.Model, SqlDbType.NVarChar);
             conexaoDAL.ExecuteNonQuery(comando);
+
+            // The configurations saved for the model (Configuração Rápida) go with it.
+            comando = new SqlCeCommand("DELETE FROM config WHERE modelo = @modelo");
+            conexaoDAL.AddParameter(comando, "modelo", rg.Model, SqlDbType.NVarChar);
+            conexaoDAL.ExecuteNonQuery(comando);
         }
 
         /// <summary>
