@@ -138,12 +138,18 @@ namespace Syncfusion.Windows.Forms.Tools
 
         protected override void OnClick(EventArgs e)
         {
-            if (Owner != null)
+            Checked = true;
+            base.OnClick(e);
+        }
+
+        /// <summary>Checked by a click or in code, it unchecks the other radio buttons of its strip.</summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && Owner != null)
                 foreach (ToolStripItem item in Owner.Items)
                     if (item != this && item is ToolStripRadioButton)
                         ((ToolStripRadioButton)item).Checked = false;
-            Checked = true;
-            base.OnClick(e);
+            base.OnCheckedChanged(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -375,7 +375,8 @@ namespace ConfiguradorLinha2000.Tests
         {
             Guardado(p => { Clicar(p, "int16Radio"); Clicar(p, "applyInt"); }, p =>
             {
-                Assert.True(Settings.Default.tipo_dado == "0" && C<ToolStripButton>(p, "int16Radio").Checked);
+                // Only the signed radio is checked: the Designer's default (unsigned) is unchecked by it.
+                Assert.True(Settings.Default.tipo_dado == "0" && C<ToolStripButton>(p, "int16Radio").Checked && !C<ToolStripButton>(p, "uint16Radio").Checked);
                 Clicar(p, "uint16Radio");
                 Clicar(p, "applyInt");
                 Assert.Equal("1", Settings.Default.tipo_dado);
