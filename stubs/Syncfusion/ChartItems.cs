@@ -43,6 +43,7 @@ namespace Syncfusion.Windows.Forms.Chart
     {
         readonly ChartSeries serie;
         Color cor = Color.Black;
+        internal bool corDada;
         float largura = 1;
         DashStyle estilo = DashStyle.Solid;
 
@@ -54,7 +55,7 @@ namespace Syncfusion.Windows.Forms.Chart
         public Color Color
         {
             get { return cor; }
-            set { cor = value; serie.Atualizar(); }
+            set { cor = value; corDada = true; serie.Atualizar(); }
         }
 
         /// <summary>The width of the line painted.</summary>
@@ -132,9 +133,20 @@ namespace Syncfusion.Windows.Forms.Chart
             set { Style.Interior = new BrushInfo(value); }
         }
 
+        /// <summary>The colours given in turn to the series that were given none.</summary>
+        static readonly Color[] Paleta = { Color.RoyalBlue, Color.OrangeRed, Color.LimeGreen, Color.Gold, Color.MediumOrchid,
+            Color.DarkTurquoise, Color.Chocolate, Color.HotPink, Color.YellowGreen, Color.SlateGray, Color.Tomato, Color.SkyBlue };
+
         internal Color Cor
         {
-            get { return Style.Interior != null && Style.Interior.Cor.A != 0 ? Style.Interior.Cor : Style.Border.Color; }
+            get
+            {
+                if (Style.Interior != null && Style.Interior.Cor.A != 0)
+                    return Style.Interior.Cor;
+                if (Style.Border.corDada || dono == null)
+                    return Style.Border.Color;
+                return Paleta[Math.Max(0, dono.Series.IndexOf(this)) % Paleta.Length];
+            }
         }
 
         internal void Atualizar()

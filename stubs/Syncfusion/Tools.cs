@@ -487,9 +487,66 @@ namespace Syncfusion.Windows.Forms.Tools
         }
     }
 
-    /// <summary>A band of ribbon groups in a form, laid out as the panel of a ribbon tab.</summary>
+    /// <summary>
+    /// A band of ribbon groups in a form, laid out as the panel of a ribbon tab. While its form is the active MDI
+    /// child of a form with a RibbonControlAdv, it shows there in a tab of its own (named by its Text); it goes back
+    /// to its form when another child is activated, or when its form closes or leaves its MDI parent.
+    /// </summary>
     public class RibbonPanelMergeContainer : RibbonPanel
     {
+        private ToolStripTabItem aba;
+        private RibbonControlAdv ribbon;
+        internal Form dono;
+        private int indice;
+        private Rectangle lugar;
+        private DockStyle encaixe;
+        private AnchorStyles ancora;
+
         public CaptionAlignment CaptionAlignment { get; set; }
+
+        internal void Mesclar(RibbonControlAdv destino)
+        {
+            ribbon = destino;
+            dono = (Form)Parent;
+            indice = dono.Controls.GetChildIndex(this);
+            lugar = Bounds;
+            encaixe = Dock;
+            ancora = Anchor;
+            aba = new ToolStripTabItem { Text = Text };
+            ribbon.Header.AddMainItem(aba);
+            Dock = DockStyle.None;
+            aba.Panel.Controls.Add(this);
+            // As wide and tall as its groups, from the top of the tab.
+            Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            Size = GetPreferredSize(Size.Empty);
+            ribbon.mesclados.Add(this);
+            dono.FormClosed += Devolver;
+            dono.ParentChanged += Devolver;
+        }
+
+        internal void Devolver(object sender, EventArgs e)
+        {
+            if (aba == null)
+                return;
+            dono.FormClosed -= Devolver;
+            dono.ParentChanged -= Devolver;
+            ribbon.mesclados.Remove(this);
+            aba.Panel.Controls.Remove(this);
+            ribbon.Header.Items.Remove(aba);
+            ribbon.Controls.Remove(aba.Panel);
+            if (ribbon.selecionada == aba)
+                ribbon.Selecionar((ToolStripTabItem)ribbon.Header.Items[0]);
+            aba.Panel.Dispose();
+            aba.Dispose();
+            aba = null;
+            if (!dono.IsDisposed)
+            {
+                dono.Controls.Add(this);
+                dono.Controls.SetChildIndex(this, indice);
+                Anchor = ancora;
+                Dock = encaixe;
+                Bounds = lugar;
+            }
+        }
     }
 }

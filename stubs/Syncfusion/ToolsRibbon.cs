@@ -1,8 +1,10 @@
 // Stand-in for the Syncfusion Windows Forms library (Syncfusion.Windows.Forms.Tools: the ribbon and its form).
 // Only the members the program calls; the members that only set a look are kept as plain settings.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms.Tools
@@ -72,7 +74,7 @@ namespace Syncfusion.Windows.Forms.Tools
             base.OnClick(e);
             RibbonHeader cabecalho = Owner as RibbonHeader;
             if (cabecalho != null)
-                cabecalho.ribbon.Selecionar(this);
+                cabecalho.ribbon.AbrirAba(this);
         }
     }
 
@@ -124,8 +126,11 @@ namespace Syncfusion.Windows.Forms.Tools
     public class RibbonControlAdv : Panel, ISupportInitialize
     {
         internal ToolStripTabItem selecionada;
+        internal readonly List<RibbonPanelMergeContainer> mesclados = new List<RibbonPanelMergeContainer>();
         private readonly Button botaoMenu = new Button();
         private bool minimizado;
+        // Whether the selected tab's groups show: always while not minimized, after a header click while minimized.
+        private bool grupos = true;
 
         public RibbonControlAdv()
         {
@@ -157,15 +162,19 @@ namespace Syncfusion.Windows.Forms.Tools
             set { botaoMenu.BackgroundImage = value; }
         }
 
-        /// <summary>Shows only the tab headers, without the selected tab's groups.</summary>
+        /// <summary>
+        /// Shows only the tab headers, without the selected tab's groups; a click on a tab header then shows that
+        /// tab's groups until the next click on it.
+        /// </summary>
         public bool MinimizePanel
         {
             get { return minimizado; }
             set
             {
                 minimizado = value;
+                grupos = !value;
                 if (selecionada != null)
-                    selecionada.Panel.Visible = !value;
+                    selecionada.Panel.Visible = grupos;
                 PerformLayout();
             }
         }
@@ -185,6 +194,43 @@ namespace Syncfusion.Windows.Forms.Tools
         {
         }
 
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            Form form = Parent as Form;
+            if (form != null)
+            {
+                form.MdiChildActivate -= MesclarFilhoAtivo;
+                form.MdiChildActivate += MesclarFilhoAtivo;
+            }
+        }
+
+        /// <summary>
+        /// The merge containers of the MDI child just activated show as tabs of this ribbon, the first of them
+        /// selected; those of the child active before go back to it.
+        /// </summary>
+        private void MesclarFilhoAtivo(object sender, EventArgs e)
+        {
+            Form filho = ((Form)sender).ActiveMdiChild;
+            foreach (RibbonPanelMergeContainer c in mesclados.ToArray())
+                if (c.dono != filho)
+                    c.Devolver(null, EventArgs.Empty);
+            if (filho == null || mesclados.Count > 0)
+                return;
+            foreach (RibbonPanelMergeContainer c in filho.Controls.OfType<RibbonPanelMergeContainer>().ToList())
+                c.Mesclar(this);
+            if (mesclados.Count > 0)
+                Selecionar((ToolStripTabItem)Header.Items[Header.Items.Count - mesclados.Count]);
+        }
+
+        /// <summary>A click on the tab's header.</summary>
+        internal void AbrirAba(ToolStripTabItem tab)
+        {
+            if (minimizado)
+                grupos = !(tab == selecionada && grupos);
+            Selecionar(tab);
+        }
+
         internal void Selecionar(ToolStripTabItem tab)
         {
             if (selecionada != null)
@@ -194,8 +240,14 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             selecionada = tab;
             tab.Checked = true;
-            tab.Panel.Visible = !minimizado;
+            tab.Panel.Visible = grupos;
             PerformLayout();
+        }
+
+        /// <summary>Whether the groups of a tab show under the headers.</summary>
+        private bool Aberto
+        {
+            get { return selecionada != null && grupos; }
         }
 
         private int AlturaDosPaineis()
@@ -213,14 +265,14 @@ namespace Syncfusion.Windows.Forms.Tools
         public override Size GetPreferredSize(Size proposedSize)
         {
             int cabecalho = Header.GetPreferredSize(Size.Empty).Height;
-            return new Size(Width, cabecalho + (minimizado ? 0 : AlturaDosPaineis()));
+            return new Size(Width, cabecalho + (Aberto ? AlturaDosPaineis() : 0));
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
             int cabecalho = Header.GetPreferredSize(Size.Empty).Height;
-            int paineis = minimizado ? 0 : AlturaDosPaineis();
+            int paineis = Aberto ? AlturaDosPaineis() : 0;
             botaoMenu.Bounds = new Rectangle(0, 0, 2 * cabecalho, cabecalho);
             Header.Bounds = new Rectangle(botaoMenu.Width, 0, Math.Max(Width - botaoMenu.Width, 0), cabecalho);
             foreach (ToolStripItem item in Header.Items)

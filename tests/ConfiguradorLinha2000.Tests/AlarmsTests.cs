@@ -274,6 +274,8 @@ namespace ConfiguradorLinha2000.Tests
                     galeria();
                     Assert.Equal(new[] { Color.Red, padrao }.OrderBy(c => c.Name), new[] { antes, g.grafico.BackColor }.OrderBy(c => c.Name));
 
+                    // The chart's alarm groups show in a tab of their own in the main window's ribbon.
+                    C<RibbonControlAdv>(p, "RibbonPrincipal").Header.MainItems.Cast<ToolStripItem>().Single(t => t.Text == "Alarmes").PerformClick();
                     itens.Control.Controls.OfType<Button>().Single(b => b.Text == "T1").PerformClick();
                     Assert.StartsWith("Reconhecimento:", C<ToolStripItem>(g, "reconhecimentoAlarmeLabel").Text);
                     Assert.Empty(itens.Items);

@@ -170,6 +170,9 @@ namespace ConfiguradorLinha2000.Tests
         {
             ComHistorico(g =>
             {
+                // A right click on the chart shows the toolbar of files, exports, printing and comments.
+                Chamar(g.grafico, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 50, 50, 0));
+                Assert.True(C<ToolStripItem>(g, "saveXlsBtn").Visible);
                 Assert.Single(Arquivo(() => Clicar(g, "saveXlsBtn"), "d.xls"));
                 var folha = new HSSFWorkbook(File.OpenRead(Path.Combine(Pasta, "d.xls"))).GetSheet("Dados");
                 Func<int, int, string> celula = (l, c) => folha.GetRow(l).GetCell(c).ToString();
@@ -263,9 +266,42 @@ namespace ConfiguradorLinha2000.Tests
                 C<ToolStripItem>(g, "nomeGraficoTxt").Text = "Outro";
                 Cor(g, "corGraficoBtn", Color.Pink);
                 Cor(g, "corFundoGraficoBtn", Color.White);
+                Cor(g, "corFonteBtn", Color.Pink);
                 Arquivo(() => Clicar(g, "openGrafConfBtn"), "c.vr3");
-                Assert.Equal(new object[] { "Forno 1", fundo, area, texto }, new object[] { g.grafico.Title.Text, g.grafico.BackColor, g.grafico.ChartInterior.BackColor, g.grafico.ForeColor });
+                Assert.Equal(new object[] { "Forno 1", fundo, area, texto, texto, texto }, new object[] { g.grafico.Title.Text, g.grafico.BackColor,
+                    g.grafico.ChartInterior.BackColor, g.grafico.ForeColor, g.grafico.Title.ForeColor, g.grafico.PrimaryYAxis.ForeColor });
+                // The history chart keeps its pens, with the settings saved for them.
+                Assert.Equal(new[] { "Canal10 ºC", "Canal11 UE" }, g.getListaDePenas().Select(p => p.nomeDaPena + " " + p.unidadeEngenharia));
             });
+        }
+
+        // Holds Shift down, as the X keyboard state tells Control.ModifierKeys, while acao runs.
+        static void ComShift(Action acao)
+        {
+            object teclado = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var estado = (byte[])teclado.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(teclado);
+            estado[(int)Keys.ShiftKey] = 0x80;
+            try { acao(); } finally { estado[(int)Keys.ShiftKey] = 0; }
+        }
+
+        // Saved with Shift, the configuration is the one a new chart starts from.
+        [Fact]
+        public void PadraoSalvoComShiftAbreNoNovoGrafico()
+        {
+            ComHistorico(g =>
+            {
+                C<ToolStripItem>(g, "nomeGraficoTxt").Text = "Padrão";
+                Cor(g, "corFonteBtn", Color.Gold);
+                try
+                {
+                    ComShift(() => Clicar(g, "saveGrafConfBtn"));
+                    Clicar(g.MdiParent, "onlineChartBtn");
+                    GraficoOnLine novo = g.MdiParent.MdiChildren.OfType<GraficoOnLine>().Single(f => f != g);
+                    Assert.Equal(new object[] { "Padrão", Color.Gold }, new object[] { novo.grafico.Title.Text, novo.grafico.Title.ForeColor });
+                    novo.Close();
+                }
+                finally { File.Delete(Path.Combine(Application.StartupPath, "conf", "default.vr3")); }
+            }, false);
         }
 
         [Fact]
@@ -274,10 +310,10 @@ namespace ConfiguradorLinha2000.Tests
             ComHistorico(g =>
             {
                 ChartAxis x = g.grafico.PrimaryXAxis, y = g.grafico.PrimaryYAxis;
+                // "Mostrar Grade" opens checked, as the grid is drawn, and its first click hides it.
+                Assert.True(y.DrawGrid && g.getStatusGrade());
                 Clicar(g, "mostraGradeBtn");
-                bool grade = y.DrawGrid;
-                Clicar(g, "mostraGradeBtn");
-                Assert.True(grade != y.DrawGrid && y.DrawGrid == x.DrawGrid && y.DrawGrid == g.getStatusGrade());
+                Assert.True(!y.DrawGrid && !x.DrawGrid && !g.getStatusGrade());
                 C<ToolStripButton>(g, "mostraMinorGradeChk").Checked = true;
                 Clicar(g, "gridColorAlternateBtn");
                 Assert.True(x.DrawMinorGrid && y.DrawMinorGrid && y.InterlacedGrid);
@@ -295,8 +331,9 @@ namespace ConfiguradorLinha2000.Tests
                 Tecla(g, Keys.PageUp);
                 Assert.Equal(new[] { T0, T0.AddMinutes(3) }, new[] { x.DateTimeRange.Start, x.DateTimeRange.End });
 
+                Assert.False(C<ToolStripItem>(g, "bloqCheckBox").Enabled);
                 Tecla(g, Keys.L);
-                Assert.True(g.grafico.Legend.Visible);
+                Assert.True(g.grafico.Legend.Visible && C<ToolStripItem>(g, "bloqCheckBox").Enabled);
                 Action arrastar = () =>
                 {
                     Chamar(g.grafico.Legend, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));

@@ -209,6 +209,11 @@ namespace Grafico
                 autoScrollCheckBox.Visible = true;
             }
             VisualizarBotoesExpandirEsconder(true);
+            // A new chart starts from the default saved with Shift, when there is one.
+            if (File.Exists(Application.StartupPath + "\\conf\\default.vr3"))
+            {
+                _conf = (ConfiguracaoGrafico)new Serializador().DeserializarObjeto(true);
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -180,6 +180,7 @@ namespace Grafico
             horaInicialTextBox.Text = "00:00:00";
             dataFinalTextBox.Text = DateTime.Today.ToShortDateString();
             horaFinalTextBox.Text = "23:59:59";
+            mostraGradeBtn.Checked = grafico.PrimaryXAxis.DrawGrid;
             penas.Clear();
             for (int i = 0; i < maxPenasPorModelo; i++)
             {
@@ -200,18 +201,27 @@ namespace Grafico
         }
 
         /// <summary>
-        /// The default chart with the saved configuration over it. The pens keep the decimal places
-        /// the instrument gave and take the rest of their settings from the file, by index.
+        /// The default chart with the saved configuration over it.
         /// </summary>
         private void ReconfigurarGrafico(ConfiguracaoGrafico conf)
         {
             InicializarGraficoDefault();
+            AplicarConfiguracao(conf);
+        }
+
+        /// <summary>
+        /// The saved configuration over the chart as it is. The pens keep the decimal places the
+        /// instrument gave and take the rest of their settings from the file, by index; a pen
+        /// already drawn takes its colour.
+        /// </summary>
+        private void AplicarConfiguracao(ConfiguracaoGrafico conf)
+        {
             eixoXTxt.Text = conf.tituloEixoX;
             eixoYTxt.Text = conf.tituloEixoY;
             nomeGraficoTxt.Text = conf.tituloGrafico;
             grafico.BackColor = conf.corDoFundo;
             grafico.ChartInterior = new BrushInfo(conf.corDoGrafico);
-            grafico.ForeColor = conf.corDoTexto;
+            ColorirTextos(conf.corDoTexto);
             if (mostraGradeBtn.Checked != conf.mostrarGrade)
             {
                 mostraGradeChk_Click(null, null);
@@ -231,6 +241,10 @@ namespace Grafico
             {
                 conf.penas[i].NumeroDeCasasDecimais = penas[i].NumeroDeCasasDecimais;
                 penas[i] = conf.penas[i];
+                if (i < grafico.Series.Count && !penas[i].corDaPena.IsEmpty)
+                {
+                    grafico.Series[i].Style.Interior = new BrushInfo(penas[i].corDaPena);
+                }
             }
         }
 
@@ -441,6 +455,7 @@ namespace Grafico
         {
             legendaBtn.Checked = !legendaBtn.Checked;
             grafico.Legend.Visible = legendaBtn.Checked;
+            bloqCheckBox.Enabled = legendaBtn.Checked;
         }
 
         private void CarregarDadosHistoricosPeriodo(object sender, EventArgs e)

@@ -235,14 +235,22 @@ namespace Grafico
             Color c = new ColorPickerEx().ShowColorPicker(MousePosition);
             if (c != Color.Transparent)
             {
-                grafico.Title.ForeColor = c;
-                grafico.Legend.ForeColor = c;
-                grafico.PrimaryXAxis.TitleColor = c;
-                grafico.PrimaryYAxis.TitleColor = c;
-                grafico.PrimaryXAxis.ForeColor = c;
-                grafico.PrimaryYAxis.ForeColor = c;
-                grafico.ForeColor = c;
+                ColorirTextos(c);
             }
+        }
+
+        /// <summary>
+        /// The colour of the texts, as "Cor da fonte" and a recovered configuration set it.
+        /// </summary>
+        private void ColorirTextos(Color c)
+        {
+            grafico.Title.ForeColor = c;
+            grafico.Legend.ForeColor = c;
+            grafico.PrimaryXAxis.TitleColor = c;
+            grafico.PrimaryYAxis.TitleColor = c;
+            grafico.PrimaryXAxis.ForeColor = c;
+            grafico.PrimaryYAxis.ForeColor = c;
+            grafico.ForeColor = c;
         }
 
         private void graphBackgroundImageBtn_Click(object sender, EventArgs e)
@@ -301,7 +309,7 @@ namespace Grafico
             ConfiguracaoGrafico conf = (ConfiguracaoGrafico)new Serializador().DeserializarObjeto();
             if (conf != null)
             {
-                ReconfigurarGrafico(conf);
+                AplicarConfiguracao(conf);
                 padrao = grafico.BackColor;
             }
         }
@@ -419,7 +427,8 @@ namespace Grafico
 
         /// <summary>
         /// Dragging with the left button moves the X range, unless a cursor is there to be dragged,
-        /// auto scroll moves it or the paper of the circular chart sets it.
+        /// auto scroll moves it or the paper of the circular chart sets it. The right button shows
+        /// the toolbar of files, exports, printing and comments at the mouse.
         /// </summary>
         private void grafico_MouseDown(object sender, MouseEventArgs e)
         {
@@ -427,6 +436,10 @@ namespace Grafico
             {
                 movimentoDoGrafico = true;
                 lastMousePosition = e.X;
+            }
+            else if (e.Button == MouseButtons.Right)
+            {
+                graficosControlMiniToolbar.Show(MousePosition);
             }
         }
 
