@@ -494,7 +494,7 @@ namespace Syncfusion.Windows.Forms.Tools
     /// </summary>
     public class RibbonPanelMergeContainer : RibbonPanel
     {
-        private ToolStripTabItem aba;
+        internal ToolStripTabItem aba;
         private RibbonControlAdv ribbon;
         internal Form dono;
         private int indice;

@@ -220,7 +220,7 @@ namespace Syncfusion.Windows.Forms.Tools
             foreach (RibbonPanelMergeContainer c in filho.Controls.OfType<RibbonPanelMergeContainer>().ToList())
                 c.Mesclar(this);
             if (mesclados.Count > 0)
-                Selecionar((ToolStripTabItem)Header.Items[Header.Items.Count - mesclados.Count]);
+                Selecionar(mesclados[0].aba);
         }
 
         /// <summary>A click on the tab's header.</summary>

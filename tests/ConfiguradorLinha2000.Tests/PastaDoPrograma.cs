@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -28,13 +29,16 @@ namespace ConfiguradorLinha2000.Tests
         static void Remover()
         {
             foreach (string p in Pastas)
-                if (Directory.Exists(Path.Combine(Application.StartupPath, p))) Directory.Delete(Path.Combine(Application.StartupPath, p), true);
+            {
+                string pasta = Path.Combine(Application.StartupPath, p);
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
+            }
         }
 
         static void Preparar()
         {
             Remover();
-            string feito = System.AppDomain.CurrentDomain.BaseDirectory;
+            string feito = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string p in new[] { "db", "ICO" })
                 foreach (string f in Directory.GetFiles(Path.Combine(feito, p), "*", SearchOption.AllDirectories))
                 {
