@@ -53,14 +53,25 @@ namespace ConfiguradorLinha2000.Tests
                 object fd = f.GetType().GetField("owner", Todos).GetValue(f);
                 // The dialog opens in its last folder (~/.mono/mwf_config), else ~/Desktop, and refuses either if it is gone.
                 object vista = typeof(FileDialog).GetField("mwfFileView", Todos).GetValue(fd);
-                // Each folder is listed by a worker thread that answers through the dialog: the dialog closes only after
-                // they end (a worker answering a closed dialog ends the process).
+                // Each folder is listed by a worker thread that answers through the dialog, then its image files get
+                // thumbnails from another thread that answers through it holding a lock the dialog takes to stop it:
+                // both end, their answers let in, before the dialog changes folder or closes (else it waits for
+                // ever, or a thread answering a closed dialog ends the process).
                 object vfs = vista.GetType().GetField("vfs", Todos).GetValue(vista);
-                Func<System.Threading.Thread> listando = () => (System.Threading.Thread)vfs.GetType().GetField("worker", Todos).GetValue(vfs);
-                System.Threading.Thread primeiro = listando();
+                Action listado = () =>
+                {
+                    var listando = (System.Threading.Thread)vfs.GetType().GetField("worker", Todos).GetValue(vfs);
+                    if (listando != null) listando.Join(10000);
+                    for (var ate = DateTime.Now.AddMilliseconds(300); DateTime.Now < ate; System.Threading.Thread.Sleep(10))
+                    {
+                        Application.DoEvents();
+                        object miniaturas = vista.GetType().GetField("thumbCreator", Todos).GetValue(vista);
+                        if (miniaturas != null) miniaturas.GetType().GetField("stopped", Todos).SetValue(miniaturas, true);
+                    }
+                };
+                listado();
                 vista.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(vista, new object[] { null, Path.GetDirectoryName(fila.Peek()) });
-                foreach (var t in new[] { primeiro, listando() })
-                    if (t != null) t.Join(10000);
+                listado();
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Todos).GetValue(fd)).Text = fila.Dequeue();
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Todos).Invoke(fd, new object[] { null, EventArgs.Empty });
             });
