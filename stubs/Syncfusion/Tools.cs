@@ -176,6 +176,9 @@ namespace Syncfusion.Windows.Forms.Tools
 
         public event EventHandler LauncherClick;
 
+        /// <summary>A press on the group itself; a press on one of its items is that item's own.</summary>
+        public new event MouseEventHandler MouseDown;
+
         public ToolStripEx()
         {
             ShowCaption = true;
@@ -245,6 +248,8 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             lancadorSelecionado = ShowLauncher && Lancador.Contains(e.Location);
             base.OnMouseDown(e);
+            if (MouseDown != null && GetItemAt(e.Location) == null)
+                MouseDown(this, e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -256,9 +261,13 @@ namespace Syncfusion.Windows.Forms.Tools
                 LauncherClick(this, EventArgs.Empty);
         }
 
+        /// <summary>An item's room: its preferred size, and at least the size set for it when it doesn't size itself.</summary>
         internal static Size TamanhoDe(ToolStripItem item)
         {
-            return item.GetPreferredSize(Size.Empty) + item.Margin.Size;
+            Size s = item.GetPreferredSize(Size.Empty);
+            if (!item.AutoSize)
+                s = new Size(Math.Max(s.Width, item.Width), Math.Max(s.Height, item.Height));
+            return s + item.Margin.Size;
         }
 
         // Check boxes and radio buttons of the strips: a mark, then the text.
@@ -284,7 +293,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
     /// <summary>
     /// Several small items in a ribbon group: a borderless tool strip hosted in the group that lays its Items out
-    /// top-down in columns of RowCount items.
+    /// top-down in columns of RowCount items. A text box keeps the width set for it, with the height its font needs.
     /// </summary>
     public class ToolStripPanelItem : ToolStripControlHost
     {
@@ -298,6 +307,15 @@ namespace Syncfusion.Windows.Forms.Tools
             faixa.LayoutStyle = ToolStripLayoutStyle.Flow;
             ((FlowLayoutSettings)faixa.LayoutSettings).FlowDirection = FlowDirection.TopDown;
             faixa.Renderer = new RenderizadorSemFundo();
+            faixa.ItemAdded += delegate(object sender, ToolStripItemEventArgs e)
+            {
+                // The box keeps the width set for it, also when the form scales its controls to the screen's font.
+                ToolStripTextBox caixa = e.Item as ToolStripTextBox;
+                if (caixa == null)
+                    return;
+                caixa.AutoSize = false;
+                caixa.Control.SizeChanged += delegate { caixa.Control.Width = caixa.Width; };
+            };
             RowCount = 3;
         }
 
@@ -326,6 +344,10 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 if (!item.Available)
                     continue;
+                // A box takes the height its font needs.
+                ToolStripTextBox caixa = item as ToolStripTextBox;
+                if (caixa != null && caixa.Height != caixa.Control.Height)
+                    caixa.Height = caixa.Control.Height;
                 Size s = ToolStripEx.TamanhoDe(item);
                 larguraColuna = Math.Max(larguraColuna, s.Width);
                 alturaColuna += s.Height;
