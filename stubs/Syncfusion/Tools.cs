@@ -84,8 +84,63 @@ namespace Syncfusion.Windows.Forms.Tools
         void ISupportInitialize.EndInit() { }
     }
 
+    /// <summary>
+    /// A small toolbar shown at a point. Opening it takes the mouse from the control clicked to open it, so that
+    /// the next click reaches the toolbar; it closes with that control's form (one opened from another toolbar's
+    /// button, with that toolbar's form), and when one of its buttons, also one inside its panel items, is used.
+    /// </summary>
     public class MiniToolBar : ToolStripDropDown
     {
+        private static Form formularioDoUltimo;
+        private Form formulario;
+
+        protected override void OnOpened(EventArgs e)
+        {
+            base.OnOpened(e);
+            Form dono = formularioDoUltimo;
+            foreach (Form form in Application.OpenForms)
+                SoltarMouse(form, ref dono);
+            if (formulario != null)
+                formulario.FormClosed -= FormularioFechado;
+            formulario = formularioDoUltimo = dono;
+            if (dono != null)
+                dono.FormClosed += FormularioFechado;
+            OuvirBotoes(this);
+        }
+
+        private static void SoltarMouse(Control c, ref Form dono)
+        {
+            if (c.Capture)
+            {
+                c.Capture = false;
+                dono = c.FindForm();
+            }
+            foreach (Control filho in c.Controls)
+                SoltarMouse(filho, ref dono);
+        }
+
+        private void FormularioFechado(object sender, FormClosedEventArgs e)
+        {
+            Close();
+        }
+
+        private void OuvirBotoes(Control c)
+        {
+            ToolStrip faixa = c as ToolStrip;
+            if (faixa != null && faixa != this)
+            {
+                faixa.ItemClicked -= BotaoUsado;
+                faixa.ItemClicked += BotaoUsado;
+            }
+            foreach (Control filho in c.Controls)
+                OuvirBotoes(filho);
+        }
+
+        private void BotaoUsado(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (!(e.ClickedItem is ToolStripControlHost))
+                Close(ToolStripDropDownCloseReason.ItemClicked);
+        }
     }
 
     public class StatusStripEx : StatusStrip

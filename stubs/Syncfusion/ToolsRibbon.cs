@@ -202,7 +202,19 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 form.MdiChildActivate -= MesclarFilhoAtivo;
                 form.MdiChildActivate += MesclarFilhoAtivo;
+                form.ControlAdded -= OuvirMdiClient;
+                form.ControlAdded += OuvirMdiClient;
             }
+        }
+
+        /// <summary>
+        /// A child brought to the front or closed changes the layout of the MDI area, also where no
+        /// MdiChildActivate comes (Mono): the merged tabs then follow the active child.
+        /// </summary>
+        private void OuvirMdiClient(object sender, ControlEventArgs e)
+        {
+            if (e.Control is MdiClient)
+                e.Control.Layout += delegate { MesclarFilhoAtivo(sender, EventArgs.Empty); };
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ using ConfiguradorLinha2000.Properties;
 using Grafico;
 using NPOI.HSSF.UserModel;
 using Syncfusion.Windows.Forms.Chart;
+using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 using static ConfiguradorLinha2000.Tests.StartTests;
 
@@ -198,6 +199,56 @@ namespace ConfiguradorLinha2000.Tests
                 Assert.Contains(Enumerable.Range(0, 325 * 450), i => !branco(100 + i % 325 * 2, 100 + i / 325 * 2));
                 Assert.DoesNotContain(Enumerable.Range(0, 850), x => !branco(x, 50) || !branco(x, 1050));
             });
+        }
+
+        // Issue 28: the right-click toolbar takes the mouse from the chart, so that the next click reaches it; it
+        // closes once one of its buttons is used, and, with the comment editor opened from it, when its chart closes.
+        [Fact]
+        public void BarraDoBotaoDireitoSoltaOMouseEFechaComOGrafico()
+        {
+            ComHistorico(g =>
+            {
+                var barra = C<ToolStripDropDown>(g, "graficosControlMiniToolbar");
+                var editor = C<ToolStripDropDown>(g, "legendaMiniToolbar");
+                Action direito = () =>
+                {
+                    g.grafico.Capture = true;
+                    Chamar(g.grafico, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 50, 50, 0));
+                };
+                direito();
+                Assert.True(barra.Visible && !g.grafico.Capture);
+                ToolStripItem comentario = C<ToolStripItem>(g, "comentarioButton");
+                var meio = new MouseEventArgs(MouseButtons.Left, 1, comentario.Bounds.X + 5, comentario.Bounds.Y + 5, 0);
+                foreach (string evento in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                    Chamar(comentario.Owner, evento, meio);
+                Assert.True(!barra.Visible && editor.Visible);
+                direito();
+                g.Close();
+                Assert.False(barra.Visible || editor.Visible);
+            }, false);
+        }
+
+        // Issue 28: the chart tabs of the ribbon are those of the chart in front, also after one is brought to the
+        // front from Janelas and after the other closes (Mono raises no MdiChildActivate for either).
+        [Fact]
+        public void AbasDoGraficoSaoAsDoGraficoDaFrente()
+        {
+            ComHistorico(g =>
+            {
+                Principal p = (Principal)g.MdiParent;
+                Clicar(p, "onlineChartBtn");
+                GraficoOnLine outro = p.MdiChildren.OfType<GraficoOnLine>().Single(f => f != g);
+                Func<GraficoOnLine, bool> naFaixa = f => C<Control>(f, "graficoRibbon").FindForm() == p;
+                Assert.True(naFaixa(outro) && !naFaixa(g));
+                var galeria = C<ToolStripGallery>(p, "janelasGallery");
+                GraficoTests.Espera(() => galeria.Items.Count == 2);
+                Clicar(p, "janelasTab");
+                galeria.Control.Controls.OfType<Button>().Single(b => (long)((ToolStripGalleryItem)b.Tag).Tag == g.Handle.ToInt64()).PerformClick();
+                Assert.True(p.ActiveMdiChild == g && naFaixa(g) && !naFaixa(outro));
+                g.Close();
+                Assert.True(naFaixa(outro));
+                outro.Close();
+            }, false);
         }
 
         [Fact]
