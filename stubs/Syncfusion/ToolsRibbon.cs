@@ -129,6 +129,7 @@ namespace Syncfusion.Windows.Forms.Tools
         internal readonly List<RibbonPanelMergeContainer> mesclados = new List<RibbonPanelMergeContainer>();
         private readonly Button botaoMenu = new Button();
         private bool minimizado;
+        private bool mesclando;
         // Whether the selected tab's groups show: always while not minimized, after a header click while minimized.
         private bool grupos = true;
 
@@ -223,16 +224,28 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         private void MesclarFilhoAtivo(object sender, EventArgs e)
         {
-            Form filho = ((Form)sender).ActiveMdiChild;
-            foreach (RibbonPanelMergeContainer c in mesclados.ToArray())
-                if (c.dono != filho)
-                    c.Devolver(null, EventArgs.Empty);
-            if (filho == null || mesclados.Count > 0)
+            // A tab added or taken away relays out the form, and so the MDI area: that Layout does not start
+            // another merge while this one is under way.
+            if (mesclando)
                 return;
-            foreach (RibbonPanelMergeContainer c in filho.Controls.OfType<RibbonPanelMergeContainer>().ToList())
-                c.Mesclar(this);
-            if (mesclados.Count > 0)
-                Selecionar(mesclados[0].aba);
+            mesclando = true;
+            try
+            {
+                Form filho = ((Form)sender).ActiveMdiChild;
+                foreach (RibbonPanelMergeContainer c in mesclados.ToArray())
+                    if (c.dono != filho)
+                        c.Devolver(null, EventArgs.Empty);
+                if (filho == null || mesclados.Count > 0)
+                    return;
+                foreach (RibbonPanelMergeContainer c in filho.Controls.OfType<RibbonPanelMergeContainer>().ToList())
+                    c.Mesclar(this);
+                if (mesclados.Count > 0)
+                    Selecionar(mesclados[0].aba);
+            }
+            finally
+            {
+                mesclando = false;
+            }
         }
 
         /// <summary>A click on the tab's header.</summary>

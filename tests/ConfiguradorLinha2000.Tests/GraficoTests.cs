@@ -302,6 +302,30 @@ namespace ConfiguradorLinha2000.Tests
             });
         }
 
+        // Issue 31: once a maximized on-line chart has closed, the next window's tab comes in while the main window
+        // relays out its MDI area; it is merged once, goes with its window, and the next window merges again.
+        [Fact]
+        public void DepoisDoGraficoOnLineCadaJanelaMesclaUmaVez()
+        {
+            ComGrafico((p, g) =>
+            {
+                // The main window as large as on a user's screen, where it opens maximized.
+                p.Size = new System.Drawing.Size(1270, 900);
+                Espera(() => false, 300);
+                g.Close();
+                var ribbon = C<RibbonControlAdv>(p, "RibbonPrincipal");
+                Func<string[]> abas = () => ribbon.Header.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                string[] antes = abas();
+                C<ToolStripItem>(p, "aquisicoesConfBtn").PerformClick();
+                Assert.Equal(antes.Concat(new[] { "Aquisição" }), abas());
+                p.MdiChildren.Single().Close();
+                Assert.Equal(antes, abas());
+                C<ToolStripItem>(p, "onlineChartBtn").PerformClick();
+                Assert.Single(abas(), "Gráfico");
+                Assert.Same(p, C<Control>(p.MdiChildren.Single(), "graficoRibbon").FindForm());
+            });
+        }
+
         /// <summary>A stored acquisition opened as a chart (as AquisicaoSaveForm opens it): one pen per DataSet.</summary>
         [Fact]
         public void AquisicaoSalvaAbreComUmaPenaPorDataSet()
