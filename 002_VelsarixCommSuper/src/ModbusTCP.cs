@@ -113,7 +113,7 @@ namespace Velsarix.CommSuper
         /// </summary>
         public ModbusTCP()
         {
-            IP = "localhost";
+            IP = "127.0.0.1";
             TimeOutRecieve = 10000;
             TimeOutSend = 5000;
         }
