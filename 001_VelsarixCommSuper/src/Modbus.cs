@@ -692,7 +692,7 @@ namespace Velsarix.CommSuper
         {
             /* Inicializar variáveis locais */
             Int32 tam = 0, i = 0, j = 0, retVal = 0;
-            // The 1024-byte buffer has room for the largest reply: 3 + 2 × 255 data bytes.
+            // The 1024-byte buffer has room for the largest reply: 3 + 2 × 127 data bytes.
             byte[] tmp2 = new byte[1024];
 
             /* Verificar Argumentos */
@@ -709,7 +709,7 @@ namespace Velsarix.CommSuper
 
             /* Verificar se pedindo mais registros que 
              * é possível ler em uma transação */
-            if (NumRegs < 0 || NumRegs > 255) { Status = 248; return 0; }
+            if (NumRegs < 0 || NumRegs > 127) { Status = 248; return 0; }
 
             /* Formar mensagem */
             tmp2[0] = (byte) NetAddress;	/* Identificador da Rede */
@@ -1639,12 +1639,15 @@ namespace Velsarix.CommSuper
             /* Verificar se porta está aberta */
             if (bConectado == false){ Status = 250; return 0; }
 
-            /* Ler mensagem */
-            TamRx = Modbusraw.MasterComRx((byte)Porta, RxStr);
+            lock (locker)
+            {
+                /* Ler mensagem */
+                TamRx = Modbusraw.MasterComRx((byte)Porta, RxStr);
 
-            /* Verificar se recebeu algo */
-            if (TamRx != 0) retVal = VerificaFrame(RxStr, TamRx, tmp2, out Tam);
-            else { Status = 0; return 0; }
+                /* Verificar se recebeu algo */
+                if (TamRx != 0) retVal = VerificaFrame(RxStr, TamRx, tmp2, out Tam);
+                else { Status = 0; return 0; }
+            }
 
             /* Verificar Sucesso de comunicação */
             if (retVal != 0) { Status = retVal; return 0; }
@@ -1656,7 +1659,7 @@ namespace Velsarix.CommSuper
             ++NumMsgRx;
 
             /* Verificar tamanho buffer disponível */
-            if (vetValues.Length < TamRx) { Status = 249; return 0; }
+            if (vetValues.Length < Tam) { Status = 249; return 0; }
 
             /* Copiar mensagem */
             NumBytes = Tam;
@@ -1700,29 +1703,32 @@ namespace Velsarix.CommSuper
             for (i = 0; i < NumBytes; ++i)
                 tmp2[i] = vetValues[i];
 
-            /* Inicializar Mensagem */
-            FormaMsg(tmp2, NumBytes, TxStr, out TamTx);
-
-            /* Enviar dados */
-            i = Modbusraw.MasterComTx((byte)Porta, TxStr, (Int32)TamTx, (byte)0);
-            // A short write is a failure, handled the same way as in MasterCOM.
-            if (i != TamTx)
+            lock (locker)
             {
-                // A partial send is reported as 246 and a negative result is passed through as the
-                // Status.
-                if (i >= 0)
-                {
-                    /* A mensagem foi enviada em parte, marcar time-out */
-                    Status = 246;
-                }
-                else
-                {
-                    /* Mensagem falhou! */
-                    Status = i;
-                }
+                /* Inicializar Mensagem */
+                FormaMsg(tmp2, NumBytes, TxStr, out TamTx);
 
-                /* Falha! */
-                return 0;
+                /* Enviar dados */
+                i = Modbusraw.MasterComTx((byte)Porta, TxStr, (Int32)TamTx, (byte)0);
+                // A short write is a failure, handled the same way as in MasterCOM.
+                if (i != TamTx)
+                {
+                    // A partial send is reported as 246 and a negative result is passed through as the
+                    // Status.
+                    if (i >= 0)
+                    {
+                        /* A mensagem foi enviada em parte, marcar time-out */
+                        Status = 246;
+                    }
+                    else
+                    {
+                        /* Mensagem falhou! */
+                        Status = i;
+                    }
+
+                    /* Falha! */
+                    return 0;
+                }
             }
 
             /* Contabilizar mensagem transmitida */

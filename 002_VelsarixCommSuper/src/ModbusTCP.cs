@@ -620,7 +620,7 @@ namespace Velsarix.CommSuper
                 Status = 249; /* Buffer pequeno para os dados de resposta */
                 return 0;
             }
-            if ((NumRegs < 0) || (NumRegs > 255))
+            if ((NumRegs < 0) || (NumRegs > 127))
             {
                 Status = 248; /* Parâmetro Inválido */
                 return 0;
