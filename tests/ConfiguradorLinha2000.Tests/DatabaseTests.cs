@@ -180,5 +180,19 @@ namespace ConfiguradorLinha2000.Tests
             File.Delete(pbk);
             File.Delete(volta);
         }
+
+        // An on-line reading keeps its milliseconds.
+        [Fact]
+        public void HistoryKeepsMilliseconds()
+        {
+            Assert.Empty(Mensagens(() =>
+            {
+                var h = new HistorianDAL();
+                DateTime t = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddHours(3).AddMilliseconds(250);
+                h.SalvarDataSetOnlineParaHistorico(new List<DataSet> { Canal("5", t, 1) });
+                var lido = h.ObterDadosDeAquisicaoOnLinePorData(t.AddSeconds(-1), t.AddSeconds(1)).Single(d => d.DataSetName == "5");
+                Assert.Equal(t, Assert.Single(lido.Tables[0].Rows.Cast<DataRow>())["Date"]);
+            }));
+        }
     }
 }

@@ -163,7 +163,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                     // These rows are stored with id 0, meaning they are not tied to any saved
                     // acquisition.
                     AddParameter(cmd, "id_aquisicao", 0, SqlDbType.Int);
-                    AddParameter(cmd, "date", Convert.ToDateTime(row["Date"].ToString()), SqlDbType.DateTime);
+                    AddParameter(cmd, "date", Convert.ToDateTime(row["Date"]), SqlDbType.DateTime);
                     AddParameter(cmd, "value", Convert.ToDouble(row["Load"]), SqlDbType.Float);
                     cmd.ExecuteNonQuery();
                     cmd = null;
@@ -203,7 +203,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                     {
                         SqlCeCommand cmd = new SqlCeCommand(comando, conn, trans);
                         AddParameter(cmd, "id_aquisicao", idDaAquisicao, SqlDbType.Int);
-                        AddParameter(cmd, "date", Convert.ToDateTime(row["Date"].ToString()), SqlDbType.DateTime);
+                        AddParameter(cmd, "date", Convert.ToDateTime(row["Date"]), SqlDbType.DateTime);
                         AddParameter(cmd, "value", Convert.ToDouble(row["Load"]), SqlDbType.Float);
                         cmd.ExecuteNonQuery();
                         cmd = null;
@@ -238,10 +238,10 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                     comando = "INSERT INTO historian_ch" + ds1.DataSetName + " (id_aquisicao, data, valor) VALUES (@id_aquisicao, @date, @value)";
                     foreach (DataRow row in ds1.Tables[0].Rows)
                     {
-                        SqlCeCommand cmd = new SqlCeCommand(comando, conn);
+                        SqlCeCommand cmd = new SqlCeCommand(comando, conn, trans);
                         cmd.CommandText = comando;
                         AddParameter(cmd, "id_aquisicao", 0, SqlDbType.Int);
-                        AddParameter(cmd, "date", Convert.ToDateTime(row["Date"].ToString()), SqlDbType.DateTime);
+                        AddParameter(cmd, "date", Convert.ToDateTime(row["Date"]), SqlDbType.DateTime);
                         AddParameter(cmd, "value", Convert.ToDouble(row["Load"]), SqlDbType.Float);
                         cmd.ExecuteNonQuery();
                         cmd = null;
@@ -280,9 +280,9 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                     // A channel with an empty table throws here. The error is only logged and the
                     // whole batch is rolled back.
                     DataRow row = ds1.Tables[0].Rows[ds1.Tables[0].Rows.Count - 1];
-                    SqlCeCommand cmd = new SqlCeCommand(comando, conn);
+                    SqlCeCommand cmd = new SqlCeCommand(comando, conn, trans);
                     AddParameter(cmd, "id_aquisicao", 0, SqlDbType.Int);
-                    AddParameter(cmd, "data", Convert.ToDateTime(row["Date"].ToString()), SqlDbType.DateTime);
+                    AddParameter(cmd, "data", Convert.ToDateTime(row["Date"]), SqlDbType.DateTime);
                     AddParameter(cmd, "valor", Convert.ToDouble(row["Load"]), SqlDbType.Float);
                     cmd.ExecuteNonQuery();
                     cmd = null;
