@@ -100,16 +100,16 @@ namespace ConfiguradorLinha2000
             dados = MyReader.LerMultiplosRegistros(32720, 42);
             MyWriter.EscreverRegistro(530,5);
 
-            // The start date sits at offsets 1..6 of the block and the end date at offsets 33..38,
+            // The end date sits at offsets 1..6 of the block and the start date at offsets 33..38,
             // each with the year first.
-            dataInicio = dados[3].ToString("00") + "/" + dados[2].ToString("00") + "/" + dados[1].ToString("00");
-            dataInicio += "!" + dados[4].ToString("00") + ":" + dados[5].ToString("00") + ":" + dados[6].ToString("00");
-            dataFim = dados[35].ToString("00") + "/" + dados[34].ToString("00") + "/" + dados[33].ToString("00");
-            dataFim += "!" + dados[36].ToString("00") + ":" + dados[37].ToString("00") + ":" + dados[38].ToString("00");
+            dataFim = dados[3].ToString("00") + "/" + dados[2].ToString("00") + "/" + dados[1].ToString("00");
+            dataFim += "!" + dados[4].ToString("00") + ":" + dados[5].ToString("00") + ":" + dados[6].ToString("00");
+            dataInicio = dados[35].ToString("00") + "/" + dados[34].ToString("00") + "/" + dados[33].ToString("00");
+            dataInicio += "!" + dados[36].ToString("00") + ":" + dados[37].ToString("00") + ":" + dados[38].ToString("00");
 
-            // Order of the result is end date first, start date second; callers index it that way.
-            datas[0] = dataFim;
-            datas[1] = dataInicio;
+            // Order of the result is start date first, end date second; callers index it that way.
+            datas[0] = dataInicio;
+            datas[1] = dataFim;
  
             MyWriter = null;
             MyReader = null;

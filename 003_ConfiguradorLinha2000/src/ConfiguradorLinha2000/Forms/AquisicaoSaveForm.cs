@@ -78,6 +78,8 @@ namespace ConfiguradorLinha2000.Forms
         {
             try
             {
+                // A second press while the logger is still being read does nothing.
+                if (loggerLoadThread.IsBusy) return;
                 AquisicaoDAL adal = new AquisicaoDAL();
                 // The dates are read from the instrument before the row is inserted, so if no
                 // logger answers, nothing is inserted. The new id is kept so DoWork can link the
@@ -123,6 +125,8 @@ namespace ConfiguradorLinha2000.Forms
                     Mensageiro.ShowError(
                         "Ocorreu um erro durante a leitura dos dados!\nCertifique-se que o instrumento permanece conectado e ligado.");
                 }
+                // Marks the read as failed, so the completion is not announced.
+                e.Cancel = true;
             }
 
             HistorianDAL dal = new HistorianDAL();
@@ -131,7 +135,10 @@ namespace ConfiguradorLinha2000.Forms
 
         private void loggerLoadThread_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            Mensageiro.Show("Aquisição completa");
+            if (e.Error != null)
+                Mensageiro.ShowError("Não foi possível realizar esta operação.");
+            else if (!e.Cancelled)
+                Mensageiro.Show("Aquisição completa");
             PopulateDataGrid();
         }
 

@@ -107,9 +107,9 @@ namespace ConfiguradorLinha2000.Logger
             string missingSid = string.Empty;
             for (int k = 0; k < 2; k++)
             {
-                // This uses the same unpadded hex concatenation as ObterNumeroDeAquisicoes. Each
+                // This uses the same two-digit hex concatenation as ObterNumeroDeAquisicoes. Each
                 // word must be no larger than 255, or Convert.ToByte throws an OverflowException.
-                missingSid += bytes[k].ToString("X");
+                missingSid += bytes[k].ToString("X2");
             }
             int value = Int32.Parse(missingSid, System.Globalization.NumberStyles.HexNumber);
             enderecoInicial = value; e2promInicial = valoresLidos[39];
@@ -192,10 +192,10 @@ namespace ConfiguradorLinha2000.Logger
             string missingSid = "";
             for (int k = 0; k < 3; k++)
             {
-                // Each byte is formatted as hex without zero padding, so a byte of 0x05
-                // contributes "5" rather than "05". The parsed number is therefore not a fixed
-                // 24-bit big-endian value.
-                missingSid += bytes[k].ToString("X");
+                // Each byte is formatted as two hex digits, so a byte of 0x05 contributes "05"
+                // rather than "5". The parsed number is therefore a fixed 24-bit big-endian
+                // value.
+                missingSid += bytes[k].ToString("X2");
             }
             qtdAquisicoes = Int32.Parse(missingSid, System.Globalization.NumberStyles.HexNumber);
         }
