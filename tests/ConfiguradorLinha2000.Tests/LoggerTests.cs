@@ -146,8 +146,18 @@ namespace ConfiguradorLinha2000.Tests
             Txt(f, "horaTxt", "10:20:30");
             Txt(f, "dataTxt", "31/12/24");
             Assert.Empty(Ui.Mensagens(() => C<ToolStripItem>(f, "saveHourBtn").PerformClick()));
-            Assert.Equal(new ushort[] { 24, 12, 31, 10, 20, 30, 0 }, new Reader().LerMultiplosRegistros(516, 7));
+            Assert.Equal(new ushort[] { 24, 12, 31, 10, 20, 30, 2 }, new Reader().LerMultiplosRegistros(516, 7));
             Assert.True(new Reader().LerCoil(213));
+        }
+
+        [Fact]
+        public void IniciarSemIntervaloAvisa()
+        {
+            device.Grava(5, 500, 0, 0, 0, 0);
+            var f = Abrir<AquisicaoConfForm>("aquisicoesConfBtn");
+            Txt(f, "modoAquisicaoCombo", "Entrada Digital");
+            Txt(f, "intervaloBaseTxt", "");
+            Assert.Contains("Algum parâmetro não foi digitado certo", Assert.Single(Ui.Mensagens(() => C<ToolStripItem>(f, "startAquisicaoBtn").PerformClick())));
         }
 
         [Fact]
@@ -180,6 +190,30 @@ namespace ConfiguradorLinha2000.Tests
             List<DataSet> ds = new HistorianDAL().ObterDadosDeAquisicaoSalva(Convert.ToInt32(row.Cells["id"].Value));
             Assert.Equal("00=12,5 10=13 20=-0,5", Valores(ds[0]));
             Assert.Equal("00=15 10=15,5 20=16", Valores(ds[2]));
+        }
+
+        // The count 0x000100 is 256 samples, 128 per channel (not 0x010 = 16).
+        [Fact]
+        public void BaixaContagemDeTresBytes()
+        {
+            Gravacao();
+            device.Grava(4, 32730, 0, 1, 0);
+            var f = Abrir<AquisicaoSaveForm>("gerenciaAqBtn");
+            Txt(f, "nomeAqTxt", "Lote 10");
+            Esperar(() => C<ToolStripItem>(f, "saveBtn").PerformClick(), () => !C<System.ComponentModel.BackgroundWorker>(f, "loggerLoadThread").IsBusy);
+            DataGridViewRow row = C<DataGridView>(f, "aquisicoesGrid").Rows.Cast<DataGridViewRow>().Single(r => "Lote 10".Equals(r.Cells["nome"].Value));
+            Assert.Equal(128, new HistorianDAL().ObterDadosDeAquisicaoSalva(Convert.ToInt32(row.Cells["id"].Value))[2].Tables[0].Rows.Count);
+        }
+
+        // A count word above 255 fails the read: its error is shown, and no "Aquisição completa".
+        [Fact]
+        public void LeituraComFalhaNaoSeDizCompleta()
+        {
+            Gravacao();
+            device.Grava(4, 32730, 256, 0, 6);
+            var f = Abrir<AquisicaoSaveForm>("gerenciaAqBtn");
+            var msgs = Esperar(() => C<ToolStripItem>(f, "saveBtn").PerformClick(), () => !C<System.ComponentModel.BackgroundWorker>(f, "loggerLoadThread").IsBusy);
+            Assert.Contains("Ocorreu um erro durante a leitura dos dados!", Assert.Single(msgs));
         }
 
         [Fact]

@@ -185,6 +185,8 @@ namespace ConfiguradorLinha2000.Forms
                         vals[5] >= 0 && vals[5] <= 99
                         )
                     {
+                        // An impossible date such as 31/02 throws here and ends in the catch below.
+                        dayOfTheWeek = (short)new DateTime(2000 + vals[5], vals[4], vals[3]).DayOfWeek;
                         Writer wr = new Writer();
 
                         // Every register is written before coil 213, so the request finds all
@@ -497,6 +499,8 @@ namespace ConfiguradorLinha2000.Forms
         /// </summary>
         private void startAquisicaoBtn_Click(object sender, EventArgs e)
         {
+            try
+            {
             if (modoAquisicaoCombo.Text == "Entrada Digital")
             {
                 this.MarcarCanaisParaAdquirir();
@@ -563,6 +567,11 @@ namespace ConfiguradorLinha2000.Forms
                 this.PrepararAquisicaoPorDataInicio();
                 Comunicacao2015Logger.IniciarAquisicaoDataIntervalo(numIntervaloBaseTxt.Text, intervaloBaseTxt.Text);
 
+            }
+            }
+            catch
+            {
+                Mensageiro.ShowError("Atenção!\r\nAlgum parâmetro não foi digitado certo,\r\nou o instrumento conectado não é um Data-Logger.");
             }
         }
 
