@@ -169,5 +169,20 @@ namespace ConfiguradorLinha2000.Tests
             });
             File.Delete(vrm);
         }
+
+        // A model file that holds another kind of object is refused as it is read.
+        [Fact]
+        public void ImportRefusesAFileOfAnotherType()
+        {
+            string vrm = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".vrm");
+            StartTests.ComPrincipal(p =>
+            {
+                Assert.Empty(StartTests.Arquivos(() => new Serializador().serializarDadosDeModelo(new System.Data.DataTable("modelos")), vrm));
+                StartTests.Clicar(p, "modeloBtn");
+                var f = (ModelosForm)p.MdiChildren[0];
+                Assert.Contains("Tipo não permitido no arquivo: System.Data.DataTable", Assert.Single(StartTests.Arquivos(() => C<Button>(f, "importarBtn").PerformClick(), vrm)));
+            });
+            File.Delete(vrm);
+        }
     }
 }

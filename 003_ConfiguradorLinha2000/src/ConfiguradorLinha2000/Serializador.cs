@@ -31,11 +31,10 @@ namespace ConfiguradorLinha2000
             open.Filter = "Arquivos VR-Model | *.vrm";
             if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                SoapFormatter formatter = new SoapFormatter();
-                FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
-
-                Object md = formatter.Deserialize(arquivo);
-                arquivo.Close();
+                SoapFormatter formatter = new SoapFormatter { Binder = new TiposDosArquivos() };
+                Object md;
+                using (FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read))
+                    md = formatter.Deserialize(arquivo);
                 return md;
 
             }
@@ -91,7 +90,7 @@ namespace ConfiguradorLinha2000
             open.Filter = "Arquivos VR-Conf | *.vrc";
             if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                SoapFormatter f = new SoapFormatter();
+                SoapFormatter f = new SoapFormatter { Binder = new TiposDosArquivos() };
                 FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
                 Object m;
                 try
@@ -116,10 +115,10 @@ namespace ConfiguradorLinha2000
             open.Filter = "Arquivos VR-Graph | *.vr3";
             if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                SoapFormatter f = new SoapFormatter();
-                FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
-                Object m = f.Deserialize(arquivo);
-                arquivo.Close();
+                SoapFormatter f = new SoapFormatter { Binder = new TiposDosArquivos() };
+                Object m;
+                using (FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read))
+                    m = f.Deserialize(arquivo);
                 return m;
             }
             return null;
@@ -127,10 +126,10 @@ namespace ConfiguradorLinha2000
 
         public Object DeserializarObjeto(string fileName)
         {
-            SoapFormatter f = new SoapFormatter();
-            FileStream arquivo = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Object m = f.Deserialize(arquivo);
-            arquivo.Close();
+            SoapFormatter f = new SoapFormatter { Binder = new TiposDosArquivos() };
+            Object m;
+            using (FileStream arquivo = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                m = f.Deserialize(arquivo);
             return m;
         }
         
@@ -138,10 +137,10 @@ namespace ConfiguradorLinha2000
         {
             try
             {
-                SoapFormatter f = new SoapFormatter();
-                FileStream arquivo = new FileStream(System.Windows.Forms.Application.StartupPath + "\\conf\\default.vr3", FileMode.Open, FileAccess.Read);
-                Object m = f.Deserialize(arquivo);
-                arquivo.Close();
+                SoapFormatter f = new SoapFormatter { Binder = new TiposDosArquivos() };
+                Object m;
+                using (FileStream arquivo = new FileStream(System.Windows.Forms.Application.StartupPath + "\\conf\\default.vr3", FileMode.Open, FileAccess.Read))
+                    m = f.Deserialize(arquivo);
                 return m;
             }
             catch
@@ -157,10 +156,10 @@ namespace ConfiguradorLinha2000
             open.Filter = "Arquivos VR-Graph | *.vr3";
             if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                SoapFormatter f = new SoapFormatter();
-                FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
-                Objetos.Grafico m = (Objetos.Grafico)f.Deserialize(arquivo);
-                arquivo.Close();
+                SoapFormatter f = new SoapFormatter { Binder = new TiposDosArquivos() };
+                Objetos.Grafico m;
+                using (FileStream arquivo = new FileStream(open.FileName, FileMode.Open, FileAccess.Read))
+                    m = (Objetos.Grafico)f.Deserialize(arquivo);
                 return m;
             }
             return null;
@@ -168,5 +167,22 @@ namespace ConfiguradorLinha2000
         }
 
         
+    }
+
+    /// <summary>
+    /// Lets a saved file name only the types these files hold: the program's own and the data set,
+    /// colour and version they carry. Any other type is refused.
+    /// </summary>
+    class TiposDosArquivos : System.Runtime.Serialization.SerializationBinder
+    {
+        static readonly Type[] permitidos = { typeof(System.Data.DataSet), typeof(System.Drawing.Color), typeof(Version) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type t = typeof(TiposDosArquivos).Assembly.GetType(typeName) ?? Array.Find(permitidos, p => p.FullName == typeName);
+            if (t == null)
+                throw new System.Runtime.Serialization.SerializationException("Tipo não permitido no arquivo: " + typeName);
+            return t;
+        }
     }
 }
