@@ -62,16 +62,16 @@ namespace ConfiguradorLinha2000.Tests
             ComConsole((p, cf, digitar) =>
             {
                 Assert.True(cf.TopMost && cf.Visible && cf.MdiParent == null);
-                Assert.EndsWith(">Garbage collected." + Prompt, digitar("collect"));
+                Assert.EndsWith(Prompt + "collect" + Environment.NewLine + "Garbage collected." + Prompt, digitar("collect"));
                 // Mono on Linux gives no thread details, only the end line.
                 Assert.EndsWith("End of threads." + Prompt, digitar("show threads"));
-                Assert.EndsWith(">Active comm number: 0 ..." + Prompt, digitar("active comm"));
-                Assert.EndsWith(">System started @" + SplashForm.eta.ToLongDateString() + "::" + SplashForm.eta.ToLongTimeString() + Prompt, digitar("eta"));
+                Assert.EndsWith("\nActive comm number: 0 ..." + Prompt, digitar("active comm"));
+                Assert.EndsWith("\nSystem started @" + SplashForm.eta.ToLongDateString() + "::" + SplashForm.eta.ToLongTimeString() + Prompt, digitar("eta"));
                 Assert.Contains("\r\nEquipe de desenvolvimento:", digitar("mib"));
                 string texto = digitar("dir");
-                Assert.EndsWith(">Invalid command." + Prompt, texto);
+                Assert.EndsWith("\nInvalid command." + Prompt, texto);
                 Assert.EndsWith(">2Clipboard..." + Prompt, digitar("copy"));
-                Assert.Equal(texto + "copy" + Environment.NewLine + "VR2000>", Clipboard.GetText());
+                Assert.Equal(texto + "copy" + Environment.NewLine, Clipboard.GetText());
                 Assert.Equal("Virtual Recorder 2000 -(C)2011Velsarix Instrumentos e Sistemas LTDA." + Prompt, digitar("clear"));
                 digitar("exit");
                 Assert.True(cf.IsDisposed);
@@ -83,8 +83,8 @@ namespace ConfiguradorLinha2000.Tests
         {
             ComConsole((p, cf, digitar) =>
             {
-                Assert.EndsWith(">ok..." + Prompt, digitar("set max points 1"));
-                Assert.EndsWith(">max points= 1\r\n" + Prompt, digitar("show max points"));
+                Assert.EndsWith("\nok..." + Prompt, digitar("set max points 1"));
+                Assert.EndsWith("\nmax points= 1\r\n" + Prompt, digitar("show max points"));
                 // Two on-line readings of channel 1 saved as Dbsave saves them: the period brings back one.
                 var h = new HistorianDAL();
                 DateTime t0 = DateTime.Now.AddSeconds(-3);
@@ -106,9 +106,9 @@ namespace ConfiguradorLinha2000.Tests
         {
             ComConsole((p, cf, digitar) =>
             {
-                Assert.EndsWith(">OK...1" + Prompt, digitar("write register 10 55"));
-                Assert.EndsWith(">Value of register is 55" + Prompt, digitar("read register 10"));
-                Assert.EndsWith(">Wrong parameter(s). Try again..." + Prompt, digitar("write register 10 40000"));
+                Assert.EndsWith("\nOK...1" + Prompt, digitar("write register 10 55"));
+                Assert.EndsWith("\nValue of register is 55" + Prompt, digitar("read register 10"));
+                Assert.EndsWith("\nWrong parameter(s). Try again..." + Prompt, digitar("write register 10 40000"));
             });
         }
 
@@ -121,10 +121,10 @@ namespace ConfiguradorLinha2000.Tests
                     Func<string, string> digitar;
                     using (AbrirConsole(p, out digitar))
                     {
-                        Assert.EndsWith(">Debug mode enabled." + Prompt, digitar("enable debug"));
+                        Assert.EndsWith("\nDebug mode enabled." + Prompt, digitar("enable debug"));
                         DebugForm dbg = SplashForm.dbg;
-                        Assert.EndsWith(">ok..." + Prompt, digitar("set flush time 5000"));
-                        Assert.EndsWith(">flush time= 5000\r\n" + Prompt, digitar("show flush time"));
+                        Assert.EndsWith("\nok..." + Prompt, digitar("set flush time 5000"));
+                        Assert.EndsWith("\nflush time= 5000\r\n" + Prompt, digitar("show flush time"));
                         try
                         {
                             StartTests.C<ToolStripItem>(g, "startBtn").PerformClick();
@@ -133,7 +133,7 @@ namespace ConfiguradorLinha2000.Tests
                             string leitura = "\r\n Registro[2] = " + (-0.01);
                             Assert.True(GraficoTests.Espera(() => txt.Text.StartsWith(leitura + leitura)), txt.Text);
                             Assert.True(dbg.Visible);
-                            Assert.EndsWith(">Debug mode disabled." + Prompt, digitar("disable debug"));
+                            Assert.EndsWith("\nDebug mode disabled." + Prompt, digitar("disable debug"));
                             Assert.Null(SplashForm.dbg);
                         }
                         finally
@@ -158,7 +158,7 @@ namespace ConfiguradorLinha2000.Tests
                     StartTests.Clicar(g, "enableDbBtn");
                     // The download has begun (it allows cancelling only from there); it ends only when this loop runs on.
                     Assert.True(SpinWait.SpinUntil(() => g.loggerLoad.WorkerSupportsCancellation, 5000));
-                    Assert.EndsWith(">Canceled!." + Prompt, digitar("cancel aqq"));
+                    Assert.EndsWith("\nCanceled!." + Prompt, digitar("cancel aqq"));
                     Assert.True(Principal._gr == g && g.loggerLoad.CancellationPending);
                 }, () => !g.loggerLoad.IsBusy);
                 g.Close();

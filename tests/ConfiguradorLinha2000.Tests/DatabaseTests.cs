@@ -63,6 +63,8 @@ namespace ConfiguradorLinha2000.Tests
                 dal.AtualizarModelo(md);
                 Assert.Equal("outro", dal.ObterModelosPorNome("vr-t").Descricao);
                 Assert.Equal("3;4", dal.ObterModelosCadastrados().Single(m => m.Model == "VR-T").IgnorarRegistros);
+                dal.AtualizarModelo(dal.ObterModelosPorQuantidadeDeRegistros(2).Single(m => m.Model == "VR-T"));
+                Assert.Equal("3;4", dal.ObterModelosPorNome("VR-T").IgnorarRegistros);
 
                 var cfg = new ConfiguracaoDal();
                 cfg.InserirConfiguracao(new Configuracao { idModelo = "VR-T", Nome = "c", Data = DateTime.Now, idResponsavel = 1 });

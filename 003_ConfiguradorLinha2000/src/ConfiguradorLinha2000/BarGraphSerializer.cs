@@ -10,7 +10,7 @@ namespace ConfiguradorLinha2000 {
 
 		public static void SerializeToXML(BGConf bg) {
 			XmlSerializer serializer = new XmlSerializer(typeof(BGConf));
-			StreamWriter writer = new StreamWriter(@"C:\movie.xml");
+			StreamWriter writer = new StreamWriter(System.Windows.Forms.Application.StartupPath + "\\movie.xml");
 			serializer.Serialize(writer, bg);
 			writer.Flush();
 			writer.Close();
@@ -22,7 +22,7 @@ namespace ConfiguradorLinha2000 {
 		public static BGConf DeSerializeToXML() {
 			BGConf m2;
 			XmlSerializer serializer = new XmlSerializer(typeof(BGConf));
-			StreamReader reader = new StreamReader(@"C:\movie.xml");
+			StreamReader reader = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\movie.xml");
 			m2 = (BGConf)serializer.Deserialize(reader);
 			reader.Close();
 			return m2;

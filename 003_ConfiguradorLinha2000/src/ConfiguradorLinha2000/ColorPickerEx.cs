@@ -16,7 +16,7 @@ namespace ConfiguradorLinha2000
 
             form.ShowDialog();
             cl = form.getColor();
-            form = null;
+            form.Dispose();
             return cl;
         }
         /// <summary>
@@ -29,7 +29,7 @@ namespace ConfiguradorLinha2000
 
             form.ShowDialog();
             cl = form.getColor();
-            form = null;
+            form.Dispose();
             return cl;
         }
     }

@@ -13,8 +13,9 @@ namespace ConfiguradorLinha2000
         /// </summary>
         public static String GetMD5Hash(String input)
         {
-            MD5 md5Hash = MD5.Create();
-            byte[] data = md5Hash.ComputeHash(Encoding.Default.GetBytes(input));
+            byte[] data;
+            using (MD5 md5Hash = MD5.Create())
+                data = md5Hash.ComputeHash(Encoding.Default.GetBytes(input));
 
             StringBuilder sBuilder = new StringBuilder();
 

@@ -21,10 +21,10 @@ namespace ConfiguradorLinha2000
             {
                 // The whole XML is built in memory first and then written to the chosen file in
                 // one go.
-                StreamWriter sw = new StreamWriter(exp.FileName);
                 StringWriter sub = new StringWriter();
                 XmlSerializer s = new XmlSerializer(obj.GetType());
                 s.Serialize(sub, obj);
+                StreamWriter sw = new StreamWriter(exp.FileName);
                 sw.Write(sub.ToString());
                 sw.Flush();
                 sw.Close();
@@ -53,10 +53,10 @@ namespace ConfiguradorLinha2000
             // negative, which puts a leading '-' in the name. Two saves at the same instant would
             // use the same name.
             filename += System.DateTime.Now.ToBinary().ToString();
-            StreamWriter sw = new StreamWriter(filename + ".vrd");
             StringWriter sub = new StringWriter();
             XmlSerializer s = new XmlSerializer(obj.GetType());
             s.Serialize(sub, obj);
+            StreamWriter sw = new StreamWriter(filename + ".vrd");
             sw.Write(sub.ToString());
             sw.Flush();
             sw.Close();

@@ -12,7 +12,7 @@ namespace ConfiguradorLinha2000.Classes_Auxiliares
             CalendarioForm cmf = new CalendarioForm(ponto);
             cmf.ShowDialog();
             dt = cmf.dataSelecionada;
-            cmf = null;
+            cmf.Dispose();
             return dt;
         }
     }

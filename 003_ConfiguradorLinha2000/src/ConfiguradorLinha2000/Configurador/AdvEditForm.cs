@@ -720,6 +720,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                 int[] valores = new int[qtdRegistros];
                 ReadingForm r = new ReadingForm(ref valores);
                 r.ShowDialog();
+                r.Dispose();
                 if (!r.FATAL_ERROR)
                 {
                     this.qtdRegistros = valores.Length;
@@ -784,6 +785,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                     bool[] valores = new bool[qtdRegistros];
                     ReadingForm r = new ReadingForm(ref valores);
                     r.ShowDialog();
+                    r.Dispose();
                     if (!r.FATAL_ERROR)
                     {
                         qtdCoils = valores.Length;
@@ -861,6 +863,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
             int[] valores = new int[10];
             ReadingForm r = new ReadingForm(ref valores);
             r.ShowDialog();
+            r.Dispose();
             qtdRegistros = valores.Length;
             StringBuilder val = new StringBuilder();
             for (int i = 0; i < valores.Length; i++)

@@ -40,7 +40,6 @@ namespace ConfiguradorLinha2000.Debug
             string command = consoleTxt.Text.Substring(i + 7, consoleTxt.Text.Length - i -7);
             // Under Mono the Enter typed into the box is "\n"; the commands below expect "\r\n".
             command = command.Replace("\r\n", "\n").Replace("\n", "\r\n");
-            consoleTxt.Text += "VR2000>";
             consoleTxt.SelectionStart = consoleTxt.Text.Length;
             return command;
         }
@@ -73,7 +72,7 @@ namespace ConfiguradorLinha2000.Debug
                 Close();
             }
             //msg enable debug
-            if (command == "enable debug\r\n")
+            else if (command == "enable debug\r\n")
             {
                 SplashForm.dbg = new DebugForm();
                 consoleTxt.Text += "Debug mode enabled.\r\nVR2000>";                
@@ -178,8 +177,8 @@ namespace ConfiguradorLinha2000.Debug
         void Copy()
         {
             // The whole text is copied before it is reset. Reversing these steps would copy only
-            // the banner.
-            consoleTxt.SelectAll();
+            // the banner. Mono's SelectAll selects nothing when the text ends with the Enter just typed.
+            consoleTxt.Select(0, consoleTxt.Text.Length);
             consoleTxt.Copy();
             consoleTxt.Text = "Virtual Recorder 2000 -(C)2011Velsarix Instrumentos e Sistemas LTDA.\r\nVR2000>";
             MoverCursorParaFim();

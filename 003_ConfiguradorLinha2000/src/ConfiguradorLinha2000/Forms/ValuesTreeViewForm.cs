@@ -50,7 +50,7 @@ namespace ConfiguradorLinha2000.Forms
             coilsTreeView.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(NodeDoubleClick);
             PreencherComboDeConfiguracoes();
 
-            isAuto = true;
+            isAuto = autoConf;
             return;
         }
 
@@ -722,8 +722,9 @@ namespace ConfiguradorLinha2000.Forms
 
         private void ValuesTreeViewForm_Load(object sender, EventArgs e)
         {
-
-            PreencherComboDeConfiguracoes();
+            // The viewer of stored values keeps the model it was opened with.
+            if (confCbo.Enabled)
+                PreencherComboDeConfiguracoes();
 
             if (isAuto)
             {

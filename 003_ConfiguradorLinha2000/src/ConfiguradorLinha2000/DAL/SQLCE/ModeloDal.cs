@@ -152,6 +152,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                     md.Registros = Convert.ToInt32(dr["num_registros"]);
                     md.Coils = Convert.ToInt32(dr["num_coils"]);
                     md.Entradas = Convert.ToInt32(dr["num_canais"]);
+                    md.IgnorarRegistros = Convert.ToString(dr["reg_ignore"]);
                     dados.Add(md);
                 }
 
