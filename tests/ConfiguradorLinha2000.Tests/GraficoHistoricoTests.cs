@@ -166,6 +166,20 @@ namespace ConfiguradorLinha2000.Tests
             });
         }
 
+        // Issue 37: after a period whose month has no history file, a data file still loads.
+        [Fact]
+        public void PeriodoSemBancoDeixaCarregarArquivo()
+        {
+            ComHistorico(g =>
+            {
+                Responder(() => Clicar(g, "saveDataSetBtn"), new[] { false }, "a.vrd");
+                DateTime antigo = T0.AddYears(-20);
+                Assert.Contains("Não foram encontrados registros", Assert.Single(Ui.Mensagens(() => Carregar(g, antigo, antigo.AddMinutes(5)))));
+                Assert.Empty(Arquivo(() => Clicar(g, "loadFromFileBtn"), "a.vrd"));
+                Assert.Equal(new[] { "Canal10", "Canal11" }, g.grafico.Series.Select(s => s.Name));
+            });
+        }
+
         [Fact]
         public void ExportaPlanilhaEImagemEImprime()
         {
@@ -403,6 +417,21 @@ namespace ConfiguradorLinha2000.Tests
                 C<ToolStripComboBox>(g, "formatoDataComboBox").SelectedIndex = 3;
                 Assert.True(x.LabelRotate && x.LabelRotateAngle == 45 && x.DateTimeFormat == "HH:mm:ss tt");
             });
+        }
+
+        // Issue 35: letters typed into a text box of the chart reach it; the chart's other keys stay shortcuts.
+        [Fact]
+        public void LetrasDigitadasChegamACaixaDeTexto()
+        {
+            ComHistorico(g =>
+            {
+                IntPtr nome = C<ToolStripTextBox>(g, "nomeGraficoTxt").Control.Handle;
+                Func<Keys, bool> tecla = k => (bool)Chamar(g, "ProcessCmdKey", Message.Create(nome, 0x100, (IntPtr)k, IntPtr.Zero), k);
+                Assert.False(tecla(Keys.O) || tecla(Keys.X) || g.isCircularChart);
+                C<ToolStripItem>(g, "periodoXTextBox").Text = "1";
+                Assert.True(tecla(Keys.PageUp));
+                Assert.Equal("2", C<ToolStripItem>(g, "periodoXTextBox").Text);
+            }, false);
         }
 
         [Fact]

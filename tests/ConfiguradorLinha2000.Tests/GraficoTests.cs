@@ -274,6 +274,8 @@ namespace ConfiguradorLinha2000.Tests
             {
                 var msgs = Responder(DialogResult.No, () => Espera(() => g.IsDisposed));
                 Assert.Equal("Não foi detectado instrumento. Deseja executar uma demonstração?", Assert.Single(msgs));
+                // Issue 37: the closed chart's label is left alone.
+                Assert.False(C<Label>(g, "demoLabel").Visible);
                 g = Abrir(p);
                 Responder(DialogResult.Yes, () => Espera(() => C<Label>(g, "demoLabel").Visible));
                 Assert.Equal("MODO DEMO", C<Label>(g, "demoLabel").Text);

@@ -194,6 +194,24 @@ namespace ConfiguradorLinha2000.Tests
             });
         }
 
+        // Issue 37: activations that come before the gallery's tick rebuild it once.
+        [Fact]
+        public void GaleriaRefeitaUmaVezPorTick()
+        {
+            ComPrincipal(p =>
+            {
+                new Form { Text = "A", MdiParent = p }.Show();
+                var galeria = C<ToolStripGallery>(p, "janelasGallery");
+                GraficoTests.Espera(() => galeria.Items.Count == 1);
+                int botoes = 0;
+                galeria.Control.ControlAdded += (s, e) => botoes++;
+                for (int i = 0; i < 3; i++)
+                    typeof(Principal).GetMethod("Principal_MdiChildActivate", Todos).Invoke(p, new object[] { null, EventArgs.Empty });
+                GraficoTests.Espera(() => false, 600);
+                Assert.Equal(1, botoes);
+            });
+        }
+
         [Fact]
         public void SairFechaTodasAsJanelas()
         {

@@ -142,6 +142,7 @@ namespace ConfiguradorLinha2000
             // The gallery is rebuilt 200 ms after the activation instead of at once.
             // AtualizarJanelas stops the timer after a single tick.
             atualizadorJanelas.Interval = 200;
+            atualizadorJanelas.Tick -= AtualizarJanelas;
             atualizadorJanelas.Tick += AtualizarJanelas;
             atualizadorJanelas.Start();
         }
@@ -153,6 +154,7 @@ namespace ConfiguradorLinha2000
         private void AtualizarJanelas(object sender, EventArgs e)
         {
             janelasGallery.Items.Clear();
+            janelasGallery.GalleryItemClicked -= CliqueNaJanela;
             janelasGallery.GalleryItemClicked += CliqueNaJanela;
             foreach (Form item in MdiChildren)
             {

@@ -334,7 +334,8 @@ namespace Grafico
             {
                 this.Close();
             }
-            demoLabel.Visible = true;
+            else
+                demoLabel.Visible = true;
             CatadorDeLixo.Lixo(suicide);
         }
 
@@ -360,13 +361,14 @@ namespace Grafico
                         {
                             Mensageiro.Show("Existem alarmes não reconhecidos.\nReconheça-os antes de finalizar o gráfico!");
                             e.Cancel = true;
+                            SplashForm.frm.UserChanged += new Principal.UserChangesHandler(frm_UserChanged);
                             return;
                         }
                         SplashForm.AlterarStatusDaLeitura(3);
                     }
                     graficoConf.Visible = false;
-                    graficoConf = null;
                     CatadorDeLixo.Lixo(graficoConf);
+                    graficoConf = null;
                     if (ctr != null)
                     {
                         ctr.Visible = false;
@@ -389,6 +391,7 @@ namespace Grafico
             else
             {
                 e.Cancel = true;
+                SplashForm.frm.UserChanged += new Principal.UserChangesHandler(frm_UserChanged);
             }
         }
 
@@ -804,7 +807,7 @@ namespace Grafico
                 if (isCircularChart) { circularChartBtn.PerformClick(); }
                 HistorianDAL dal = new HistorianDAL();
 
-                bindingsSources = null;
+                bindingsSources = new List<DataSet>();
                 // Convert.ToDateTime also uses the current culture.
                 bindingsSources = dal.ObterDadosDeAquisicaoOnLinePorData(Convert.ToDateTime(dataInicial), Convert.ToDateTime(dataFinal));
 
@@ -829,11 +832,13 @@ namespace Grafico
             catch (System.Exception ex)
             {
                 // A missing database file is shown as "no records" too. The match depends on the
-                // provider's message text, and every failure is still logged below.
+                // provider's message text; any other failure is shown with its details, and every
+                // failure is still logged below.
                 if (ex.Message == "NO RECORDS" || ex.Message.Contains("The database file cannot be found."))
                 {
                     Mensageiro.ShowError("Não foram encontrados registros para o período informado.");
                 }
+                else Mensageiro.ShowError("Ocorreu um erro durante a operação.\r\n\r\nDetalhes: " + ex.Message);
                 Log.EscreverErro("Erro 0010: Falha ao aquisitar dados do banco.");
             }
 

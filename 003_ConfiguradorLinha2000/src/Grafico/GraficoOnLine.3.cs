@@ -167,8 +167,8 @@ namespace Grafico
                 }
                 else
                 {
-                    // An ArgumentOutOfRangeException from an empty first table or row is caught
-                    // below, and the old file is still deleted there.
+                    // An ArgumentOutOfRangeException (no first table) or IndexOutOfRangeException (no
+                    // first row) is caught below, and the old file is still deleted there.
                     if (File.GetCreationTime(ultimoBackup).CompareTo(Convert.ToDateTime(bindingsSources[0].Tables[0].Rows[0][0])) > 0)
                     {
                         File.Delete(ultimoBackup);
@@ -180,10 +180,10 @@ namespace Grafico
                 }
                 grafico.SaveImage(ultimoBackup);
             }
-            catch (ArgumentOutOfRangeException)
+            catch (SystemException ex) when (ex is ArgumentOutOfRangeException || ex is IndexOutOfRangeException)
             {
-                // With no first row the age check cannot run, so the previous picture is removed
-                // without comparing dates.
+                // With no first table or row the age check cannot run, so the previous picture is
+                // removed without comparing dates.
                 File.Delete(ultimoBackup);
                 ultimoBackup = Application.StartupPath + "\\Saved\\Imagens\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + "Backup " + DateTime.Now.ToString("dd-MM-yyyy HH.mm") + ".png";
                 grafico.SaveImage(ultimoBackup);
@@ -1047,6 +1047,7 @@ namespace Grafico
             }
             AlarmeConfForm conf = new AlarmeConfForm(al, penas);
             conf.ShowDialog();
+            conf.Dispose();
         }
         #endregion
     }

@@ -141,7 +141,7 @@ namespace Grafico
         /// </summary>
         void carregadorAlarmesThread_DoWork(object sender, DoWorkEventArgs e)
         {
-            InserirAlarmeNaGaleria();
+            this.Invoke(new ChartImageSave(InserirAlarmeNaGaleria));
         }
 
         void ChecarAlarmes(object sender, EventArgs e)
@@ -153,12 +153,12 @@ namespace Grafico
         #region TechnicalPreview
         #region Eventos de TechnicalPrev
         /// <summary>
-        /// Every key is reported as handled, including keys that match no shortcut and all keys
-        /// when the user level is false. No keystroke goes on to the child controls.
+        /// A shortcut key is reported as handled. Other keys, all keys when the user level is
+        /// false, and letters typed into a text box go on to the child controls.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (SplashForm.nivelUsuario == true)
+            if (SplashForm.nivelUsuario == true && !(keyData >= Keys.A && keyData <= Keys.Z && Control.FromHandle(msg.HWnd) is TextBoxBase))
             {
                 if (keyData == Keys.T && ctr != null)
                 {
@@ -397,7 +397,7 @@ namespace Grafico
                 }
             }
 
-            return true;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>

@@ -206,7 +206,7 @@ namespace Grafico
             {
                 if (!error.Message.Contains("Erro na leitura do logger causada por"))
                 {
-                    return;
+                    error = new Exception(string.Format("Erro na leitura do logger causada por {0}", error.Message));
                 }
                 loggerLoad.CancelAsync();
                 errorOnLoggerLoad = true;
@@ -285,6 +285,11 @@ namespace Grafico
 
         void flush_ChartEnded(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new SaveFlush.ChartEndHandler(flush_ChartEnded), sender, e);
+                return;
+            }
             dataInicio = DateTime.Now; 
             if (isCircularChart)
             {
