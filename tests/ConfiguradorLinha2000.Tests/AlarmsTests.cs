@@ -116,6 +116,32 @@ namespace ConfiguradorLinha2000.Tests
             });
         }
 
+        // A pen with no row yet is passed over: the other alarms are checked and the lock is released.
+        [Fact]
+        public void PenaSemLinhasNaoParaAVerificacao()
+        {
+            StartTests.ComPrincipal(p =>
+            {
+                SplashForm.frm = p;
+                DataSet vazia = Pena(), pena = Pena();
+                pena.Tables[0].Rows.Add(DateTime.Now, 60.0);
+                var ev = new AutoResetEvent(true);
+                var alarmes = new List<Alarme> { new Alarme { NomeDoAlarme = "J39 vazia", Pena = 0, TipoDoAlarme = Alarme.TIPOALARME.HI, SetPoint = 50 },
+                    new Alarme { NomeDoAlarme = "J39", Pena = 1, TipoDoAlarme = Alarme.TIPOALARME.HI, SetPoint = 50 } };
+                try
+                {
+                    new ChecaAlarme(alarmes, new List<DataSet> { vazia, pena }, ev).VerificarAlarmes(null);
+                    Assert.Equal("J39", SplashForm.alarmesDisparados.Single().NomeDoAlarme);
+                    Assert.True(ev.WaitOne(0));
+                }
+                finally
+                {
+                    SplashForm.alarmesDisparados.Clear();
+                    SplashForm.frm = null;
+                }
+            });
+        }
+
         // J54–J56 in the annunciator the main window opens.
         [Fact]
         public void AnunciadorColoreFiltraReconheceEExporta()
@@ -162,6 +188,24 @@ namespace ConfiguradorLinha2000.Tests
                 Assert.Equal(new[] { "J54", "Logoff" }, Enumerable.Range(3, folha.LastRowNum - 2).Select(i => folha.GetRow(i).GetCell(0).StringCellValue));
             }
             File.Delete(xls);
+        }
+
+        // Acknowledge-all with a start date that is no date still acknowledges the rows shown.
+        [Fact]
+        public void ReconhecerTodosComDataInvalida()
+        {
+            DateTime hoje = DateTime.Today.AddHours(14);
+            StartTests.ComPrincipal(p =>
+            {
+                Ev("J38", 0, hoje);
+                StartTests.Clicar(p, "eventViewBtn");
+                Form f = p.MdiChildren.OfType<AlarmesViewForm>().Single();
+                C<MaskedTextBox>(f, "startDateTxt").Text = "31/02/2024 00:00:00";
+                Clicar(f, "reconheceTodosButton");
+                Assert.All(new AlarmesDAL().ObterAlarmesPorPeriodo(hoje.AddMinutes(-1), hoje.AddMinutes(1)).Tables[0].Rows.Cast<DataRow>()
+                    .Where(r => r["Nome do Alarme"].Equals("J38")), r => Assert.False(r["Data do reconhecimento"] is DBNull));
+                f.Close();
+            });
         }
 
         [Fact]

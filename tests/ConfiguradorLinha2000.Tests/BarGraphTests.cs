@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -96,6 +97,31 @@ namespace ConfiguradorLinha2000.Tests
             Process.Start("kill", "-STOP " + pid).WaitForExit();
             try { Assert.True(Mostram(() => Barras(f) == "7=7 7=7 7=7 7=7"), Barras(f)); }
             finally { Process.Start("kill", "-CONT " + pid).WaitForExit(); }
+        }
+
+        // The on-line chart's acquisition as GraficoOnLine builds it, with no device at the address: comm_error_type 0
+        // repeats the last value of the pens that have one, and a comm_error_value that is no integer still releases
+        // the lock.
+        [Fact]
+        public void SemRespostaOGraficoRepeteOUltimoValorELiberaOEvento()
+        {
+            Func<DataSet> pena = () => { var d = new DataSet(); d.Tables.Add().Columns.AddRange(new[] { new DataColumn("Date", typeof(DateTime)), new DataColumn("Load", typeof(double)) }); return d; };
+            var ds = new List<DataSet> { pena(), pena() };
+            ds[1].Tables[0].Rows.Add(DateTime.Now, 5.0);
+            var ev = new AutoResetEvent(false);
+            Settings.Default.ip = "127.0.0.2";
+            var aq = new Aquisitor(ds, ev, new List<object>(), new List<Pena> { new Pena(), new Pena() }, false);
+            try
+            {
+                Settings.Default.comm_error_type = "0";
+                aq.LerBlocoDeRegistros(null);
+                Assert.Equal(new[] { 0, 2 }, ds.Select(d => d.Tables[0].Rows.Count));
+                Settings.Default.comm_error_type = "2";
+                Settings.Default.comm_error_value = "2,5";
+                aq.LerBlocoDeRegistros(null);
+                Assert.True(ev.WaitOne(0) && !SplashForm.controleDaThread);
+            }
+            finally { SplashForm.controleDaThread = false; }
         }
 
         [Fact]

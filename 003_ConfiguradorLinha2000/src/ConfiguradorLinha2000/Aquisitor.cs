@@ -19,7 +19,7 @@ namespace ConfiguradorLinha2000
     {
         List<DataSet> bindingsSources;
         List<VerticalProgressBar> barGraph;
-        List<object> _isUpdated;
+        List<object> _isUpdated = new List<object>();
         AutoResetEvent events;
         bool debugMode = false;
 
@@ -233,12 +233,14 @@ namespace ConfiguradorLinha2000
             switch (id_lost_comm)
             {
                 // Policy 0 repeats the last value of each channel; a channel with no rows yet
-                // would throw here.
+                // is skipped.
                 case 0:
                     object[] new_value = new object[2];
                     new_value[0] = DateTime.Now;
                     for (int d = 0; d < canais; d++)
                     {
+                        if (bindingsSources[d].Tables[0].Rows.Count < 1)
+                            continue;
                         DataRow dr = bindingsSources[d].Tables[0].Rows[bindingsSources[d].Tables[0].Rows.Count - 1];
                         new_value[1] = dr[1];
                         bindingsSources[d].Tables[0].Rows.Add(new_value);
@@ -369,8 +371,10 @@ namespace ConfiguradorLinha2000
                 }
                 SplashForm.controleDaThread = true;
                 // Waits for the event, which serialises access to the reader and the data sets; it
-                // is set again when the read ends.
+                // is set again when the read ends, even when it fails.
                 events.WaitOne();
+                try
+                {
                 if (!demonstracao)
                 {
                     valoresLidos = rd.LerMultiplosRegistros(0, canais, true);
@@ -393,6 +397,11 @@ namespace ConfiguradorLinha2000
                     {
                         MostrarErro();
                     }
+                }
+                }
+                catch (Exception e)
+                {
+                    ConfiguradorLinha2000.Logging.Log.EscreverErro("Erro 0001: Falha na aquisição\n" + e.ToString());
                 }
                 events.Set();
                 SplashForm.controleDaThread = false;

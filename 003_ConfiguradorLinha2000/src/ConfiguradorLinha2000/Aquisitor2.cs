@@ -86,14 +86,15 @@ namespace ConfiguradorLinha2000
 
             switch (errtype)
             {
-                // Copies each table's last value, so every table must already hold at least one
-                // row.
+                // Copies each table's last value; a table with no row yet is skipped.
                 case 0://leave the same values                    
                     Object[] data = new Object[2];
                     data[0] = DateTime.Now;
 
                     for (int a = 0; a < 12; a++)
                     {
+                        if (bindingsSources[a].Tables[0].Rows.Count < 1)
+                            continue;
                         DataRow row = bindingsSources[a].Tables[0].Rows[bindingsSources[a].Tables[0].Rows.Count - 1];
                         data[1] = row[1];
                         bindingsSources[a].Tables[0].Rows.Add(data);

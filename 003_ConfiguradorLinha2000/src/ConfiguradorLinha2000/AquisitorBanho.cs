@@ -41,7 +41,7 @@ namespace ConfiguradorLinha2000
         private List<DataSet> bindingsSources;
         private List<VerticalProgressBar> barGraph;
 
-        private List<Object> _isUpdated;
+        private List<Object> _isUpdated = new List<Object>();
 
         private AutoResetEvent events;
 
@@ -271,6 +271,8 @@ namespace ConfiguradorLinha2000
                 // Serialises access to the shared tables with other users of the same event. Every
                 // path below must reach Set, or later ticks block.
                 events.WaitOne();
+                try
+                {
 
                 //Leitura dos registros dos Anodos
                 valoresLidos = rd.LerMultiplosRegistros(60050, 5, true);
@@ -286,6 +288,11 @@ namespace ConfiguradorLinha2000
                         MostrarErro();
                     else
                         AtualizarValores();
+                }
+                }
+                catch (Exception ex)
+                {
+                    Logging.Log.EscreverErro("Erro 0001: Falha na aquisição\n" + ex.ToString());
                 }
 
                 events.Set();

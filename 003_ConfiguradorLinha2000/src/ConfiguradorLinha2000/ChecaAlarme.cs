@@ -46,12 +46,16 @@ namespace ConfiguradorLinha2000
         {
             events.WaitOne();
             
+            try
+            {
             if (als != null)
             {
                 foreach (Alarme x in this.als)
                 {
-                    // Uses only the newest row of the pen's data set; an empty table makes the
-                    // index -1 and throws.
+                    // Uses only the newest row of the pen's data set; a pen with no row yet is
+                    // skipped.
+                    if (sources[x.Pena].Tables[0].Rows.Count < 1)
+                        continue;
                     DataRow df = sources[x.Pena].Tables[0].Rows[sources[x.Pena].Tables[0].Rows.Count - 1];
                     
                     if (x.TipoDoAlarme == Alarme.TIPOALARME.HI || x.TipoDoAlarme == Alarme.TIPOALARME.HIHI)
@@ -71,11 +75,11 @@ namespace ConfiguradorLinha2000
 
                                 List<Alarme> alarmes;
                                 // TAG links this alarme to the copy stored when it triggered; if
-                                // no copy has that TAG, alarmes[0] throws before the null check.
+                                // no copy has that TAG, alre is null.
                                 alarmes = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList();
                                 
                                 
-                                Alarme alre = alarmes[0];
+                                Alarme alre = alarmes.FirstOrDefault();
 
                                 if (alre != null)
                                 {
@@ -129,7 +133,7 @@ namespace ConfiguradorLinha2000
 
                                     List<Alarme> a;
                                     a = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList();
-                                    Alarme alx = a[0];
+                                    Alarme alx = a.FirstOrDefault();
                                     if (alx != null)
                                     {
                                         alx.Normalizado = true;
@@ -167,9 +171,14 @@ namespace ConfiguradorLinha2000
                     
                 }
             }
+            }
+            catch (Exception e)
+            {
+                Logging.Log.EscreverErro("Falha na verificação de alarmes\n" + e.ToString());
+            }
            
-            // Releases the next waiting run; an exception above skips this, and later runs then
-            // stay blocked.
+            // Releases the next waiting run, also after an exception above, so later runs are
+            // not blocked.
             events.Set();
         }
 

@@ -128,13 +128,18 @@ namespace ConfiguradorLinha2000.Alarmes
             AlarmesDAL alarmesDAL = new AlarmesDAL();
             DateTime dt;
             // This covers only the rows now loaded that have no acknowledgement date. It makes one
-            // DAL call per row.
+            // DAL call per row. A date in the fields that does not parse leaves the grid as it
+            // was, as in reconheceBtn_Click.
+            try
+            {
             for (int i = 0; i < alarmesViewGrid.Rows.Count - 1; i++)
             {
                 if (!DateTime.TryParse(alarmesViewGrid.Rows[i].Cells["Data do reconhecimento"].Value.ToString(), out dt))
                     alarmesDAL.ReconhecerAlarme(Convert.ToInt32(alarmesViewGrid.Rows[i].Cells["id"].Value));
             }
             PopulateGridCall();
+            }
+            catch { }
         }
 
         private void AtualizarDados(object sender, EventArgs e)

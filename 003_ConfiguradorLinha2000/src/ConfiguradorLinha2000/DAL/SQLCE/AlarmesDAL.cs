@@ -92,6 +92,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
             }
             finally
             {
+                conexao.getConexao().Close();
                 conexao = null;
             }
         }
