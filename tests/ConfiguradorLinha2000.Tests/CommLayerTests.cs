@@ -103,5 +103,73 @@ namespace ConfiguradorLinha2000.Tests
                 GC.SuppressFinalize(rd);
             }
         }
+
+        // No serial instrument answers (none is attached here): the counts end at 0 instead of probing for ever.
+        [Fact]
+        public void ContagensSemInstrumentoTerminam()
+        {
+            int[] n = null;
+            var t = new System.Threading.Thread(() => n = new[] { new Reader().ObterQuantidadeDeRegistros(), new Reader().ObterQuantidadeDeCoils() }) { IsBackground = true };
+            t.Start();
+            Assert.True(t.Join(10000));
+            Assert.Equal(new[] { 0, 0 }, n);
+        }
+
+        static void LeitorPersistenteAbandonado() { new Reader(true); }
+
+        // A persistent reader made again: the earlier connection is closed, and the earlier reader's
+        // finalizer leaves the newer one's open.
+        [Fact]
+        public void LeitorPersistenteCriadoDeNovo()
+        {
+            LeitorPersistenteAbandonado();
+            var antiga = Reader._tcp;
+            var rd = new Reader(true);
+            try
+            {
+                Assert.Equal(0, antiga.ReadRegisters(1, 0, new ushort[1]));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.NotNull(rd.LerMultiplosRegistros(0, 1, true));
+            }
+            finally
+            {
+                rd.FecharConexao();
+                GC.SuppressFinalize(rd);
+            }
+        }
+
+        [Fact]
+        public void LeituraPersistenteDeCoilsSemResposta()
+        {
+            Settings.Default.ip = "127.0.0.2";
+            var rd = new Reader(true);
+            try
+            {
+                Reader.COIL_READ_ERROR = false;
+                bool[] v = new bool[2];
+                rd.LerMultiplosCoils(0, 2, ref v, true);
+                Assert.True(Reader.COIL_READ_ERROR);
+            }
+            finally
+            {
+                Settings.Default.ip = "127.0.0.1";
+                rd.FecharConexao();
+                GC.SuppressFinalize(rd);
+            }
+        }
+
+        // Writer(true) before any persistent reader has been made, as at the program's start.
+        [Fact]
+        public void WriterDeConexaoAbertaAntesDeLeitorPersistente()
+        {
+            Settings.Default.tipo_dado = "1";
+            Reader._tcp = null;
+            var wr = new Writer(true);
+            Assert.Equal(1, wr.EscreverRegistro(12, 4321));
+            Assert.Equal(1, wr.EscreverCoil(7, (byte)1));
+            Assert.Equal(4321, new Reader().LerRegistro(12));
+            Assert.True(new Reader().LerCoil(7));
+        }
     }
 }

@@ -1,5 +1,8 @@
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using ConfiguradorLinha2000.Forms;
 using ConfiguradorLinha2000.Objetos;
 using ConfiguradorLinha2000.Properties;
 using Xunit;
@@ -99,6 +102,46 @@ namespace ConfiguradorLinha2000.Tests
                 Assert.Equal("NUM\tVALOR\r\n0\t300", txt.Text);
                 Assert.True(txt.ReadOnly);
             }
+        }
+
+        // Cancelar pressed as soon as the dialog shows: the rest of the configuration is not written (the lists as
+        // SavedConfForm sends them, from the last register down, and ValWrite items, in their order).
+        [Fact]
+        public void WriteWaitFormCanceladoParaDeEscrever()
+        {
+            device.Grava(5, 0, new ushort[60]);
+            device.Grava(5, 2999, 0);
+            var val = Enumerable.Repeat("77", 60).ToList();
+            val[0] = "0";
+            var itens = Enumerable.Range(2000, 1000).Select(i => new ValWrite { Endereco = i, valor = "77" }).ToList();
+            foreach (var wf in new[] { new WriteWaitForm(val, new List<char>(), 1, 1), new WriteWaitForm(1, 1, itens, new List<ValWrite>()) })
+            {
+                Assert.Empty(Ui.Modal<WriteWaitForm>(() => wf.ShowDialog(), f =>
+                {
+                    var link = (LinkLabel)f.Controls["linkLabel1"];
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                }));
+                Assert.True(wf.fail);
+                var fim = System.DateTime.Now.AddSeconds(20);
+                while ((StartTests.C<BackgroundWorker>(wf, "threadLeitura").IsBusy || StartTests.C<BackgroundWorker>(wf, "backgroundWorker2").IsBusy) && System.DateTime.Now < fim)
+                    Application.DoEvents();
+            }
+            Assert.Equal(0, Reader.IS_ACQ);
+            Assert.Equal(0, new Reader().LerRegistro(1));
+            Assert.Equal(0, new Reader().LerRegistro(2999));
+        }
+
+        // ValWrite items: one above 32767 is written as its 16 bits; one that can't be written tells the caller.
+        [Fact]
+        public void WriteWaitFormDeValoresAvisaAFalha()
+        {
+            device.Grava(5, 60, 0, 0);
+            var itens = new List<ValWrite> { new ValWrite { Endereco = 60, valor = "40000" }, new ValWrite { Endereco = 61, valor = "" } };
+            var wf = new WriteWaitForm(1, 1, itens, new List<ValWrite>());
+            Assert.Empty(Ui.Mensagens(() => wf.ShowDialog()));
+            Assert.True(wf.FATAL_ERROR);
+            Assert.Equal(40000, new Reader().LerRegistro(60));
         }
     }
 }

@@ -10,8 +10,7 @@ namespace ConfiguradorLinha2000
     public class Reader
     {
         /// <summary>
-        /// Static, so it reflects the last persistent coil read of any instance. It is only updated
-        /// on the serial path.
+        /// Static, so it reflects the last persistent coil read of any instance.
         /// </summary>
         static public bool COIL_READ_ERROR = false;
         /// <summary>
@@ -36,6 +35,7 @@ namespace ConfiguradorLinha2000
         /// </summary>
         static public int IS_ACQ = 0; //indica se um processo de acquisicao está em andamento
         bool _persistente; //é usado para checar se um objeto reader não foi criado pinto-a-pinto e fechar a coneção do driver modbus quando o objeto é destruido.
+        object _aberta; // a conexão que este leitor abriu, para que o destructor não feche a de um leitor mais novo
         public enum ErroParaMostrarComoStatus { Sucesso, ErroRedeLocal, ErroConexaoCLP }
         public enum ErroImpressoNoGrafico { Ultimo, Zerado, Personalizado }
         /// <summary>
@@ -92,11 +92,14 @@ namespace ConfiguradorLinha2000
                     // shares the existing _md.
                     if (IS_ACQ < 1)
                     {
+                        // An earlier persistent connection is closed before this one takes the port.
+                        if (_md != null) _md.CloseConnection();
                         _md = new ModbusRTU(com, 5, 0, 0, timeout, charInterval);
                         _md.OpenConnection();
                         // Retries are set only on the persistent serial driver. The drivers
                         // created per call keep their defaults.
                         _md.NumberOfRetries = 10;
+                        _aberta = _md;
                     }
                 }
                 else {
@@ -107,8 +110,10 @@ namespace ConfiguradorLinha2000
                     {
                         // Uses 3 as the third argument, while Writer passes 3000 for the same
                         // parameter.
+                        if (_tcp != null) _tcp.CloseConnection();
                         _tcp = new ModbusTCP(tcp_address, timeout_tcp, 3);
                         _tcp.OpenConnection();                        
+                        _aberta = _tcp;
                     }
 
                 }
@@ -141,11 +146,11 @@ namespace ConfiguradorLinha2000
             }
         }
         /// <summary>
-        /// Destructor de objetos reader. Fecha a porta COM caso seja um objeto PERSISTENTE
+        /// Destructor de objetos reader. Fecha a porta COM caso seja um objeto PERSISTENTE e a conexão ainda seja a que ele abriu
         /// </summary>
         ~Reader()
         {
-            if (_persistente && IS_ACQ < 1)
+            if (_persistente && IS_ACQ < 1 && _aberta != null && (_aberta == _md || _aberta == _tcp))
             {
                 if (tcp == false)
                 {
@@ -485,7 +490,7 @@ namespace ConfiguradorLinha2000
         public int ObterQuantidadeDeRegistros()
         {
             // Always uses serial, whatever modo_com is set to. It probes addresses one at a time
-            // until the device answers with status 253.
+            // until a read fails, as it does at the first address the device refuses.
             ModbusRTU _md = new ModbusRTU(com, 5, 0, 0, timeout, charInterval);
             _md.OpenConnection();
 
@@ -494,9 +499,8 @@ namespace ConfiguradorLinha2000
             ushort _y = 0;
             int status = 1;
 
-            // The loop ends only on status 253. Any other failure, such as a timeout, keeps it
-            // running, and with ushort _y it wraps after 65535.
-            while (status != 253)
+            // Any failure, such as a timeout, also ends the loop. With ushort _y it wraps after 65535.
+            while (status == 1)
             {
                 status = _md.ReadRegisters(endereco, _y, 1, retorno);
                 _y++;
@@ -504,7 +508,7 @@ namespace ConfiguradorLinha2000
             _md.CloseConnection();  //close port.       
 
             // _y is incremented once past the failing address. Example: addresses 0 to 9 read and
-            // 10 returns 253, so _y = 11 and the method returns 10.
+            // 10 fails, so _y = 11 and the method returns 10.
             return _y - 1;
         }
 
@@ -524,16 +528,15 @@ namespace ConfiguradorLinha2000
             short _y = 0;
             int status = 1;
 
-            while (status != 253)
+            while (status == 1)
             {
                 status = _md.ReadCoils(endereco, _y, 1, retorno);
                 _y++;
             }
             _md.CloseConnection();  //close port.       
 
-            // Subtracts 2 where the register count subtracts 1, so the same probe sequence counts
-            // one fewer coil. The short counter turns negative after 32767.
-            return _y - 2;
+            // Counted as the registers are. The short counter turns negative after 32767.
+            return _y - 1;
         }
 
         /// <summary>
@@ -621,8 +624,8 @@ namespace ConfiguradorLinha2000
                 }
             }
             else {
-                // The TCP path does not check the return code and does not update COIL_READ_ERROR.
-                _tcp.ReadCoils(endereco, enderecoInicial, qtdRegistros, rBuffer);
+                modbusReturn = _tcp.ReadCoils(endereco, enderecoInicial, qtdRegistros, rBuffer);
+                COIL_READ_ERROR = modbusReturn != 1;
             }
 
             for (int i = 0; i < qtdRegistros; i++)

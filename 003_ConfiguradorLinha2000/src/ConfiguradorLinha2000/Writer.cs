@@ -63,10 +63,10 @@ namespace ConfiguradorLinha2000
             endereco = Convert.ToByte(Properties.Settings.Default.ender);
             tcp_address = Convert.ToString(Properties.Settings.Default.ip);
             timeout_tcp = Convert.ToInt32(Properties.Settings.Default.timeout_tcp);
-            // Shares the drivers held statically by Reader, so Reader(true) must have run first or
-            // _mb1 and _tcp are null.
-            _mb1 = Reader._md;
-            _tcp = Reader._tcp;
+            // Shares the drivers held statically by Reader. Before any Reader(true) has made them,
+            // it makes its own, as Writer() does.
+            _mb1 = Reader._md ?? (tcp ? null : new ModbusRTU(com, 5, 0, 0, timeout, charInterval));
+            _tcp = Reader._tcp ?? (tcp ? new ModbusTCP(tcp_address, timeout_tcp, 3000) : null);
         }
 
         /// <summary>
@@ -281,9 +281,9 @@ namespace ConfiguradorLinha2000
         /// <returns></returns>
         public void EscreverConfiguracao(ValWrite vw)
         {
-            // Convert.ToInt16 throws when vw.valor is outside the range -32768 to 32767. Negative
-            // values reach the register as their two's complement pattern.
-            EscreverRegistro(vw.Endereco, Convert.ToInt16(vw.valor));
+            // Values up to 65535 are written as they are. Negative values reach the register as
+            // their two's complement pattern.
+            EscreverRegistro(vw.Endereco, Convert.ToInt32(vw.valor));
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace ConfiguradorLinha2000
         {
             // Only isCoil == 1 selects a coil write. Any other value is written as a register.
             if (vw.isCoil != 1)
-                EscreverRegistro(vw.Endereco, Convert.ToInt16(vw.valor));
+                EscreverRegistro(vw.Endereco, Convert.ToInt32(vw.valor));
             else
                 EscreverCoil(vw.Endereco, Convert.ToChar(vw.valor));            
         }
@@ -309,8 +309,9 @@ namespace ConfiguradorLinha2000
         /// <returns></returns>
         public void EscreverConfiguracaoEX(ValWrite vw, int endereco)
         {
+            // Values above 32767 are sent as their 16 bits, e.g. 40000 as -25536.
             if (vw.isCoil != 1)
-                EscreverRegistroEX(vw.Endereco, Convert.ToInt16(vw.valor), endereco);
+                EscreverRegistroEX(vw.Endereco, (short)Convert.ToInt32(vw.valor), endereco);
             else
                 EscreverCoilEX(vw.Endereco, Convert.ToChar(vw.valor), endereco);
         }

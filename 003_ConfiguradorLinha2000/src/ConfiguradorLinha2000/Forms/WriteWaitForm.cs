@@ -129,6 +129,7 @@ namespace ConfiguradorLinha2000.Forms
                     if (Mensageiro.Question("Versão do software incompatível!\r\nContinuar?") == DialogResult.No)
                     {
                         Reader.IS_ACQ--;
+                        fail = true;
                         return;
                     }
 
@@ -171,6 +172,8 @@ namespace ConfiguradorLinha2000.Forms
                         // total = 100, ii = 99 shows "1 de 100" and ii = 0 shows "100 de 100".
                         for (int ii = total - 1; ii >= 0; ii--)
                         {
+                            if (threadLeitura.CancellationPending)
+                                return;
                             if (!registrosIgnorar.Contains(ii))
                             {
                                 // Inside the inclusive range_delay window, each register waits
@@ -202,7 +205,7 @@ namespace ConfiguradorLinha2000.Forms
                                     write = wr.EscreverRegistroEX(ii, (short)Convert.ToInt32(_val[ii]), i);
                                     if (write == 0)
                                     {
-                                        switch (write)
+                                        switch (reader.getStatus())
                                         {
                                             case 1:
                                                 Mensageiro.ShowError("Não é possível realizar a função pedida pelo Mestre!");
@@ -231,6 +234,8 @@ namespace ConfiguradorLinha2000.Forms
                         // zero-based index.
                         for (int ii = 0; ii < total; ii++)
                         {
+                            if (threadLeitura.CancellationPending)
+                                return;
                             // Invoke waits for the UI thread, so the ii captured here is still the
                             // current value when the label is set.
                             Invoke(new Action(() => { this.regLbl.Text = String.Format("Escrevendo coil {0} de {1}", ii, total); }));
@@ -279,13 +284,15 @@ namespace ConfiguradorLinha2000.Forms
             var logger = "Log file created on " + DateTime.Now + "\r\n";
             var wr = new Writer();
             wr.OpenSerial();
-            // Every register and coil item is written once per count. A failing item is logged and
-            // the next one is still tried.
+            // Every register and coil item is written once per count, until the user cancels. A
+            // failing item is logged, sets FATAL_ERROR, and the next one is still tried.
             for (int count = _start; count <= this._stop; count++)
             {
 
                 foreach (var item in _regWrite)
                 {
+                    if (backgroundWorker2.CancellationPending)
+                        break;
                     try
                     {
                         wr.EscreverConfiguracaoEX(item, count);
@@ -293,11 +300,14 @@ namespace ConfiguradorLinha2000.Forms
                     }
                     catch 
                     {
+                        FATAL_ERROR = true;
                         logger += "Register error: " + item.NomeDoRegistro + " value " + item.valor + "\r\n";
                     }
                 }
                 foreach (var item in _coilsWrite)
                 {
+                    if (backgroundWorker2.CancellationPending)
+                        break;
                     try
                     {
                         wr.EscreverConfiguracaoEX(item, count);
@@ -305,6 +315,7 @@ namespace ConfiguradorLinha2000.Forms
                     }
                     catch
                     {
+                        FATAL_ERROR = true;
                         logger += "Coil error: " + item.NomeDoRegistro + " value " + item.valor + "\r\n";
                     }
                 }
@@ -319,8 +330,9 @@ namespace ConfiguradorLinha2000.Forms
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // CancelAsync only raises CancellationPending. The form closes at once, and fail lets
-            // the caller tell a cancel from a finished write.
+            // CancelAsync only raises CancellationPending, and the writing stops at the next register
+            // or coil. The form closes at once, and fail lets the caller tell a cancel from a
+            // finished write.
             this.threadLeitura.CancelAsync();
             this.backgroundWorker2.CancelAsync();
             this.fail = true;
