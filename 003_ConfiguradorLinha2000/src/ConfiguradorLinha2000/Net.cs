@@ -48,8 +48,13 @@ namespace ConfiguradorLinha2000
             }
             catch (Exception e)
             {
-                Console.WriteLine(e.ToString());
+                Mensageiro.ShowError(String.Format("Ocorreu um erro na comunicação em rede.\r\nDetalhes: {0}", e.Message));
                 Console.ReadLine();
+            }
+            finally
+            {
+                // Port 8000 is freed also when the exchange fails.
+                server.Stop();
             }
         }
         #endregion
