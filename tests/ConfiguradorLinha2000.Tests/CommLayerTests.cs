@@ -115,27 +115,27 @@ namespace ConfiguradorLinha2000.Tests
             Assert.Equal(new[] { 0, 0 }, n);
         }
 
-        static void LeitorPersistenteAbandonado() { new Reader(true); }
-
-        // A persistent reader made again: the earlier connection is closed, and the earlier reader's
-        // finalizer leaves the newer one's open.
+        // A persistent reader made again: the earlier connection is closed, and the earlier readers'
+        // finalizer and FecharConexao leave the newer one's open.
         [Fact]
         public void LeitorPersistenteCriadoDeNovo()
         {
-            LeitorPersistenteAbandonado();
+            Reader anterior = new Reader(true), abandonado = new Reader(true);
             var antiga = Reader._tcp;
             var rd = new Reader(true);
             try
             {
                 Assert.Equal(0, antiga.ReadRegisters(1, 0, new ushort[1]));
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
+                // The finalizer as the garbage collector runs it, for this one reader only.
+                typeof(Reader).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(abandonado, null);
+                anterior.FecharConexao();
                 Assert.NotNull(rd.LerMultiplosRegistros(0, 1, true));
             }
             finally
             {
                 rd.FecharConexao();
-                GC.SuppressFinalize(rd);
+                foreach (var r in new[] { rd, anterior, abandonado })
+                    GC.SuppressFinalize(r);
             }
         }
 

@@ -129,19 +129,19 @@ namespace ConfiguradorLinha2000
         }
 
         /// <summary>
-        /// Closes the static connection only if this instance opened it as persistent and no
-        /// acquisition is running.
+        /// Closes the static connection only if this instance opened it as persistent, it is still
+        /// the one this instance opened, and no acquisition is running.
         /// </summary>
         public void FecharConexao()
         {
             if (tcp == false && IS_ACQ < 1)
             {
-                if (_persistente)
+                if (_persistente && _aberta == _md)
                     _md.CloseConnection();
             }
             else if (IS_ACQ < 1)
             {
-                if (_persistente)
+                if (_persistente && _aberta == _tcp)
                     _tcp.CloseConnection();
             }
         }
