@@ -165,7 +165,8 @@ namespace ConfiguradorLinha2000.Tests
             ComGrafico((p, g) =>
             {
                 Tecla(g, Keys.S);
-                Assert.True(Espera(() => vrz().Length > velhos.Length));
+                // The .vrd beside it is deleted once the .vrz is written whole.
+                Assert.True(Espera(() => vrz().Length > velhos.Length && !File.Exists(Path.ChangeExtension(vrz().Except(velhos).First(), ".vrd"))));
                 string vrd = Path.GetTempFileName();
                 Velsarix.ZIP.Compactador.UnCompressToFile(vrz().Except(velhos).First(), vrd);
                 gravado = (List<DataSet>)GravadorXML.Deserializar(File.ReadAllText(vrd), typeof(List<DataSet>));
