@@ -807,6 +807,7 @@ namespace Grafico
                 if (isCircularChart) { circularChartBtn.PerformClick(); }
                 HistorianDAL dal = new HistorianDAL();
 
+                // Left empty, not null, if the query below throws, so a later file load still works.
                 bindingsSources = new List<DataSet>();
                 // Convert.ToDateTime also uses the current culture.
                 bindingsSources = dal.ObterDadosDeAquisicaoOnLinePorData(Convert.ToDateTime(dataInicial), Convert.ToDateTime(dataFinal));
