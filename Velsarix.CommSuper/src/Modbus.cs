@@ -583,7 +583,7 @@ namespace Velsarix.CommSuper
             Int32 tam = 0, e, NumCoilsRx, retVal = 0;
             // Serves as the request buffer first and is then overwritten with the decoded reply by
             // VerificaFrame.
-            byte[] tmp2 = new byte[256];
+            byte[] msg = new byte[256];
 
             /* Verificar Argumentos */
             if(NetAddress < 0 || NetAddress > 255){ this.Status = 251; return 0; }
@@ -602,18 +602,18 @@ namespace Velsarix.CommSuper
             if(NumCoils < 0 || NumCoils > 255){ this.Status = 248; return 0; }
 
             /* Formar mensagem */
-            tmp2[0] = (byte) NetAddress; /* Identificador da Rede */
+            msg[0] = (byte) NetAddress; /* Identificador da Rede */
             // The function code and the request layout follow the Modbus read-coils request:
             // address, 0x01, start coil in big-endian order, and the count in big-endian order.
-            tmp2[1] = 0x01; /* Código da Função */
+            msg[1] = 0x01; /* Código da Função */
             // The cast to UInt16 keeps only the low 16 bits of CoilIni. Negative values or values
             // above 65535 wrap around and are not rejected.
-            tmp2[2] = (byte)((UInt16)CoilIni >> 8); /* MSB INT */
-            tmp2[3] = (byte) CoilIni; /* LSB INT */
+            msg[2] = (byte)((UInt16)CoilIni >> 8); /* MSB INT */
+            msg[3] = (byte) CoilIni; /* LSB INT */
             // The high byte of the count is always 0, because NumCoils was limited to 0..255
             // above.
-            tmp2[4] = 0; /* MSB NumCoils */
-            tmp2[5] = (byte) NumCoils; /* LSB NumCoils */
+            msg[4] = 0; /* MSB NumCoils */
+            msg[5] = (byte) NumCoils; /* LSB NumCoils */
 
             /* Enviar Mensagem */
             lock (locker)
@@ -621,7 +621,7 @@ namespace Velsarix.CommSuper
                 // The lock is static, so all instances share it. Only one request and reply
                 // exchange runs at a time across every port, and the shared TxStr, RxStr, TamTx
                 // and TamRx are used only inside it.
-                FormaMsg(tmp2, 6, TxStr, out TamTx);
+                FormaMsg(msg, 6, TxStr, out TamTx);
                 retVal = MasterCOM(Porta, TxStr, TamTx, RxStr, out TamRx);
                 // When MasterCOM fails, it has already set Status to a nonzero value. That makes
                 // the retry loop in the public method stop instead of trying again.
@@ -630,7 +630,7 @@ namespace Velsarix.CommSuper
                 // An empty reply leaves tam at 0, and that is reported below as Status 0. This is
                 // the only outcome that the public methods retry.
                 if (TamRx != 0)
-                    retVal = VerificaFrame(RxStr, TamRx, tmp2, out tam);
+                    retVal = VerificaFrame(RxStr, TamRx, msg, out tam);
                 else
                     tam = 0;
             }
@@ -644,11 +644,11 @@ namespace Velsarix.CommSuper
             if (tam < 4){ this.Status = -3; return 0; }
 
             /* Verificar Conteúdo da Mensagem */
-            if (tmp2[0] != NetAddress || tmp2[1] != 0x01 || tmp2[2] != (NumCoils + 7) / 8 )
+            if (msg[0] != NetAddress || msg[1] != 0x01 || msg[2] != (NumCoils + 7) / 8 )
             { this.Status = -3; return 0; }
 
             /* Validar Mensagem especificamente Modbus */
-            if (tam != 3 + tmp2[2]) { this.Status = -3; return 0; }
+            if (tam != 3 + msg[2]) { this.Status = -3; return 0; }
 
             /* Inicializar Variáveis para Extrair Valores */
             UInt16 Mask = 1;
@@ -661,7 +661,7 @@ namespace Velsarix.CommSuper
             for (e = tam = 0; e < NumCoils; ++e)
             {
                 /* Definir valor do Bit */
-                vetValues[e] = ((tmp2[tam + 3] & Mask) == Mask) ? (byte) 1: (byte)0;
+                vetValues[e] = ((msg[tam + 3] & Mask) == Mask) ? (byte) 1: (byte)0;
                 // Mask is UInt16, so after 8 shifts it would be 256. It is reset to 1 at each byte
                 // boundary before that can happen.
                 Mask <<= 1;
@@ -693,7 +693,7 @@ namespace Velsarix.CommSuper
             /* Inicializar variáveis locais */
             Int32 tam = 0, i = 0, j = 0, retVal = 0;
             // The 1024-byte buffer has room for the largest reply: 3 + 2 × 127 data bytes.
-            byte[] tmp2 = new byte[1024];
+            byte[] msg = new byte[1024];
 
             /* Verificar Argumentos */
             if (NetAddress < 0 || NetAddress > 255) { Status = 251; return 0; }
@@ -712,21 +712,21 @@ namespace Velsarix.CommSuper
             if (NumRegs < 0 || NumRegs > 127) { Status = 248; return 0; }
 
             /* Formar mensagem */
-            tmp2[0] = (byte) NetAddress;	/* Identificador da Rede */
+            msg[0] = (byte) NetAddress;	/* Identificador da Rede */
             // Read holding registers request: address, 0x03, start register in big-endian order,
             // and count in big-endian order.
-            tmp2[1] = 0x03;		/* Código da Função */
+            msg[1] = 0x03;		/* Código da Função */
             // RegIni is truncated to its low 16 bits, the same way as in the coil functions.
-            tmp2[2] = (byte) ((UInt16) RegIni >> 8);	/* MSB INT */
-            tmp2[3] = (byte) RegIni;			/* LSB INT */
-            tmp2[4] = 0;					    /* MSB NumCoils */
-            tmp2[5] = (byte) NumRegs;			/* LSB NumCoils */
+            msg[2] = (byte) ((UInt16) RegIni >> 8);	/* MSB INT */
+            msg[3] = (byte) RegIni;			/* LSB INT */
+            msg[4] = 0;					    /* MSB NumCoils */
+            msg[5] = (byte) NumRegs;			/* LSB NumCoils */
 
             /* Enviar Mensagem */
             lock (locker)
             {
                 // The lock is shared by all instances. See ModbusFuncLeCoils.
-                FormaMsg(tmp2, 6, TxStr, out TamTx);
+                FormaMsg(msg, 6, TxStr, out TamTx);
                 retVal = MasterCOM(Porta, TxStr, TamTx, RxStr, out TamRx);
                 // Status has already been set to nonzero by MasterCOM, so the caller stops
                 // retrying.
@@ -734,7 +734,7 @@ namespace Velsarix.CommSuper
                     return 0;
                 // An empty reply leaves tam at 0, and that becomes Status 0, the retried outcome.
                 if (TamRx != 0)
-                    retVal = VerificaFrame(RxStr, TamRx, tmp2, out tam);
+                    retVal = VerificaFrame(RxStr, TamRx, msg, out tam);
                 else
                     tam = 0;
             }
@@ -749,11 +749,11 @@ namespace Velsarix.CommSuper
             if (tam < 5) { Status = -3; return 0; }
 
             /* Verificar Conteúdo da Mensagem */
-            if (tmp2[0] != NetAddress || tmp2[1] != 0x03 || tmp2[2] != (NumRegs * 2))
+            if (msg[0] != NetAddress || msg[1] != 0x03 || msg[2] != (NumRegs * 2))
             { Status = -3; return 0; }
 
             /* Validar Mensagem especificamente Modbus */
-            if (tam != 3 + tmp2[2]) { this.Status = -3; return 0; }
+            if (tam != 3 + msg[2]) { this.Status = -3; return 0; }
 
             /* Extrair Dados */
             i = j = 0;
@@ -761,7 +761,7 @@ namespace Velsarix.CommSuper
             while (i < NumRegs)
             {
                 /* Ler registro e armazenar no vetor*/
-                vetValues[i] = (UInt16) ((tmp2[3 + j] << 8) + tmp2[4 + j]);
+                vetValues[i] = (UInt16) ((msg[3 + j] << 8) + msg[4 + j]);
 
                 /* Avançar para próx registro */ 
                 ++i; ++j; ++j; /* Cada registro tem 2 bytes */
@@ -784,7 +784,7 @@ namespace Velsarix.CommSuper
             Int32 e, Tam = 0, retVal = 0;
             // Used as the request buffer and then as the decoded reply, so the request is saved in
             // a copy first.
-            byte[] TmpBuf = new Byte[256];
+            byte[] msg = new Byte[256];
             // Keeps the six request bytes, because a valid reply to function 5 echoes them
             // exactly.
             byte[] ForceSingleCoilBrdcastMsg = new Byte[6];
@@ -796,25 +796,25 @@ namespace Velsarix.CommSuper
             if (bConectado == false) { Status = 250; return 0; }
 
             /* Montar Mensagem e Enviar */
-            TmpBuf[0] = (byte) NetAddress;	/* endereco de rede */
+            msg[0] = (byte) NetAddress;	/* endereco de rede */
             // Force single coil: the value field is 0xFF00 for ON and 0x0000 for OFF, and any
             // nonzero Value means ON.
-            TmpBuf[1] = 0x05;		/* codigo da função */
+            msg[1] = 0x05;		/* codigo da função */
             // Coil is truncated to its low 16 bits.
-            TmpBuf[2] = (byte) ((UInt16) Coil >> 8);			/* MSB */
-            TmpBuf[3] = (byte) Coil;			/* LSB */
-            TmpBuf[4] = (Value == 0) ? ((byte)0x0) : ((byte)0xFF);
-            TmpBuf[5] = (byte)0x0;
+            msg[2] = (byte) ((UInt16) Coil >> 8);			/* MSB */
+            msg[3] = (byte) Coil;			/* LSB */
+            msg[4] = (Value == 0) ? ((byte)0x0) : ((byte)0xFF);
+            msg[5] = (byte)0x0;
 
             /* Copiar mensagem */
             for (e = 0; e < 6; ++e)
-                ForceSingleCoilBrdcastMsg[e] = TmpBuf[e];
+                ForceSingleCoilBrdcastMsg[e] = msg[e];
 
             /* Enviar Mensagem */
             lock (locker)
             {
                 // The lock is shared by all instances. See ModbusFuncLeCoils.
-                FormaMsg(TmpBuf, 6, TxStr, out TamTx);
+                FormaMsg(msg, 6, TxStr, out TamTx);
                 retVal = MasterCOM(Porta, TxStr, TamTx, RxStr, out TamRx);
                 // Status has already been set to nonzero by MasterCOM, so the caller stops
                 // retrying.
@@ -823,7 +823,7 @@ namespace Velsarix.CommSuper
                 // Tam stays 0 for an empty reply, and that is what the broadcast branch below
                 // requires.
                 if (TamRx != 0)
-                    retVal = VerificaFrame(RxStr, TamRx, TmpBuf, out Tam);
+                    retVal = VerificaFrame(RxStr, TamRx, msg, out Tam);
                 else
                     Tam = 0;
             }
@@ -857,7 +857,7 @@ namespace Velsarix.CommSuper
 
             /* Verificar Conteúdo */
             for (e = 0; e < 6; ++e)
-                if (ForceSingleCoilBrdcastMsg[e] != TmpBuf[e])
+                if (ForceSingleCoilBrdcastMsg[e] != msg[e])
                 {
                     /* CRC inválido */
                     Status = -2;
@@ -884,7 +884,7 @@ namespace Velsarix.CommSuper
             Int32 e, Tam = 0, retVal = 0;
             // Used as the request buffer and then as the decoded reply, so the request is saved in
             // a copy first.
-            byte[] TmpBuf = new Byte[256];
+            byte[] msg = new Byte[256];
             // Keeps the six request bytes, because a valid reply to function 6 echoes them
             // exactly.
             byte[] PresetSingleRegBrdcastMsg = new Byte[6];
@@ -896,24 +896,24 @@ namespace Velsarix.CommSuper
             if (bConectado == false) { Status = 250; return 0; }
 
             /* Montar Mensagem e Enviar */
-            TmpBuf[0] = (byte) NetAddress;	    /* endereco de rede */
+            msg[0] = (byte) NetAddress;	    /* endereco de rede */
             // Preset single register: address and value, both in big-endian order.
-            TmpBuf[1] = 0x06;		            /* codigo da função */
+            msg[1] = 0x06;		            /* codigo da função */
             // Register is truncated to its low 16 bits.
-            TmpBuf[2] = (byte)((UInt16)Register >> 8);	/* MSB */
-            TmpBuf[3] = (byte) Register;		/* LSB */
-            TmpBuf[4] = (byte) (Value >> 8);	/* MSB Registro */
-            TmpBuf[5] = (byte) Value;		    /* LSB Registro */
+            msg[2] = (byte)((UInt16)Register >> 8);	/* MSB */
+            msg[3] = (byte) Register;		/* LSB */
+            msg[4] = (byte) (Value >> 8);	/* MSB Registro */
+            msg[5] = (byte) Value;		    /* LSB Registro */
 
             /* Copiar mensagem */
             for (e = 0; e < 6; ++e)
-                PresetSingleRegBrdcastMsg[e] = TmpBuf[e];
+                PresetSingleRegBrdcastMsg[e] = msg[e];
 
             /* Enviar Mensagem */
             lock (locker)
             {
                 // The lock is shared by all instances. See ModbusFuncLeCoils.
-                FormaMsg(TmpBuf, 6, TxStr, out TamTx);
+                FormaMsg(msg, 6, TxStr, out TamTx);
                 retVal = MasterCOM(Porta, TxStr, TamTx, RxStr, out TamRx);
                 // Status has already been set to nonzero by MasterCOM, so the caller stops
                 // retrying.
@@ -922,7 +922,7 @@ namespace Velsarix.CommSuper
                 // Tam stays 0 for an empty reply, and that is what the broadcast branch below
                 // requires.
                 if (TamRx != 0)
-                    retVal = VerificaFrame(RxStr, TamRx, TmpBuf, out Tam);
+                    retVal = VerificaFrame(RxStr, TamRx, msg, out Tam);
                 else
                     Tam = 0;
             }
@@ -954,7 +954,7 @@ namespace Velsarix.CommSuper
 
             /* Verificar Conteúdo */
             for (e = 0; e < 6; ++e)
-                if (PresetSingleRegBrdcastMsg[e] != TmpBuf[e])
+                if (PresetSingleRegBrdcastMsg[e] != msg[e])
                 {
                     /* CRC inválido */
                     Status = -2;
@@ -979,7 +979,7 @@ namespace Velsarix.CommSuper
             Int32 Tam = 0, retVal = 0;
             // Used as the request buffer and then overwritten by the decoded echo. The expected
             // values are checked against Valor, not against this buffer.
-            byte[] tmp2 = new byte[256];
+            byte[] msg = new byte[256];
 
             /* Verificar Argumentos */
             if (NetAddress < 0 || NetAddress > 255) { Status = 251; return 0; }
@@ -991,20 +991,20 @@ namespace Velsarix.CommSuper
             if (bConectado == false) { Status = 250; return 0; }
 
             /* Formar mensagem */
-            tmp2[0] = (byte) NetAddress;	    /* Identificador da Rede */
+            msg[0] = (byte) NetAddress;	    /* Identificador da Rede */
             // Diagnostics function 8, subfunction 0x0000, which asks the station to return the
             // query data.
-            tmp2[1] = 0x08;		                /* Código da Função */
-            tmp2[2] = tmp2[3] = (byte) 0x00;    /* Subfunção = 0 */
+            msg[1] = 0x08;		                /* Código da Função */
+            msg[2] = msg[3] = (byte) 0x00;    /* Subfunção = 0 */
             // The test word is sent big-endian. The reply must carry the same two bytes.
-            tmp2[4] = (byte) (Valor >> 8);	    /* MSB */
-            tmp2[5] = (byte) Valor;				/* LSB */
+            msg[4] = (byte) (Valor >> 8);	    /* MSB */
+            msg[5] = (byte) Valor;				/* LSB */
 
             /* Enviar Mensagem */
             lock (locker)
             {
                 // The lock is shared by all instances. See ModbusFuncLeCoils.
-                FormaMsg(tmp2, 6, TxStr, out TamTx);
+                FormaMsg(msg, 6, TxStr, out TamTx);
                 retVal = MasterCOM(Porta, TxStr, TamTx, RxStr, out TamRx);
                 // Status has already been set to nonzero by MasterCOM, so the caller stops
                 // retrying.
@@ -1012,7 +1012,7 @@ namespace Velsarix.CommSuper
                     return 0;
                 // An empty reply leaves Tam at 0, and that becomes Status 0, the retried outcome.
                 if (TamRx != 0)
-                    retVal = VerificaFrame(RxStr, TamRx, tmp2, out Tam);
+                    retVal = VerificaFrame(RxStr, TamRx, msg, out Tam);
                 else
                     Tam = 0;
             }
@@ -1027,9 +1027,9 @@ namespace Velsarix.CommSuper
             if (Tam != 6) { Status = -3; return 0; }
 
             /* Verificar Conteúdo da Mensagem */
-            if (tmp2[0] != NetAddress || tmp2[1] != 0x08 ||
-                tmp2[2] != 0 || tmp2[3] != 0 ||
-                tmp2[4] != (byte)(Valor >> 8) || tmp2[5] != (byte)Valor)
+            if (msg[0] != NetAddress || msg[1] != 0x08 ||
+                msg[2] != 0 || msg[3] != 0 ||
+                msg[4] != (byte)(Valor >> 8) || msg[5] != (byte)Valor)
             { Status = -3; return 0; }
 
             // Every byte of the echo has been checked against the request values.
@@ -1050,7 +1050,7 @@ namespace Velsarix.CommSuper
             Int32 e, NumCoilsRx, Tam = 0, retVal = 0;
             // Holds at most 7 header bytes plus 32 data bytes for 255 coils, which fits within
             // 256.
-            byte[] tmp2 = new byte[256];
+            byte[] msg = new byte[256];
             // Only the first six request bytes are saved, because the reply to function 15 echoes
             // address, function, start and count, but not the data.
             byte[] PresetMultipleRegBrdcastMsg = new byte[6];
@@ -1069,17 +1069,17 @@ namespace Velsarix.CommSuper
             if (NumCoils < 0 || NumCoils > 255) { Status = 248; return 0; }
 
             /* Montar mensagem */
-            tmp2[0] = (byte) NetAddress;		/* endereco de rede */
+            msg[0] = (byte) NetAddress;		/* endereco de rede */
             // Force multiple coils: header, byte count, and then the coils packed LSB first.
-            tmp2[1] = 0x0F;			            /* codigo da função */
+            msg[1] = 0x0F;			            /* codigo da função */
             // CoilIni is truncated to its low 16 bits.
-            tmp2[2] = (byte) ((UInt16) CoilIni >> 8);			/* MSB */
-            tmp2[3] = (byte) CoilIni;			/* LSB */
-            tmp2[4] = 0;					    /* MSB NumCoils */
-            tmp2[5] = (byte) NumCoils;			/* LSB NumCoils */
+            msg[2] = (byte) ((UInt16) CoilIni >> 8);			/* MSB */
+            msg[3] = (byte) CoilIni;			/* LSB */
+            msg[4] = 0;					    /* MSB NumCoils */
+            msg[5] = (byte) NumCoils;			/* LSB NumCoils */
             // Number of data bytes is ceil(NumCoils / 8). For example, 10 coils give 2 bytes and
             // 255 coils give 32.
-            tmp2[6] = (byte) ((NumCoils + 7) / 8);	/* BYTE COUNT */
+            msg[6] = (byte) ((NumCoils + 7) / 8);	/* BYTE COUNT */
 
             /* Codificar mensagem */
             NumCoilsRx = e = Tam = 0;
@@ -1089,14 +1089,14 @@ namespace Velsarix.CommSuper
             Mask = 1;
             // Each data byte is cleared before bits are ORed in, because the buffer may otherwise
             // hold leftover values.
-            tmp2[7] = 0;
+            msg[7] = 0;
             // Coil e is written to bit e % 8 of byte 7 + e / 8. Any nonzero input value sets the
             // bit.
             while (e < NumCoils)
             {
                 /* Inserir coil na msg */
                 if (vetValues[e] != 0)
-                    tmp2[7 + Tam] |= (byte) Mask;
+                    msg[7 + Tam] |= (byte) Mask;
 
                 /* Desviar bit */
                 Mask <<= 1;
@@ -1109,21 +1109,21 @@ namespace Velsarix.CommSuper
                 {
                     NumCoilsRx = 0;
                     ++Tam; Mask = 1;
-                    tmp2[7 + Tam] = 0;
+                    msg[7 + Tam] = 0;
                 }
                 ++e;
             }
 
             /* Copiar mensagem */
             for (e = 0; e < 6; ++e)
-                PresetMultipleRegBrdcastMsg[e] = tmp2[e];
+                PresetMultipleRegBrdcastMsg[e] = msg[e];
 
             /* Enviar Mensagem */
             lock (locker)
             {
                 // The frame length is 7 plus the byte count. For 10 coils that is 9 bytes before
                 // framing.
-                FormaMsg(tmp2, 7 + tmp2[6], TxStr, out TamTx);
+                FormaMsg(msg, 7 + msg[6], TxStr, out TamTx);
                 retVal = MasterCOM(Porta, TxStr, TamTx, RxStr, out TamRx);
                 // Status has already been set to nonzero by MasterCOM, so the caller stops
                 // retrying.
@@ -1132,7 +1132,7 @@ namespace Velsarix.CommSuper
                 // Tam stays 0 for an empty reply, and that is what the broadcast branch below
                 // requires.
                 if (TamRx != 0)
-                    retVal = VerificaFrame(RxStr, TamRx, tmp2, out Tam);
+                    retVal = VerificaFrame(RxStr, TamRx, msg, out Tam);
                 else
                     Tam = 0;
             }
@@ -1164,7 +1164,7 @@ namespace Velsarix.CommSuper
 
             /* Verificar Conteúdo */
             for (e = 0; e < 6; ++e)
-                if (PresetMultipleRegBrdcastMsg[e] != tmp2[e])
+                if (PresetMultipleRegBrdcastMsg[e] != msg[e])
                 {
                     /* CRC inválido */
                     Status = -2;
@@ -1190,7 +1190,7 @@ namespace Velsarix.CommSuper
             /* Inicializar variáveis locais */
             Int32 e, j, Tam = 0, retVal = 0;
             // Holds 7 header bytes plus up to 254 data bytes.
-            byte[] tmp2 = new byte[1024];
+            byte[] msg = new byte[1024];
             // Only the first six request bytes are saved, because the reply to function 16 echoes
             // address, function, start and count.
             byte[] PresetMultipleRegBrdcastMsg = new byte[6];
@@ -1208,16 +1208,16 @@ namespace Velsarix.CommSuper
             if (NumRegs < 0 || NumRegs > 127) { this.Status = 248; return 0; }
 
             /* Inicializar Mensagem */
-            tmp2[0] = (byte)NetAddress;		/* endereco de rede */
+            msg[0] = (byte)NetAddress;		/* endereco de rede */
             // Preset multiple registers: header, byte count, and then each value in big-endian
             // order.
-            tmp2[1] = 0x10;			        /* codigo da função */
+            msg[1] = 0x10;			        /* codigo da função */
             // RegIni is truncated to its low 16 bits.
-            tmp2[2] = (byte)((UInt16)RegIni >> 8);		/* MSB */
-            tmp2[3] = (byte)RegIni;		        /* LSB */
-            tmp2[4] = 0;					    /* MSB NumCoils */
-            tmp2[5] = (byte)NumRegs;			/* LSB NumCoils */
-            tmp2[6] = (byte)(NumRegs * 2);		/* BYTE COUNT */
+            msg[2] = (byte)((UInt16)RegIni >> 8);		/* MSB */
+            msg[3] = (byte)RegIni;		        /* LSB */
+            msg[4] = 0;					    /* MSB NumCoils */
+            msg[5] = (byte)NumRegs;			/* LSB NumCoils */
+            msg[6] = (byte)(NumRegs * 2);		/* BYTE COUNT */
 
             /* Codificar Mensagem */
             e = j = 0;
@@ -1225,8 +1225,8 @@ namespace Velsarix.CommSuper
             while (e < NumRegs)
             {
                 /* Copiar registro na msg */
-                tmp2[7 + j] = (byte)(vetValues[e] >> 8);
-                tmp2[8 + j] = (byte)vetValues[e];
+                msg[7 + j] = (byte)(vetValues[e] >> 8);
+                msg[8 + j] = (byte)vetValues[e];
 
                 /* Desviar para próximo registro */
                 ++e; j += 2;
@@ -1234,14 +1234,14 @@ namespace Velsarix.CommSuper
 
             /* Copiar mensagem */
             for (e = 0; e < 6; ++e)
-                PresetMultipleRegBrdcastMsg[e] = tmp2[e];
+                PresetMultipleRegBrdcastMsg[e] = msg[e];
 
             /* Enviar Mensagem */
             lock (locker)
             {
                 // 7 + j equals 7 + 2 × NumRegs. For example, 3 registers give 13 bytes before
                 // framing.
-                FormaMsg(tmp2, 7 + j, TxStr, out TamTx);
+                FormaMsg(msg, 7 + j, TxStr, out TamTx);
                 retVal = MasterCOM(Porta, TxStr, TamTx, RxStr, out TamRx);
                 // Status has already been set to nonzero by MasterCOM, so the caller stops
                 // retrying.
@@ -1250,7 +1250,7 @@ namespace Velsarix.CommSuper
                 // Tam stays 0 for an empty reply, and that is what the broadcast branch below
                 // requires.
                 if (TamRx != 0)
-                    retVal = VerificaFrame(RxStr, TamRx, tmp2, out Tam);
+                    retVal = VerificaFrame(RxStr, TamRx, msg, out Tam);
                 else
                     Tam = 0;
             }
@@ -1282,7 +1282,7 @@ namespace Velsarix.CommSuper
 
             /* Verificar Conteúdo */
             for (e = 0; e < 6; ++e)
-                if (PresetMultipleRegBrdcastMsg[e] != tmp2[e])
+                if (PresetMultipleRegBrdcastMsg[e] != msg[e])
                 {
                     /* CRC Inválido */
                     Status = -2;
@@ -1632,7 +1632,7 @@ namespace Velsarix.CommSuper
             /* Inicializar variáveis locais */
             Int32 Tam, i, retVal;
             // Receives the decoded frame without its checksum.
-            byte[] tmp2 = new byte[256];
+            byte[] msg = new byte[256];
             // NumBytes stays 0 on every failure path.
             NumBytes = 0;
 
@@ -1645,7 +1645,7 @@ namespace Velsarix.CommSuper
                 TamRx = Modbusraw.MasterComRx((byte)Porta, RxStr);
 
                 /* Verificar se recebeu algo */
-                if (TamRx != 0) retVal = VerificaFrame(RxStr, TamRx, tmp2, out Tam);
+                if (TamRx != 0) retVal = VerificaFrame(RxStr, TamRx, msg, out Tam);
                 else { Status = 0; return 0; }
             }
 
@@ -1665,7 +1665,7 @@ namespace Velsarix.CommSuper
             NumBytes = Tam;
             // Copies the decoded bytes, address included.
             for (i = 0; i < NumBytes; ++i)
-                vetValues[i] = tmp2[i];
+                vetValues[i] = msg[i];
 
             /* Sucesso! */
             return 1;
@@ -1687,7 +1687,7 @@ namespace Velsarix.CommSuper
             /* Inicializar variáveis locais */
             Int32 i;
             // Scratch copy of the caller's bytes, which is then framed into TxStr.
-            byte[] tmp2 = new byte[256];
+            byte[] msg = new byte[256];
 
             /* Verificar se porta está aberta */
             if (bConectado == false) { Status = 250; return 0; }
@@ -1701,12 +1701,12 @@ namespace Velsarix.CommSuper
 
             /* Copiar mensagem */
             for (i = 0; i < NumBytes; ++i)
-                tmp2[i] = vetValues[i];
+                msg[i] = vetValues[i];
 
             lock (locker)
             {
                 /* Inicializar Mensagem */
-                FormaMsg(tmp2, NumBytes, TxStr, out TamTx);
+                FormaMsg(msg, NumBytes, TxStr, out TamTx);
 
                 /* Enviar dados */
                 i = Modbusraw.MasterComTx((byte)Porta, TxStr, (Int32)TamTx, (byte)0);
