@@ -1047,13 +1047,13 @@ namespace Velsarix.CommSuper
         private Int32 ModbusFuncEscMultiCoils(Int32 NetAddress, Int32 CoilIni, Int32 NumCoils, byte[] vetValues)
         {
             /* Inicializar variáveis locais */
-            Int32 e, NumCoilsRx, Tam = 0, retVal = 0;
+            Int32 e, NumCoilsTx, Tam = 0, retVal = 0;
             // Holds at most 7 header bytes plus 32 data bytes for 255 coils, which fits within
             // 256.
             byte[] msg = new byte[256];
             // Only the first six request bytes are saved, because the reply to function 15 echoes
             // address, function, start and count, but not the data.
-            byte[] PresetMultipleRegBrdcastMsg = new byte[6];
+            byte[] ForceMultipleCoilsBrdcastMsg = new byte[6];
 
             /* Verificar Argumentos */
             if (NetAddress < 0 || NetAddress > 255)
@@ -1082,7 +1082,7 @@ namespace Velsarix.CommSuper
             msg[6] = (byte) ((NumCoils + 7) / 8);	/* BYTE COUNT */
 
             /* Codificar mensagem */
-            NumCoilsRx = e = Tam = 0;
+            NumCoilsTx = e = Tam = 0;
             // Tam is reused as the index of the data byte while the coils are packed, and is set
             // again by VerificaFrame later.
             UInt16 Mask = 1;
@@ -1102,12 +1102,12 @@ namespace Velsarix.CommSuper
                 Mask <<= 1;
 
                 /* Avançar para próximo byte */
-                ++NumCoilsRx;
+                ++NumCoilsTx;
                 // After 8 coils, move to the next byte and clear it. When NumCoils is a multiple
                 // of 8, this clears one extra byte past the end, and that byte is not sent.
-                if (NumCoilsRx == 8)
+                if (NumCoilsTx == 8)
                 {
-                    NumCoilsRx = 0;
+                    NumCoilsTx = 0;
                     ++Tam; Mask = 1;
                     msg[7 + Tam] = 0;
                 }
@@ -1116,7 +1116,7 @@ namespace Velsarix.CommSuper
 
             /* Copiar mensagem */
             for (e = 0; e < 6; ++e)
-                PresetMultipleRegBrdcastMsg[e] = msg[e];
+                ForceMultipleCoilsBrdcastMsg[e] = msg[e];
 
             /* Enviar Mensagem */
             lock (locker)
@@ -1164,7 +1164,7 @@ namespace Velsarix.CommSuper
 
             /* Verificar Conteúdo */
             for (e = 0; e < 6; ++e)
-                if (PresetMultipleRegBrdcastMsg[e] != msg[e])
+                if (ForceMultipleCoilsBrdcastMsg[e] != msg[e])
                 {
                     /* CRC inválido */
                     Status = -2;
