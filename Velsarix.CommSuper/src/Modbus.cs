@@ -456,13 +456,13 @@ namespace Velsarix.CommSuper
                 }
 
                 /* Calcular CRC da mensagem */
-                byte MSB1, LSB1;
+                byte CRCLo, CRCHi;
                 // The CRC is computed over everything except the last two bytes. The first
                 // computed byte is compared with the next-to-last byte received.
-                Modbusraw.CalcCRCRTU(MsgOr, TamOr - 2, out MSB1, out LSB1);
+                Modbusraw.CalcCRCRTU(MsgOr, TamOr - 2, out CRCLo, out CRCHi);
 
                 /* Verificar CRC */
-                if (MsgOr[TamOr - 2] != MSB1 || MsgOr[TamOr - 1] != LSB1)
+                if (MsgOr[TamOr - 2] != CRCLo || MsgOr[TamOr - 1] != CRCHi)
                 {
                     return -2; /* CRC inválido */
                 }
