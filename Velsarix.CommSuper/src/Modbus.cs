@@ -1086,7 +1086,6 @@ namespace Velsarix.CommSuper
             // Tam is reused as the index of the data byte while the coils are packed, and is set
             // again by VerificaFrame later.
             UInt16 Mask = 1;
-            Mask = 1;
             // Each data byte is cleared before bits are ORed in, because the buffer may otherwise
             // hold leftover values.
             msg[7] = 0;
