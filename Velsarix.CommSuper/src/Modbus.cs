@@ -506,7 +506,7 @@ namespace Velsarix.CommSuper
             TamRx = 0;
 
             /* Enviar mensagem */
-            Int32 e = Modbusraw.MasterComTx((byte)Porta, TxStr, (Int32)TamTx, (byte)1);
+            Int32 e = Modbusraw.MasterComTx((byte)Porta, TxStr, TamTx, 1);
             // Any short write is a failure. A non-negative count means a partial send and is
             // reported as 246. A negative count is passed through as the Status.
             if (e != TamTx)
@@ -804,7 +804,7 @@ namespace Velsarix.CommSuper
             msg[2] = (byte) ((UInt16) Coil >> 8);			/* MSB */
             msg[3] = (byte) Coil;			/* LSB */
             msg[4] = (Value == 0) ? ((byte)0x0) : ((byte)0xFF);
-            msg[5] = (byte)0x0;
+            msg[5] = 0x0;
 
             /* Copiar mensagem */
             for (e = 0; e < 6; ++e)
@@ -995,7 +995,7 @@ namespace Velsarix.CommSuper
             // Diagnostics function 8, subfunction 0x0000, which asks the station to return the
             // query data.
             msg[1] = 0x08;		                /* Código da Função */
-            msg[2] = msg[3] = (byte) 0x00;    /* Subfunção = 0 */
+            msg[2] = msg[3] = 0x00;    /* Subfunção = 0 */
             // The test word is sent big-endian. The reply must carry the same two bytes.
             msg[4] = (byte) (Valor >> 8);	    /* MSB */
             msg[5] = (byte) Valor;				/* LSB */
@@ -1708,7 +1708,7 @@ namespace Velsarix.CommSuper
                 FormaMsg(msg, NumBytes, TxStr, out TamTx);
 
                 /* Enviar dados */
-                i = Modbusraw.MasterComTx((byte)Porta, TxStr, (Int32)TamTx, (byte)0);
+                i = Modbusraw.MasterComTx((byte)Porta, TxStr, TamTx, 0);
                 // A short write is a failure, handled the same way as in MasterCOM.
                 if (i != TamTx)
                 {

@@ -15,7 +15,7 @@ namespace Velsarix.CommSuper
         /// como timeout 1000 ms.
         /// </summary>
         public ModbusASCII()
-            : base((byte)0, (byte)0)
+            : base(0, 0)
         {
             /* Configurar Padrões */
             this.Porta = 0;

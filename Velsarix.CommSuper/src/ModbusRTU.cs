@@ -15,7 +15,7 @@ namespace Velsarix.CommSuper
         /// como timeout 1000 ms.
         /// </summary>
         public ModbusRTU()
-            : base((byte)1, (byte)1)
+            : base(1, 1)
         {
             /* Configurar Padrões */
             this.Porta = 0;
