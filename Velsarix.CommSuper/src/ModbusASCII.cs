@@ -36,7 +36,7 @@ namespace Velsarix.CommSuper
         /// Construtor de objeto ModbusASCII que recebe os parâmetros da 
         /// porta serial como parâmetro.
         /// </summary>
-        /// <param name="Port">Porta numero xxx da República popular</param>
+        /// <param name="Port">Número da porta serial (0 = COM1)</param>
         /// <param name="BaudRate">Baudrate</param>
         /// <param name="Parity">Paridade da Porta</param> 
         /// <param name="StopBit">Stop Bit</param>
@@ -60,7 +60,7 @@ namespace Velsarix.CommSuper
         /// Construtor de objeto ModbusASCII que recebe o número da porta serial
         /// como parâmetro e adota os padrões descritos no construtor vazio.
         /// </summary>
-        /// <param name="Port">Porta numero xxx da República popular</param> 
+        /// <param name="Port">Número da porta serial (0 = COM1)</param> 
         public ModbusASCII(Int32 Port)
             : this()  /* Instancia com configuração padrão primeiro */
         {
@@ -73,7 +73,7 @@ namespace Velsarix.CommSuper
         /// o Baudrate e a paridade como parâmetro.
         /// Adota os padrões descritos no construtor vazio para os demais parâmetros.
         /// </summary>
-        /// <param name="Port">Porta numero xxx da República popular</param>
+        /// <param name="Port">Número da porta serial (0 = COM1)</param>
         /// <param name="BaudRate">Baudrate</param>
         /// <param name="Parity">Paridade da Porta</param> 
         public ModbusASCII(Int32 Port, Int32 BaudRate, Int32 Parity)

@@ -36,7 +36,7 @@ namespace Velsarix.CommSuper
         /// Construtor de objeto ModbusRTU que recebe os parâmetros da 
         /// porta serial como parâmetro.
         /// </summary>
-        /// <param name="Port">Porta numero xxx da República popular</param>
+        /// <param name="Port">Número da porta serial (0 = COM1)</param>
         /// <param name="BaudRate">Baudrate</param>
         /// <param name="Parity">Paridade da Porta</param>
         /// <param name="StopBit">Stop Bit</param>
@@ -61,7 +61,7 @@ namespace Velsarix.CommSuper
         /// Construtor de objeto ModbusRTU que recebe o número da porta serial
         /// como parâmetro e adota os padrões descritos no construtor vazio.
         /// </summary>
-        /// <param name="Port">Porta numero xxx da República popular</param>
+        /// <param name="Port">Número da porta serial (0 = COM1)</param>
         public ModbusRTU(Int32 Port)
             : this()  /* Instancia com configuração padrão primeiro */
         {
@@ -74,7 +74,7 @@ namespace Velsarix.CommSuper
         /// o Baudrate e a paridade como parâmetro.
         /// Adota os padrões descritos no construtor vazio para os demais parâmetros.
         /// </summary>
-        /// <param name="Port">Porta numero xxx da República popular</param>
+        /// <param name="Port">Número da porta serial (0 = COM1)</param>
         /// <param name="BaudRate">Baudrate</param>
         /// <param name="Parity">Paridade da Porta</param>
         public ModbusRTU(Int32 Port, Int32 BaudRate, Int32 Parity)
@@ -92,7 +92,7 @@ namespace Velsarix.CommSuper
         /// o Baudrate, paridade e timeout como parâmetro.
         /// Adota os padrões descritos no construtor vazio para os demais parâmetros.
         /// </summary>
-        /// <param name="Port">Porta numero xxx da República popular</param>
+        /// <param name="Port">Número da porta serial (0 = COM1)</param>
         /// <param name="BaudRate">Baudrate</param>
         /// <param name="Parity">Paridade da Porta</param>
         /// <param name="TimeOut">Timeout de recepcao</param>
