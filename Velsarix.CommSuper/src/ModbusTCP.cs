@@ -165,17 +165,15 @@ namespace Velsarix.CommSuper
                 return 0;
             }
 
-            IPAddress remoteAddr;
             try
             {
-                remoteAddr = IPAddress.Parse(IP);
+                IPAddress.Parse(IP);
             }
             catch(Exception e)
             {
                 Status = 248; /* Endereço IP Inválido */
                 return 0;
             }
-            IPEndPoint remoteEP = new IPEndPoint(remoteAddr, PORT);
             try
             {
                 tcpClient = new TcpClient(IP, PORT);
