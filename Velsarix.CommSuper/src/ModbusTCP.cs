@@ -169,7 +169,7 @@ namespace Velsarix.CommSuper
             {
                 IPAddress.Parse(IP);
             }
-            catch(Exception e)
+            catch(Exception)
             {
                 Status = 248; /* Endereço IP Inválido */
                 return 0;
@@ -192,7 +192,7 @@ namespace Velsarix.CommSuper
                 StatusSocket = e.ErrorCode;
                 return 0;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 Status = 202; /* Erro desconhecido */
                 return 0;
@@ -214,7 +214,7 @@ namespace Velsarix.CommSuper
                 tcpClient.Close();
                 return 0;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 Status = 204; /* Erro desconhecido */
                 tcpClient.Close();
@@ -288,7 +288,7 @@ namespace Velsarix.CommSuper
                     return 0;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 Status = 213;
                 return 0;
@@ -340,7 +340,7 @@ namespace Velsarix.CommSuper
                     return 0;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 Status = 223;
                 return 0;
