@@ -346,8 +346,8 @@ namespace Velsarix.CommSuper
                 return 0;
             }
             // Transaction id is big-endian in bytes 0 and 1. Example: bytes 0x00, 0x2A give 42.
-            ushort RxFrame = (ushort)((RxStr[0] << 8) + RxStr[1]);
-            if (RxFrame == MessageID)
+            ushort RxTransactionID = (ushort)((RxStr[0] << 8) + RxStr[1]);
+            if (RxTransactionID == MessageID)
                 return 1;
             else
                 Status = 0;
