@@ -531,7 +531,7 @@ namespace Velsarix.CommSuper
             Tx[4] = (byte)(0);
             Tx[5] = (byte)NumCoils;
 
-            int TamBits;
+            int Tam;
             // locker is static, so every instance shares one lock and only one exchange runs at a
             // time across all connections. TxStr, RxStr, TamTx and TamRx are reused per call and
             // must only be touched inside it. Argument checks sit outside the lock.
@@ -541,7 +541,7 @@ namespace Velsarix.CommSuper
                 if (inte != 0) {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out TamBits);
+                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
               }
 
             if (inte != 0)
@@ -551,7 +551,7 @@ namespace Velsarix.CommSuper
             }
             // An exception reply is unit, function | 0x80, code, so 3 PDU bytes mean the device
             // refused this function.
-            if ((TamBits == 3) && (Rx[1] == (1 | 128)))
+            if ((Tam == 3) && (Rx[1] == (1 | 128)))
             {
                 Status = -4; /* Function não suportada*/
                 return 0;
@@ -563,7 +563,7 @@ namespace Velsarix.CommSuper
                 Status = -3; /* Msg recebida não condiz com a enviada */
                 return 0;
             }
-            if (TamBits != (3 + Rx[2]))
+            if (Tam != (3 + Rx[2]))
             {
                 Status = -3; /* Msg recebida não condiz com a enviada */
                 return 0;
@@ -630,7 +630,7 @@ namespace Velsarix.CommSuper
             Tx[3] = (byte)RegIni;
             Tx[4] = (byte)(0);
             Tx[5] = (byte)NumRegs;
-            int TamBits;
+            int Tam;
 
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
@@ -640,7 +640,7 @@ namespace Velsarix.CommSuper
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out TamBits);
+                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
 
             if (inte != 0)
@@ -648,7 +648,7 @@ namespace Velsarix.CommSuper
                 Status = inte;
                 return 0;
             }
-            if ((TamBits == 3) && (Rx[1] == (3 | 128)))
+            if ((Tam == 3) && (Rx[1] == (3 | 128)))
             {
                 Status = -4; /* Function não suportada*/
                 return 0;
@@ -659,7 +659,7 @@ namespace Velsarix.CommSuper
                 Status = -3; /* Msg recebida não condiz com a enviada */
                 return 0;
             }
-            if (TamBits != (3 + Rx[2]))
+            if (Tam != (3 + Rx[2]))
             {
                 Status = -3; /* Msg recebida não condiz com a enviada */
                 return 0;
@@ -711,7 +711,7 @@ namespace Velsarix.CommSuper
                 cmp[k] = Tx[k];
             }
 
-            int TamBits;
+            int Tam;
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
                 inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
@@ -725,7 +725,7 @@ namespace Velsarix.CommSuper
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out TamBits);
+                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
 
             // Any reply that does get through to a broadcast is reported as an invalid packet.
@@ -735,12 +735,12 @@ namespace Velsarix.CommSuper
                 return 0;
             }
 
-            if ((TamBits == 3) && (Rx[1] == (5 | 128)))
+            if ((Tam == 3) && (Rx[1] == (5 | 128)))
             {
                 Status = -4; /* Resposta indica erro de função! */
                 return 0;
             }
-            if (TamBits != (6))
+            if (Tam != (6))
             {
                 Status = -3; /* Pacote inválido */
                 return 0;
@@ -788,7 +788,7 @@ namespace Velsarix.CommSuper
             {
                 cmp[k] = Tx[k];
             }
-            int TamBits;
+            int Tam;
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
                 inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
@@ -800,7 +800,7 @@ namespace Velsarix.CommSuper
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out TamBits);
+                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
             if (NetAddress == 0) /* Dica: Resposta de um broadcast em TCP deve ser igual ao comando enviado. */
             {
@@ -808,12 +808,12 @@ namespace Velsarix.CommSuper
                 return 0;
             }
 
-            if ((TamBits == 3) && (Rx[1] == (6 | 128)))
+            if ((Tam == 3) && (Rx[1] == (6 | 128)))
             {
                 Status = -4; /* Resposta indica erro de função! */
                 return 0;
             }
-            if (TamBits != (6))
+            if (Tam != (6))
             {
                 Status = -3; /* Pacote inválido */
                 return 0;
@@ -858,7 +858,7 @@ namespace Velsarix.CommSuper
             Tx[3] = 0;
             Tx[4] = (byte)(Valor >> 8);
             Tx[5] = (byte)Valor;
-            int TamBits;
+            int Tam;
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
                 inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
@@ -866,7 +866,7 @@ namespace Velsarix.CommSuper
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out TamBits);
+                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
             if (inte != 0)
             {
@@ -875,12 +875,12 @@ namespace Velsarix.CommSuper
             }
             // A loopback reply must echo sub-function 0 and the data word unchanged. It is checked
             // byte for byte below.
-            if ((TamBits == 3) && (Rx[1] == (8 | 128)))
+            if ((Tam == 3) && (Rx[1] == (8 | 128)))
             {
                 Status = -4; /* Resposta indica erro de função! */
                 return 0;
             }
-            if (TamBits != (6))
+            if (Tam != (6))
             {
                 Status = -3; /* Pacote inválido */
                 return 0;
@@ -969,7 +969,7 @@ namespace Velsarix.CommSuper
             {
                 cmp[k] = Tx[k];
             }
-            int TamBits;
+            int Tam;
             lock (locker) {
                 FormaMsg(Tx, 7 + Tx[6], TxStr, out TamTx);
                 inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
@@ -977,7 +977,7 @@ namespace Velsarix.CommSuper
                     return 1;
                 if (inte != 0)
                     return 0;
-                inte = VerificaFrame(RxStr, TamRx, Rx, out TamBits);
+                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
             if (NetAddress == 0) /* Dica: Resposta de um broadcast em TCP deve ser igual ao comando enviado. */
             {
@@ -985,12 +985,12 @@ namespace Velsarix.CommSuper
                 return 0;
             }
 
-            if ((TamBits == 3) && (Rx[1] == (15 | 128)))
+            if ((Tam == 3) && (Rx[1] == (15 | 128)))
             {
                 Status = -4; /* Resposta indica erro de função! */
                 return 0;
             }
-            if (TamBits != (6))
+            if (Tam != (6))
             {
                 Status = -3; /* Pacote inválido */
                 return 0;
@@ -1065,7 +1065,7 @@ namespace Velsarix.CommSuper
             {
                 cmp[k] = Tx[k];
             }
-            int TamBits;
+            int Tam;
             lock (locker) {
                 FormaMsg(Tx, 7 + i, TxStr, out TamTx);
                 inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
@@ -1073,19 +1073,19 @@ namespace Velsarix.CommSuper
                     return 1;
                 if (inte != 0)
                     return 0;
-                inte = VerificaFrame(RxStr, TamRx, Rx, out TamBits);
+                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
             if (NetAddress == 0) /* Dica: Resposta de um broadcast em TCP deve ser igual ao comando enviado. */
             {
                 Status = -3; /* Pacote inválido */
                 return 0;
             }
-            if ((TamBits == 3) && (Rx[1] == (16 | 128)))
+            if ((Tam == 3) && (Rx[1] == (16 | 128)))
             {
                 Status = -4; /* Resposta indica erro de função! */
                 return 0;
             }
-            if (TamBits != (6))
+            if (Tam != (6))
             {
                 Status = -3; /* Pacote inválido */
                 return 0;
