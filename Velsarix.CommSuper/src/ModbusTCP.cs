@@ -940,7 +940,6 @@ namespace Velsarix.CommSuper
 
             int sh = 0;
             ushort mask = 1;
-            mask = 1;
             Tx[7] = 0;
             j = 0;
             i = 0;
