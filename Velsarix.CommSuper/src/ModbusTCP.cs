@@ -528,7 +528,7 @@ namespace Velsarix.CommSuper
             Tx[1] = 1; /* Lê coils*/
             Tx[2] = (byte)(CoilIni >> 8);
             Tx[3] = (byte)CoilIni;
-            Tx[4] = (byte)(0);
+            Tx[4] = 0;
             Tx[5] = (byte)NumCoils;
 
             int Tam;
@@ -628,7 +628,7 @@ namespace Velsarix.CommSuper
             Tx[1] = 3; /* Lê Regs */
             Tx[2] = (byte)(RegIni >> 8);
             Tx[3] = (byte)RegIni;
-            Tx[4] = (byte)(0);
+            Tx[4] = 0;
             Tx[5] = (byte)NumRegs;
             int Tam;
 
@@ -702,7 +702,7 @@ namespace Velsarix.CommSuper
             // Single-coil write encodes ON as 0xFF00 and OFF as 0x0000. Any nonzero Value means
             // ON.
             Tx[4] = Value == 0 ? (byte)0 : (byte)0xFF;
-            Tx[5] = (byte)0;
+            Tx[5] = 0;
 
             // The normal reply to a single write echoes the 6 request bytes, so they are kept for
             // comparison after TxStr/RxStr are reused.
