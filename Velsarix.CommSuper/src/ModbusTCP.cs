@@ -491,7 +491,7 @@ namespace Velsarix.CommSuper
 
         private int ModbusFuncLeCoils(int NetAddress, int CoilIni, int NumCoils, byte[] vetValues)
          {
-            int inte = 0;
+            int retVal = 0;
             byte[] Tx = new byte[256];
             byte[] Rx = new byte[256];
 
@@ -537,16 +537,16 @@ namespace Velsarix.CommSuper
             // must only be touched inside it. Argument checks sit outside the lock.
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
-                inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
-                if (inte != 0) {
+                retVal = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
+                if (retVal != 0) {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
+                retVal = VerificaFrame(RxStr, TamRx, Rx, out Tam);
               }
 
-            if (inte != 0)
+            if (retVal != 0)
             {
-                Status = inte;
+                Status = retVal;
                 return 0;
             }
             // An exception reply is unit, function | 0x80, code, so 3 PDU bytes mean the device
@@ -594,7 +594,7 @@ namespace Velsarix.CommSuper
 
         private int ModbusFuncLeRegs(int NetAddress, int RegIni, int NumRegs, ushort[] vetValues)
         {
-            int inte = 0;
+            int retVal = 0;
             byte[] Tx = new byte[256];
             byte[] Rx = new byte[1024];
 
@@ -635,17 +635,17 @@ namespace Velsarix.CommSuper
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
                 
-                inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
-                if (inte != 0)
+                retVal = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
+                if (retVal != 0)
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
+                retVal = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
 
-            if (inte != 0)
+            if (retVal != 0)
             {
-                Status = inte;
+                Status = retVal;
                 return 0;
             }
             if ((Tam == 3) && (Rx[1] == (3 | 128)))
@@ -679,7 +679,7 @@ namespace Velsarix.CommSuper
         private int ModbusFuncEscCoil(int NetAddress, int Coil, byte Value)
         {
             int k;
-            int inte = 0;
+            int retVal = 0;
             byte[] Tx = new byte[256];
             byte[] Rx = new byte[256];
             byte[] cmp = new byte[6];
@@ -714,18 +714,18 @@ namespace Velsarix.CommSuper
             int Tam;
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
-                inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
+                retVal = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
                 // With address 0 the device sends no reply. A receive timeout (220) after a good
                 // send therefore counts as success.
-                if ((NetAddress == 0) && (inte == -2) && (Status == 220)) /* Comando enviado sem resposta (broadcast) */
+                if ((NetAddress == 0) && (retVal == -2) && (Status == 220)) /* Comando enviado sem resposta (broadcast) */
                 {
                     return 1;
                 }
-                if (inte != 0)
+                if (retVal != 0)
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
+                retVal = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
 
             // Any reply that does get through to a broadcast is reported as an invalid packet.
@@ -761,7 +761,7 @@ namespace Velsarix.CommSuper
         private int ModbusFuncEscReg(int NetAddress, int Register, ushort Value)
         {
             int k;
-            int inte = 0;
+            int retVal = 0;
             byte[] Tx = new byte[256];
             byte[] Rx = new byte[256];
             byte[] cmp = new byte[6];
@@ -791,16 +791,16 @@ namespace Velsarix.CommSuper
             int Tam;
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
-                inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
-                if ((NetAddress == 0) && (inte == -2) && (Status == 220)) /* Comando enviado sem resposta (broadcast) */
+                retVal = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
+                if ((NetAddress == 0) && (retVal == -2) && (Status == 220)) /* Comando enviado sem resposta (broadcast) */
                 {
                     return 1;
                 }
-                if (inte != 0)
+                if (retVal != 0)
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
+                retVal = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
             if (NetAddress == 0) /* Dica: Resposta de um broadcast em TCP deve ser igual ao comando enviado. */
             {
@@ -832,7 +832,7 @@ namespace Velsarix.CommSuper
 
         private int ModbusFuncLoopBack(int NetAddress, ushort Valor)
         {
-            int inte = 0;
+            int retVal = 0;
             byte[] Tx = new byte[256];
             byte[] Rx = new byte[256];
 
@@ -861,16 +861,16 @@ namespace Velsarix.CommSuper
             int Tam;
             lock (locker) {
                 FormaMsg(Tx, 6, TxStr, out TamTx);
-                inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
-                if (inte != 0)
+                retVal = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
+                if (retVal != 0)
                 {
                     return 0;
                 }
-                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
+                retVal = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
-            if (inte != 0)
+            if (retVal != 0)
             {
-                Status = inte;
+                Status = retVal;
                 return 0;
             }
             // A loopback reply must echo sub-function 0 and the data word unchanged. It is checked
@@ -899,7 +899,7 @@ namespace Velsarix.CommSuper
             int i;
             int j;
             int k = 0;
-            int inte = 0;
+            int retVal = 0;
             byte[] Tx = new byte[256];
             byte[] Rx = new byte[256];
             byte[] cmp = new byte[6];
@@ -971,12 +971,12 @@ namespace Velsarix.CommSuper
             int Tam;
             lock (locker) {
                 FormaMsg(Tx, 7 + Tx[6], TxStr, out TamTx);
-                inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
-                if ((inte == -2) && (Status == 220) && (NetAddress == 0)) /* Comando enviado sem resposta (broadcast) */
+                retVal = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
+                if ((retVal == -2) && (Status == 220) && (NetAddress == 0)) /* Comando enviado sem resposta (broadcast) */
                     return 1;
-                if (inte != 0)
+                if (retVal != 0)
                     return 0;
-                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
+                retVal = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
             if (NetAddress == 0) /* Dica: Resposta de um broadcast em TCP deve ser igual ao comando enviado. */
             {
@@ -1010,7 +1010,7 @@ namespace Velsarix.CommSuper
             int i;
             int j;
             int k = 0;
-            int inte = 0;
+            int retVal = 0;
             byte[] Tx = new byte[1024];
             byte[] Rx = new byte[1024];
             byte[] cmp = new byte[6];
@@ -1067,12 +1067,12 @@ namespace Velsarix.CommSuper
             int Tam;
             lock (locker) {
                 FormaMsg(Tx, 7 + i, TxStr, out TamTx);
-                inte = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
-                if ((inte == -2) && (Status == 220) && (NetAddress == 0)) /* Comando enviado sem resposta (broadcast) */
+                retVal = MasterCOM(TxStr, TamTx, RxStr, out TamRx);
+                if ((retVal == -2) && (Status == 220) && (NetAddress == 0)) /* Comando enviado sem resposta (broadcast) */
                     return 1;
-                if (inte != 0)
+                if (retVal != 0)
                     return 0;
-                inte = VerificaFrame(RxStr, TamRx, Rx, out Tam);
+                retVal = VerificaFrame(RxStr, TamRx, Rx, out Tam);
             }
             if (NetAddress == 0) /* Dica: Resposta de um broadcast em TCP deve ser igual ao comando enviado. */
             {
