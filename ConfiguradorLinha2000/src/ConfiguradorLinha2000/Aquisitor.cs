@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
 using System.Threading;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using ConfiguradorLinha2000.Objetos;
 using ConfiguradorLinha2000.Classes_Auxiliares;
-using System.Resources;
 
 namespace ConfiguradorLinha2000
 {

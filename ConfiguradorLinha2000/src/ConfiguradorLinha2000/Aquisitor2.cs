@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using System.Runtime.Serialization.Formatters.Soap;
 
 namespace ConfiguradorLinha2000
 {

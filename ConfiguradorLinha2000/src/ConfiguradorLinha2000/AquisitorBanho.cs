@@ -4,7 +4,6 @@ using System.Threading;
 using System.Data;
 using ConfiguradorLinha2000.Classes_Auxiliares;
 using ConfiguradorLinha2000.Objetos;
-using System.Timers;
 using System.Runtime.Serialization.Formatters.Soap;
 using ConfiguradorLinha2000.Properties;
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using System.Data;
-using ConfiguradorLinha2000.Objetos;
 using ConfiguradorLinha2000.DAL.SQLCE;
 
 namespace ConfiguradorLinha2000

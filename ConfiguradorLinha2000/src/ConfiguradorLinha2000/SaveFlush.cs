@@ -1,9 +1,7 @@
 using System;
-using System.Xml.Serialization;
 using System.Data;
 using System.Collections.Generic;
 using System.Threading;
-using System.Windows.Forms;
 using ConfiguradorLinha2000;
 using ConfiguradorLinha2000.Logging;
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -9,7 +8,6 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Chart;
 using ConfiguradorLinha2000;
 using ConfiguradorLinha2000.Graficos;
-using ConfiguradorLinha2000.Objetos;
 
 namespace Grafico
 {

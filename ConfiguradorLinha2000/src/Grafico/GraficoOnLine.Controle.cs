@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using System.Linq.Expressions;
 using System.IO;
 using System.Drawing.Drawing2D;
 using Syncfusion.Windows.Forms.Chart;
 using System.Data;
-using System.Data.SqlServerCe;
 using ConfiguradorLinha2000;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using ConfiguradorLinha2000.Logging;
@@ -18,7 +16,6 @@ using ConfiguradorLinha2000.Lixeiro;
 using ConfiguradorLinha2000.Graficos;
 using ConfiguradorLinha2000.Properties;
 using ConfiguradorLinha2000.FlushLoader;
-using System.Diagnostics.Eventing.Reader;
 using System.Xml.Serialization;
 
 namespace Grafico

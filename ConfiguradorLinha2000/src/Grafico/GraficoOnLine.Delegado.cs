@@ -1,6 +1,4 @@
-using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
-using ConfiguradorLinha2000;
 
 namespace Grafico
 {

@@ -1,19 +1,15 @@
 using Syncfusion.Windows.Forms.Chart;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Management;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Text;
 using System.Windows.Forms;
 using ConfiguradorLinha2000;
 using ConfiguradorLinha2000.Alarmes;
-using ConfiguradorLinha2000.Lixeiro;
 using ConfiguradorLinha2000.Logging;
 using ConfiguradorLinha2000.Objetos;
-using System.Runtime.Serialization.Formatters;
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 

@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Chart;
 using ConfiguradorLinha2000;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using Syncfusion.Windows.Forms.Tools;
 using ConfiguradorLinha2000.Graficos;
-using System.Threading;
 using Syncfusion.Windows.Forms;
 
 namespace Grafico

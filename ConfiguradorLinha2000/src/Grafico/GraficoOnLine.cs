@@ -3,24 +3,18 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.OleDb;
 using System.Data.SqlServerCe;
 using System.Threading;
 using ConfiguradorLinha2000;
-using System.Net.Sockets;
 using System.Collections.Generic;
 using System.IO;
-using Syncfusion.XlsIO;
 using Syncfusion.Windows.Forms.Chart;
-using System.IO.Ports;
 using ConfiguradorLinha2000.Objetos;
 using ConfiguradorLinha2000.Graficos;
-using ConfiguradorLinha2000.Alarmes;
 using System.IO.Compression;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Runtime.Serialization.Formatters.Binary;
 using Syncfusion.Windows.Forms;
-using ConfiguradorLinha2000.ControleCircular;
 
 
 namespace Grafico

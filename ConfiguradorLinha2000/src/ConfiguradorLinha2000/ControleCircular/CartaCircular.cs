@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace ConfiguradorLinha2000.ControleCircular
