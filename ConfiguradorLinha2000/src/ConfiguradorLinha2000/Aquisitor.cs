@@ -232,7 +232,7 @@ namespace ConfiguradorLinha2000
             {
                 // Policy 0 repeats the last value of each channel; a channel with no rows yet
                 // is skipped.
-                case 0:
+                case (int)Reader.ErroImpressoNoGrafico.Ultimo:
                     object[] new_value = new object[2];
                     new_value[0] = DateTime.Now;
                     for (int d = 0; d < canais; d++)
@@ -245,7 +245,7 @@ namespace ConfiguradorLinha2000
                     }
                     break;
                 // Policy 1 writes zero for every channel.
-                case 1:
+                case (int)Reader.ErroImpressoNoGrafico.Zerado:
                     object[] new_null_value = new object[2];
                     new_null_value[0] = DateTime.Now;
                     for (int d = 0; d < canais; d++)
@@ -255,7 +255,7 @@ namespace ConfiguradorLinha2000
                     }
                     break;
                 // Policy 2 writes the configured comm_error_value, which must parse as an integer.
-                case 2:
+                case (int)Reader.ErroImpressoNoGrafico.Personalizado:
                     object[] new_custom_value = new object[2];
                     new_custom_value[0] = DateTime.Now;
                     for (int d = 0; d < canais; d++)
@@ -290,12 +290,12 @@ namespace ConfiguradorLinha2000
         /// </summary>
         private void MostrarErroNasBarras(int id_lost_comm)
         {
-            if (id_lost_comm != 1 && id_lost_comm != 2)
+            if (id_lost_comm != (int)Reader.ErroImpressoNoGrafico.Zerado && id_lost_comm != (int)Reader.ErroImpressoNoGrafico.Personalizado)
                 return;
             double[] valores = new double[canais];
             for (int d = 0; d < canais; d++)
             {
-                valores[d] = id_lost_comm == 1 ? 0 : Convert.ToInt32(Properties.Settings.Default.comm_error_value);
+                valores[d] = id_lost_comm == (int)Reader.ErroImpressoNoGrafico.Zerado ? 0 : Convert.ToInt32(Properties.Settings.Default.comm_error_value);
             }
             MoverBarras(valores);
         }

@@ -54,7 +54,7 @@ namespace ConfiguradorLinha2000
                 }
                 // Counts only cycles where all 12 tables received a row.
                 qtdAquisicoes++;
-                SplashForm.AlterarStatusDaLeitura(0); //Leitura Ok
+                SplashForm.AlterarStatusDaLeitura(Status.Normal); //Leitura Ok
             }
             catch (System.Exception err)
             {
@@ -76,17 +76,17 @@ namespace ConfiguradorLinha2000
             switch (m)
             {
                 case 1: //CRC Errado
-                    SplashForm.AlterarStatusDaLeitura(1); //CRC Error
+                    SplashForm.AlterarStatusDaLeitura(Status.TimedOut); //CRC Error
                     break;
                 case 2://Timeout na recepção da mensagem
-                    SplashForm.AlterarStatusDaLeitura(2); //Communication TimeOut
+                    SplashForm.AlterarStatusDaLeitura(Status.FalhaNoEnvio); //Communication TimeOut
                     break;
             }
 
             switch (errtype)
             {
                 // Copies each table's last value; a table with no row yet is skipped.
-                case 0://leave the same values                    
+                case (int)Reader.ErroImpressoNoGrafico.Ultimo://leave the same values                    
                     Object[] data = new Object[2];
                     data[0] = DateTime.Now;
 
@@ -99,7 +99,7 @@ namespace ConfiguradorLinha2000
                         bindingsSources[a].Tables[0].Rows.Add(data);
                     }
                     break;
-                case 1://Set to Zero
+                case (int)Reader.ErroImpressoNoGrafico.Zerado://Set to Zero
                     Object[] data0 = new Object[2];
                     data0[0] = DateTime.Now;
                     for (int a = 0; a < 12; a++)
@@ -108,7 +108,7 @@ namespace ConfiguradorLinha2000
                         bindingsSources[a].Tables[0].Rows.Add(data0);
                     }
                     break;
-                case 2: //Set to 'X'
+                case (int)Reader.ErroImpressoNoGrafico.Personalizado: //Set to 'X'
                     Object[] data1 = new Object[2];
                     data1[0] = DateTime.Now;
                     for (int a = 0; a < 12; a++)
