@@ -73,13 +73,9 @@ namespace ConfiguradorLinha2000
                                 x.TipoDoEvento = 1;
 
 
-                                List<Alarme> alarmes;
                                 // TAG links this alarme to the copy stored when it triggered; if
                                 // no copy has that TAG, alre is null.
-                                alarmes = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList();
-                                
-                                
-                                Alarme alre = alarmes.FirstOrDefault();
+                                Alarme alre = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList().FirstOrDefault();
 
                                 if (alre != null)
                                 {
@@ -131,9 +127,7 @@ namespace ConfiguradorLinha2000
                                     x.UltimaOcorrencia = DateTime.Now;
                                     x.TipoDoEvento = 1;
 
-                                    List<Alarme> a;
-                                    a = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList();
-                                    Alarme alx = a.FirstOrDefault();
+                                    Alarme alx = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList().FirstOrDefault();
                                     if (alx != null)
                                     {
                                         alx.Normalizado = true;

@@ -139,26 +139,20 @@ namespace Grafico
                 try
                 {
                     // A missing icon file only leaves the button's default image.
-                    Image img;
-                    img = Image.FromFile(Application.StartupPath + "\\ICO\\database.png");
-                    this.startBtn.Image = img;
+                    this.startBtn.Image = Image.FromFile(Application.StartupPath + "\\ICO\\database.png");
                 }
                 catch
                 { }
                 try
                 {
 
-                    Image img;
-                    img = Image.FromFile(Application.StartupPath + "\\ICO\\abrir.png");
-                    this.pauseBtn.Image = img;
+                    this.pauseBtn.Image = Image.FromFile(Application.StartupPath + "\\ICO\\abrir.png");
                 }
                 catch
                 { }
                 try
                 {
-                    Image img;
-                    img = Image.FromFile(Application.StartupPath + "\\ICO\\receive.png");
-                    this.enableDbBtn.Image = img;
+                    this.enableDbBtn.Image = Image.FromFile(Application.StartupPath + "\\ICO\\receive.png");
                 }
                 catch
                 { }
@@ -176,25 +170,19 @@ namespace Grafico
             {
                 try
                 {
-                    Image img;
-                    img = Image.FromFile(Application.StartupPath + "\\ICO\\play.png");
-                    this.startBtn.Image = img;
+                    this.startBtn.Image = Image.FromFile(Application.StartupPath + "\\ICO\\play.png");
                 }
                 catch
                 { }
                 try
                 {
-                    Image img;
-                    img = Image.FromFile(Application.StartupPath + "\\ICO\\pause.png");
-                    this.pauseBtn.Image = img;
+                    this.pauseBtn.Image = Image.FromFile(Application.StartupPath + "\\ICO\\pause.png");
                 }
                 catch
                 { }
                 try
                 {
-                    Image img;
-                    img = Image.FromFile(Application.StartupPath + "\\ICO\\Save.bmp");
-                    this.enableDbBtn.Image = img;
+                    this.enableDbBtn.Image = Image.FromFile(Application.StartupPath + "\\ICO\\Save.bmp");
                 }
                 catch
                 { }
@@ -820,12 +808,10 @@ namespace Grafico
                 AdicionarPenas2();
                 AutoRedimensionarGrafico();
                 ConfigurarEspessuraDaLinha();
-                String str;
                 // a becomes the index of the last row, used for the end of the period.
                 int a = bindingsSources[0].Tables[0].Rows.Count;
                 a--;
-                str = "Foram carregados dados para o seguinte período: \n" + bindingsSources[0].Tables[0].Rows[0][0].ToString() + " até " + bindingsSources[0].Tables[0].Rows[a][0].ToString() + "\nTotal de " + a.ToString() + " amostras.";
-                TrayNotification.MensagemTray(str);
+                TrayNotification.MensagemTray("Foram carregados dados para o seguinte período: \n" + bindingsSources[0].Tables[0].Rows[0][0].ToString() + " até " + bindingsSources[0].Tables[0].Rows[a][0].ToString() + "\nTotal de " + a.ToString() + " amostras.");
             }
             catch (System.Exception ex)
             {

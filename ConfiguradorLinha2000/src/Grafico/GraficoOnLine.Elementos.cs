@@ -606,8 +606,7 @@ namespace Grafico
                 {
                     // A missing icon file throws, and the catch below drops the whole toggle, so
                     // the group keeps its state.
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
-                    EsconderExpandir1.Image = img;
+                    EsconderExpandir1.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir1.Checked = true;
                     EsconderExpandir1.Text = "Expandir";
                     startBtn.Visible = false;
@@ -615,8 +614,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
-                    EsconderExpandir1.Image = img;
+                    EsconderExpandir1.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir1.Checked = false;
                     EsconderExpandir1.Text = "Esconder";
                     startBtn.Visible = true;
@@ -636,8 +634,7 @@ namespace Grafico
             {
                 if (EsconderExpandir2.Checked == false)
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
-                    EsconderExpandir2.Image = img;
+                    EsconderExpandir2.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir2.Checked = true;
                     EsconderExpandir2.Text = "Expandir";
                     eixosToolStrip.Visible = false;
@@ -646,8 +643,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
-                    EsconderExpandir2.Image = img;
+                    EsconderExpandir2.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir2.Checked = false;
                     EsconderExpandir2.Text = "Esconder";
                     eixosToolStrip.Visible = true;
@@ -668,8 +664,7 @@ namespace Grafico
             {
                 if (EsconderExpandir3.Checked == false)
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
-                    EsconderExpandir3.Image = img;
+                    EsconderExpandir3.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir3.Checked = true;
                     EsconderExpandir3.Text = "Expandir";
                     controleDaGrade.Visible = false;
@@ -680,8 +675,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
-                    EsconderExpandir3.Image = img;
+                    EsconderExpandir3.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir3.Checked = false;
                     EsconderExpandir3.Text = "Esconder";
                     controleDaGrade.Visible = true;
@@ -704,8 +698,7 @@ namespace Grafico
             {
                 if (EsconderExpandir4.Checked == false)
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
-                    EsconderExpandir4.Image = img;
+                    EsconderExpandir4.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir4.Checked = true;
                     EsconderExpandir4.Text = "Expandir";
                     intervalosDosEixosPanel.Visible = false;
@@ -714,8 +707,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
-                    EsconderExpandir4.Image = img;
+                    EsconderExpandir4.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir4.Checked = false;
                     EsconderExpandir4.Text = "Esconder";
                     intervalosDosEixosPanel.Visible = true;
@@ -736,8 +728,7 @@ namespace Grafico
             {
                 if (EsconderExpandir5.Checked == false)
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
-                    EsconderExpandir5.Image = img;
+                    EsconderExpandir5.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir5.Checked = true;
                     EsconderExpandir5.Text = "Expandir";
                     penasButton.Visible = false;
@@ -745,8 +736,7 @@ namespace Grafico
                 }
                 else
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
-                    EsconderExpandir5.Image = img;
+                    EsconderExpandir5.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir5.Checked = false;
                     EsconderExpandir5.Text = "Esconder";
                     penasButton.Visible = true;
@@ -766,16 +756,14 @@ namespace Grafico
             {
                 if (EsconderExpandir6.Checked == false)
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
-                    EsconderExpandir6.Image = img;
+                    EsconderExpandir6.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Expandir.png"));
                     EsconderExpandir6.Checked = true;
                     EsconderExpandir6.Text = "Expandir";
                     legendaPanel.Visible = false;
                 }
                 else
                 {
-                    Image img = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
-                    EsconderExpandir6.Image = img;
+                    EsconderExpandir6.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ICO", "Esconder.png"));
                     EsconderExpandir6.Checked = false;
                     EsconderExpandir6.Text = "Esconder";
                     legendaPanel.Visible = true;

@@ -522,7 +522,7 @@ namespace Grafico
                     // The span is limit minus cursor, so it comes out negative when the limit
                     // cursor lies to the left. With a span of 90061 seconds the label reads 1
                     // dias, 1 horas, 1 minutos e 1 segundos.
-                    ts = (TimeSpan)(cl - c);
+                    ts = cl - c;
                     cursorLimiteInfoLabel.Text += "\nTempo decorrido: " + ts.Days + " dias, " + ts.Hours + " horas, " + ts.Minutes + " minutos e " + ts.Seconds + " segundos.";
                 }
                 catch
@@ -553,8 +553,7 @@ namespace Grafico
         {
             if (e.Data.GetDataPresent(typeof(ToolStripEx)))
             {
-                Object droppedItem = e.Data.GetData(typeof(ToolStripEx));
-                ToolStripEx ts2 = (ToolStripEx)droppedItem;
+                ToolStripEx ts2 = (ToolStripEx)e.Data.GetData(typeof(ToolStripEx));
                 ToolStripEx ts1 = (ToolStripEx)sender;
                 int ts1Index = graficoRibbon.Controls.IndexOfKey(ts1.Name);
                 int ts2Index = graficoRibbon.Controls.IndexOfKey(ts2.Name);
@@ -625,8 +624,7 @@ namespace Grafico
         {
             try
             {
-                string s = SplashForm.frm.GetToolOrderGrafico();
-                String[] order = s.Split(';');
+                String[] order = SplashForm.frm.GetToolOrderGrafico().Split(';');
                 int index;
                 int i;
                 Control ctrl;

@@ -98,8 +98,7 @@ namespace Grafico
             TimerCallback flushDelegate = new TimerCallback(flush.FlushDataSets);
             stateTimer = new System.Threading.Timer(timerDelegate, autoEvent, 10, scan_time);
             DateTime d = Convert.ToDateTime(bindingsSources[0].Tables[0].Rows[0][0]);
-            TimeSpan a = DateTime.Now - d;
-            int timeToAdd = (int)a.TotalMilliseconds;
+            int timeToAdd = (int)(DateTime.Now - d).TotalMilliseconds;
             if (!isCircularChart)
             {
                 int flushDelay = flush_time - timeToAdd > 0 ? flush_time - timeToAdd : 1;
@@ -332,9 +331,7 @@ namespace Grafico
             loadFile = fileToLoad;
             InicializacaoGrafico();
             Serializador ser = new Serializador();
-            ConfiguracaoGrafico conf = new ConfiguracaoGrafico();
-            conf = (ConfiguracaoGrafico)ser.DeserializarObjeto(fileToLoad);
-            _conf = conf;
+            _conf = (ConfiguracaoGrafico)ser.DeserializarObjeto(fileToLoad);
             ser = null;
         }
     }
