@@ -464,7 +464,7 @@ namespace Grafico
                 //se nao for repintar de novo as series de pena
                 if (!ignorePens && isFirstTime)
                 {
-                    AdicionarPenas2();
+                    AdicionarPenas();
                     isFirstTime = false;
                 }
                 IniciarThread();
@@ -611,7 +611,7 @@ namespace Grafico
                     // current curves are cleared.
                     LerDatasetArquivo(op.FileName);
                     Cleaner();
-                    AdicionarPenas2();
+                    AdicionarPenas();
                     AutoRedimensionarGrafico();
                     ConfigurarEspessuraDaLinha();
                     // Column 0 of the first table is taken as the timestamp. An empty list or
@@ -650,7 +650,7 @@ namespace Grafico
             {
                 LerDatasetArquivo(FileName);
                 Cleaner();
-                AdicionarPenas2();
+                AdicionarPenas();
                 AutoRedimensionarGrafico();
                 ConfigurarEspessuraDaLinha();
                 TrayNotification.MensagemTray("Novos dados foram carregados. O total foi de " + bindingsSources.Count + " dados de penas e " + bindingsSources[0].Tables[0].Rows.Count.ToString() + " pontos.\nO período vai de " + bindingsSources[0].Tables[0].Rows[0][0].ToString() + " até " + bindingsSources[0].Tables[0].Rows[(bindingsSources[0].Tables[0].Rows.Count) - 1][0].ToString());
@@ -805,7 +805,7 @@ namespace Grafico
                     // The catch below matches this exact text, so both must change together.
                     throw new Exception("NO RECORDS");
                 }
-                AdicionarPenas2();
+                AdicionarPenas();
                 AutoRedimensionarGrafico();
                 ConfigurarEspessuraDaLinha();
                 // a becomes the index of the last row, used for the end of the period.

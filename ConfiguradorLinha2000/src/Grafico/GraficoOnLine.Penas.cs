@@ -94,7 +94,7 @@ namespace Grafico
         /// (historian_ch1, …), each started with a (now, 0) row as a flush leaves them. Off-line: one
         /// pen per DataSet of bindingsSources, named as GraficoLoad names them.
         /// </summary>
-        private void AdicionarPenas2()
+        private void AdicionarPenas()
         {
             if (!modoOffline)
             {
