@@ -67,13 +67,13 @@ namespace ConfiguradorLinha2000
 
         private void MostrarErro()
         {
-            int m = rd.getLastError;
+            int erro = rd.getLastError;
 
             int errtype = Convert.ToInt32(ConfiguradorLinha2000.Properties.Settings.Default.comm_error_type);
 
             // Codes other than 1 and 2 leave the status unchanged, but the fill rows below are
             // still written.
-            switch (m)
+            switch (erro)
             {
                 case 1: //CRC Errado
                     SplashForm.AlterarStatusDaLeitura(Status.TimedOut); //CRC Error

@@ -808,10 +808,10 @@ namespace Grafico
                 AdicionarPenas();
                 AutoRedimensionarGrafico();
                 ConfigurarEspessuraDaLinha();
-                // a becomes the index of the last row, used for the end of the period.
-                int a = bindingsSources[0].Tables[0].Rows.Count;
-                a--;
-                TrayNotification.MensagemTray("Foram carregados dados para o seguinte período: \n" + bindingsSources[0].Tables[0].Rows[0][0].ToString() + " até " + bindingsSources[0].Tables[0].Rows[a][0].ToString() + "\nTotal de " + a.ToString() + " amostras.");
+                // ultimaLinha becomes the index of the last row, used for the end of the period.
+                int ultimaLinha = bindingsSources[0].Tables[0].Rows.Count;
+                ultimaLinha--;
+                TrayNotification.MensagemTray("Foram carregados dados para o seguinte período: \n" + bindingsSources[0].Tables[0].Rows[0][0].ToString() + " até " + bindingsSources[0].Tables[0].Rows[ultimaLinha][0].ToString() + "\nTotal de " + ultimaLinha.ToString() + " amostras.");
             }
             catch (System.Exception ex)
             {
