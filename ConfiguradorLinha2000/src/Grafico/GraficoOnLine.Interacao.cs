@@ -148,8 +148,8 @@ namespace Grafico
         }
         #endregion
 
-        #region TechnicalPreview
-        #region Eventos de TechnicalPrev
+        #region Interação com o usuário
+        #region Teclado, nível do usuário, janela e cursores
         /// <summary>
         /// A shortcut key is reported as handled. Other keys, all keys when the user level is
         /// false, and letters typed into a text box go on to the child controls.
