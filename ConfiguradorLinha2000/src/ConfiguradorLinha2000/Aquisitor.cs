@@ -188,7 +188,7 @@ namespace ConfiguradorLinha2000
                     {
                         // Unsigned reading: the ushort is promoted to double before the division,
                         // so decimals are kept (e.g. 1234 / 100 = 12.34).
-                        row[1] = Convert.ToDouble(valoresLidos[ch] / FATOR[ch]);
+                        row[1] = valoresLidos[ch] / FATOR[ch];
                     }
                     bindingsSources[ch].Tables[0].Rows.Add(row);
                 }

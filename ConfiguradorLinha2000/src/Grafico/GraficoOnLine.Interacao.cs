@@ -491,9 +491,9 @@ namespace Grafico
                     // exclusive, so samples exactly on a cursor are left out. With cursors at
                     // 10:00:00 and 10:00:05 and samples of 3, 7 and 5 at 10:00:01 to 10:00:03, the
                     // label shows Máximo 7, Média 5 and Minimo 3.
-                    maximoErro = Convert.ToDouble(dt.Compute("Max(Load)", Convert.ToString("Date > #" + cursorDoGrafico.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "# AND Date <#" + cursorDoGraficoLimite.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "#")));
-                    minimoErro = Convert.ToDouble(dt.Compute("Min(Load)", Convert.ToString("Date > #" + cursorDoGrafico.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "# AND Date <#" + cursorDoGraficoLimite.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "#")));
-                    mediaErro = Convert.ToDouble(dt.Compute("Avg(Load)", Convert.ToString("Date > #" + cursorDoGrafico.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "# AND Date <#" + cursorDoGraficoLimite.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "#")));
+                    maximoErro = Convert.ToDouble(dt.Compute("Max(Load)", "Date > #" + cursorDoGrafico.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "# AND Date <#" + cursorDoGraficoLimite.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "#"));
+                    minimoErro = Convert.ToDouble(dt.Compute("Min(Load)", "Date > #" + cursorDoGrafico.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "# AND Date <#" + cursorDoGraficoLimite.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "#"));
+                    mediaErro = Convert.ToDouble(dt.Compute("Avg(Load)", "Date > #" + cursorDoGrafico.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "# AND Date <#" + cursorDoGraficoLimite.Point.DateX.ToString("MM-dd-yyyy HH:mm:ss") + "#"));
                     cursorLimiteInfoLabel.Text += "\nMáximo: " + maximoErro.ToString() + "\nMédia: " + mediaErro.ToString() + "\nMinimo: " + minimoErro.ToString();
                 }
                 catch
