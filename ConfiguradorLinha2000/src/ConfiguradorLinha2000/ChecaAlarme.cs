@@ -50,32 +50,32 @@ namespace ConfiguradorLinha2000
             {
             if (als != null)
             {
-                foreach (Alarme x in this.als)
+                foreach (Alarme alarme in this.als)
                 {
                     // Uses only the newest row of the pen's data set; a pen with no row yet is
                     // skipped.
-                    if (sources[x.Pena].Tables[0].Rows.Count < 1)
+                    if (sources[alarme.Pena].Tables[0].Rows.Count < 1)
                         continue;
-                    DataRow df = sources[x.Pena].Tables[0].Rows[sources[x.Pena].Tables[0].Rows.Count - 1];
+                    DataRow df = sources[alarme.Pena].Tables[0].Rows[sources[alarme.Pena].Tables[0].Rows.Count - 1];
                     
-                    if (x.TipoDoAlarme == Alarme.TIPOALARME.HI || x.TipoDoAlarme == Alarme.TIPOALARME.HIHI)
+                    if (alarme.TipoDoAlarme == Alarme.TIPOALARME.HI || alarme.TipoDoAlarme == Alarme.TIPOALARME.HIHI)
                     {
                         // Normalizado == false means the alarm is active. It clears only if an
                         // alarm with the same name is in SplashForm.alarmesDisparados.
-                        if (x.Normalizado == false && ExisteNaColecao(x.NomeDoAlarme) == true)
+                        if (alarme.Normalizado == false && ExisteNaColecao(alarme.NomeDoAlarme) == true)
                         {
                             // For HI/HIHI a load below the set point clears the alarm; for LO/LOLO
                             // the comparisons are reversed. Equal values never change state.
-                            if (x.SetPoint > Convert.ToDouble(df["Load"]))
+                            if (alarme.SetPoint > Convert.ToDouble(df["Load"]))
                             {
-                                x.Normalizado = true;  // Seta como Normalizado para não registrar outro alarme
-                                x.UltimaOcorrencia = DateTime.Now;
-                                x.TipoDoEvento = 1;
+                                alarme.Normalizado = true;  // Seta como Normalizado para não registrar outro alarme
+                                alarme.UltimaOcorrencia = DateTime.Now;
+                                alarme.TipoDoEvento = 1;
 
 
                                 // TAG links this alarme to the copy stored when it triggered; if
                                 // no copy has that TAG, alre is null.
-                                Alarme alre = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList().FirstOrDefault();
+                                Alarme alre = SplashForm.alarmesDisparados.Where(i => i.TAG == alarme.TAG ).ToList().FirstOrDefault();
 
                                 if (alre != null)
                                 {
@@ -83,31 +83,31 @@ namespace ConfiguradorLinha2000
                                 }
 
                                 AlarmesDAL al = new AlarmesDAL();
-                                al.InserirAlarme(x);
+                                al.InserirAlarme(alarme);
                                 al = null;
                             }
                         }
                         else
                         {
-                            if (x.SetPoint < Convert.ToDouble(df["Load"]) && x.Normalizado == true)
+                            if (alarme.SetPoint < Convert.ToDouble(df["Load"]) && alarme.Normalizado == true)
                             {
-                                x.Normalizado = false;
-                                x.TipoDoEvento = 0;
-                                x.UltimaOcorrencia = DateTime.Now;
+                                alarme.Normalizado = false;
+                                alarme.TipoDoEvento = 0;
+                                alarme.UltimaOcorrencia = DateTime.Now;
                                 // A new TAG from the current time marks this occurrence, so the
                                 // later clear can find its copy.
-                                x.TAG = DateTime.Now.ToBinary();
+                                alarme.TAG = DateTime.Now.ToBinary();
 
                                
 
-                                // A copy is kept, so later changes to x do not alter the entry in
+                                // A copy is kept, so later changes to alarme do not alter the entry in
                                 // the shown list.
-                                Alarme sh = x.Clone();
+                                Alarme sh = alarme.Clone();
 
                                 AlarmesDAL al = new AlarmesDAL();
                                
                                 
-                                al.InserirAlarme(x);
+                                al.InserirAlarme(alarme);
                                 al = null;
                                
 
@@ -117,17 +117,17 @@ namespace ConfiguradorLinha2000
                         }
                     }
                     else
-                        if (x.TipoDoAlarme == Alarme.TIPOALARME.LO || x.TipoDoAlarme == Alarme.TIPOALARME.LOLO)
+                        if (alarme.TipoDoAlarme == Alarme.TIPOALARME.LO || alarme.TipoDoAlarme == Alarme.TIPOALARME.LOLO)
                         {
-                            if (x.Normalizado == false && ExisteNaColecao(x.NomeDoAlarme) == true)
+                            if (alarme.Normalizado == false && ExisteNaColecao(alarme.NomeDoAlarme) == true)
                             {
-                                if (x.SetPoint < Convert.ToDouble(df["Load"]))
+                                if (alarme.SetPoint < Convert.ToDouble(df["Load"]))
                                 {
-                                    x.Normalizado = true;  // Seta como Normalizado para não registrar outro alarme
-                                    x.UltimaOcorrencia = DateTime.Now;
-                                    x.TipoDoEvento = 1;
+                                    alarme.Normalizado = true;  // Seta como Normalizado para não registrar outro alarme
+                                    alarme.UltimaOcorrencia = DateTime.Now;
+                                    alarme.TipoDoEvento = 1;
 
-                                    Alarme alx = SplashForm.alarmesDisparados.Where(i => i.TAG == x.TAG ).ToList().FirstOrDefault();
+                                    Alarme alx = SplashForm.alarmesDisparados.Where(i => i.TAG == alarme.TAG ).ToList().FirstOrDefault();
                                     if (alx != null)
                                     {
                                         alx.Normalizado = true;
@@ -136,21 +136,21 @@ namespace ConfiguradorLinha2000
 
 
                                     AlarmesDAL al = new AlarmesDAL();
-                                    al.InserirAlarme(x);
+                                    al.InserirAlarme(alarme);
                                     al = null;
                                 }
                             }
                             else
                             {
-                                if (x.SetPoint > Convert.ToDouble(df["Load"]) && x.Normalizado == true)
+                                if (alarme.SetPoint > Convert.ToDouble(df["Load"]) && alarme.Normalizado == true)
                                 {
-                                    x.Normalizado = false;
-                                    x.TipoDoEvento = 0;
-                                    x.UltimaOcorrencia = DateTime.Now;
-                                    x.TAG = DateTime.Now.ToBinary();
-                                    Alarme sh = x.Clone();
+                                    alarme.Normalizado = false;
+                                    alarme.TipoDoEvento = 0;
+                                    alarme.UltimaOcorrencia = DateTime.Now;
+                                    alarme.TAG = DateTime.Now.ToBinary();
+                                    Alarme sh = alarme.Clone();
                                     AlarmesDAL al = new AlarmesDAL();
-                                    al.InserirAlarme(x);
+                                    al.InserirAlarme(alarme);
                                     al = null;
 
                                     SplashForm.alarmesDisparados.Add(sh);
