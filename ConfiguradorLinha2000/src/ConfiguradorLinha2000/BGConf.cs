@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace ConfiguradorLinha2000
 {
-    using System.Windows.Forms;
     /// <summary>
     /// Marked serializable so instances can be saved along with the chart data.
     /// </summary>

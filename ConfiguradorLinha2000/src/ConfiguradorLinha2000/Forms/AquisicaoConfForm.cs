@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using System.Runtime.Serialization.Formatters.Soap;
-using System.Management;
 using ConfiguradorLinha2000.Classes_Auxiliares;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using ConfiguradorLinha2000.Objetos;

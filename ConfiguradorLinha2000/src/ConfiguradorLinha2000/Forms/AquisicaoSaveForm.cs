@@ -3,14 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ConfiguradorLinha2000.DAL.SQLCE;
-using ConfiguradorLinha2000.Logger;
 using ConfiguradorLinha2000.Objetos;
-
-#region [ using EXCEL ]
-
-using Syncfusion.XlsIO;
-
-#endregion
 
 namespace ConfiguradorLinha2000.Forms
 {

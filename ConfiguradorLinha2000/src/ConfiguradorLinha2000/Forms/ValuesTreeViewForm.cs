@@ -6,7 +6,6 @@ using ConfiguradorLinha2000.Lixeiro;
 using ConfiguradorLinha2000.Logging;
 using ConfiguradorLinha2000.Configurador;
 using System.Text;
-using System.Xml.Serialization;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using ConfiguradorLinha2000.Properties;
 namespace ConfiguradorLinha2000.Forms

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.Linq;
-using System.Threading;
-using System.Timers;
 using System.Windows.Forms;
 using ConfiguradorLinha2000.Objetos;
 
