@@ -166,11 +166,10 @@ namespace ConfiguradorLinha2000.Alarmes
         private void ExportarDadosParaPlanilha(object sender, EventArgs e)
         {
             Planilha p = new Planilha();
-            DataSet ds =new DataSet();
             AlarmesDAL alarmesDAL = new AlarmesDAL();
             // The export queries again, so it follows the dates but not the type filters or the
             // grid's sort order.
-            ds = alarmesDAL.ObterAlarmesPorPeriodo(Convert.ToDateTime(startDateTxt.Text), Convert.ToDateTime(endDateTxt.Text));
+            DataSet ds = alarmesDAL.ObterAlarmesPorPeriodo(Convert.ToDateTime(startDateTxt.Text), Convert.ToDateTime(endDateTxt.Text));
             // The id columns are dropped so the sheet matches the visible columns.
             ds.Tables[0].Columns.Remove("id");
             ds.Tables[0].Columns.Remove("id_evento");

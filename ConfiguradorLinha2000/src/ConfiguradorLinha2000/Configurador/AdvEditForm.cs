@@ -397,7 +397,6 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                                                 Convert.ToInt32(
                                                     registrosDataGrid.Rows[foiPara].Cells[
                                                         registrosDataGrid.Columns["value"].Index].Value));
-                            int v = 0;
                             w = null;
                             if (rej == 0)
                             {
@@ -406,7 +405,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                                 ChecarResultado();
                             }
 
-                            v = r.LerRegistro(Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["ender"].Index].Value));
+                            int v = r.LerRegistro(Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["ender"].Index].Value));
 
                             if (Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["value"].Index].Value) != v)
                             {
@@ -477,8 +476,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
 
                                 Reader reader = new Reader();
                                 bool b = reader.LerCoil(Convert.ToInt32(coilsDataGrid.Rows[foiPara2].Cells[registrosDataGrid.Columns["ender"].Index].Value));
-                                bool b2 = false;
-                                b2 = coilsDataGrid.Rows[foiPara2].Cells[
+                                bool b2 = coilsDataGrid.Rows[foiPara2].Cells[
                                          registrosDataGrid.Columns["value"].Index].Value.ToString() ==
                                      "1"
                                          ? true
@@ -569,8 +567,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
 
         private void SalvarConfiguracaoOffLine()
         {
-            string[] b = new string[2];
-            b = GerarValores();
+            string[] b = GerarValores();
             if (!isEdicao)
             {
                 // New configurations are handed to SavedConfForm with the model name from _md.

@@ -84,7 +84,6 @@ namespace ConfiguradorLinha2000.Forms
 
         private void SelecionarCanaisPorModelo()
         {
-            RegistroDal rg = new RegistroDal();
             Modelo mod;
             ModeloDal _modeloDal = new ModeloDal();
             mod = _modeloDal.ObterModelosPorNome(Properties.Settings.Default.modelo_atual);
@@ -326,8 +325,7 @@ namespace ConfiguradorLinha2000.Forms
                 {
                     Reader r = new Reader();
 
-                    ushort[] bits = new ushort[2];
-                    bits = r.LerMultiplosRegistros(500, 2);
+                    ushort[] bits = r.LerMultiplosRegistros(500, 2);
 
                     // Registers 500 and 501 are read in one call; the button shows Stop only when
                     // 500 reads 1 and the state in 501 reads 2. A read failure or missing icon
@@ -588,10 +586,8 @@ namespace ConfiguradorLinha2000.Forms
 
         private void PreencherDadosDeIntervalo()
         {
-            ushort[] vals = new ushort[2];
-
             // vals[0] is the base interval in seconds and vals[1] the number of intervals.
-            vals = Comunicacao2015Logger.ObterIntervaloBase();
+            ushort[] vals = Comunicacao2015Logger.ObterIntervaloBase();
 
             intervaloBaseTxt.Text = vals[0].ToString();
             numIntervaloBaseTxt.Text = vals[1].ToString();

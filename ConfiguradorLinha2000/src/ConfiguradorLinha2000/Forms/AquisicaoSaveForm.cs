@@ -137,7 +137,6 @@ namespace ConfiguradorLinha2000.Forms
 
         private void MostrarAquisicaoNoGrafico(object sender, EventArgs e)
         {
-            List<DataSet> dsSalvos = new List<DataSet>();
             List<DataSet> dsNaoVazios = new List<DataSet>();
             HistorianDAL halDal = new HistorianDAL();
 
@@ -145,7 +144,7 @@ namespace ConfiguradorLinha2000.Forms
             {
                 // If no row is selected, SelectedRows[0] throws and the catch reports that nothing
                 // is selected.
-                dsSalvos = halDal.ObterDadosDeAquisicaoSalva(Convert.ToInt32(aquisicoesGrid.SelectedRows[0].Cells["id"].Value));
+                List<DataSet> dsSalvos = halDal.ObterDadosDeAquisicaoSalva(Convert.ToInt32(aquisicoesGrid.SelectedRows[0].Cells["id"].Value));
                 
                 // Names are the 1-based position in the full list, so a series keeps its number
                 // when earlier ones are empty. For example, if only items 0 and 2 have rows, they

@@ -422,8 +422,7 @@ namespace ConfiguradorLinha2000.Forms
                     {
                         if (registro.nome == registrosTreeView.SelectedNode.Name)
                         {
-                            Registro copy = new Registro();
-                            copy = registro;
+                            Registro copy = registro;
                             WriteRegForm wrf = new WriteRegForm(ref copy, true);
                             wrf.ShowDialog();
                             try
@@ -549,7 +548,6 @@ namespace ConfiguradorLinha2000.Forms
         {
             // Reset on every reading so an earlier failure does not block this one.
             IS_IN_ERROR = false;
-            ModeloDal md = new ModeloDal();
 
             try
             {
