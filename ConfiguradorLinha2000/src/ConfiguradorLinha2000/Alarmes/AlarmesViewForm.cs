@@ -159,8 +159,7 @@ namespace ConfiguradorLinha2000.Alarmes
         /// </summary>
         private void PopulateGridCall()
         {
-            AlarmesDAL _alarmesDAL = new AlarmesDAL();
-            PopulateGrid(_alarmesDAL.ObterAlarmesPorPeriodo(Convert.ToDateTime(startDateTxt.Text), Convert.ToDateTime(endDateTxt.Text)));
+            PopulateGrid(new AlarmesDAL().ObterAlarmesPorPeriodo(Convert.ToDateTime(startDateTxt.Text), Convert.ToDateTime(endDateTxt.Text)));
         }
 
         private void ExportarDadosParaPlanilha(object sender, EventArgs e)

@@ -274,8 +274,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
 
         private void AdicionarToolTipDoValorPreDefinidoDoRegistroNoDataGrid(Registro registro, int indiceDataGrid)
         {
-            ValoresPreDal valoresPreDal = new ValoresPreDal();
-            List<ValorPre> valoresPre = valoresPreDal.ObterValoresPorRegistro(registro);
+            List<ValorPre> valoresPre = new ValoresPreDal().ObterValoresPorRegistro(registro);
 
             StringBuilder sb = new StringBuilder();
 
@@ -293,14 +292,12 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
 
         private void ObterRegistros()
         {
-            RegistroDal dal = new RegistroDal();
-            lst = dal.ObterRegistrosPorModelo(_md);
+            lst = new RegistroDal().ObterRegistrosPorModelo(_md);
         }
 
         private void ObterCoils()
         {
-            CoilDal dal = new CoilDal();
-            coilLst = dal.ObterRegistrosPorModelo(_md);
+            coilLst = new CoilDal().ObterRegistrosPorModelo(_md);
         }
 
         private void TimerTick(object sender, EventArgs e)
@@ -436,8 +433,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                             // SalvarConfiguracaoOffLine serializes. An address not in lst gives
                             // -1, the indexer throws, and the error is shown below.
                             int index = GetRegisterOrCoilIndex(Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["ender"].Index].Value), false);
-                            Registro regstr = lst[index];
-                            regstr.valor = Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["value"].Index].Value);
+                            lst[index].valor = Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["value"].Index].Value);
                         }
                         catch (Exception ex)
                         {
@@ -527,8 +523,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                             {
                                 coilsDataGrid.EndEdit();
                                 int index = GetRegisterOrCoilIndex(Convert.ToInt32(coilsDataGrid.Rows[foiPara2].Cells[registrosDataGrid.Columns["ender"].Index].Value), true);
-                                Coil cl = coilLst[index];
-                                cl.valor = Convert.ToInt16(coilsDataGrid.Rows[foiPara2].Cells[registrosDataGrid.Columns["value"].Index].Value);
+                                coilLst[index].valor = Convert.ToInt16(coilsDataGrid.Rows[foiPara2].Cells[registrosDataGrid.Columns["value"].Index].Value);
                             }
                         }
                         catch (Exception ex)

@@ -332,14 +332,12 @@ namespace ConfiguradorLinha2000.Forms
                     // file leaves the button unchanged.
                     if (bits[0] == 1 & bits[1] == 2)
                     {
-                        Image timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "stop.png"));
-                        startAquisicaoBtn.Image = timg;
+                        startAquisicaoBtn.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "stop.png"));
                         startAquisicaoToolstrip.Text = "Stop";
                     }
                     else
                     {
-                        Image timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "play.png"));
-                        startAquisicaoBtn.Image = timg;
+                        startAquisicaoBtn.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "play.png"));
                         startAquisicaoToolstrip.Text = "Start";
 
                     }
@@ -357,8 +355,7 @@ namespace ConfiguradorLinha2000.Forms
 
                 try
                 {
-                    Image timg = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
-                    startAquisicaoBtn.Image = timg;
+                    startAquisicaoBtn.Image = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
                     startAquisicaoToolstrip.Text = "Upload";
                 }
                 catch { };
@@ -378,8 +375,7 @@ namespace ConfiguradorLinha2000.Forms
 
                 try
                 {
-                    Image timg = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
-                    startAquisicaoBtn.Image = timg;
+                    startAquisicaoBtn.Image = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
                     startAquisicaoToolstrip.Text = "Upload";
                 }
                 catch { };
@@ -397,8 +393,7 @@ namespace ConfiguradorLinha2000.Forms
 
                 try
                 {
-                    Image timg = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
-                    startAquisicaoBtn.Image = timg;
+                    startAquisicaoBtn.Image = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
                     startAquisicaoToolstrip.Text = "Upload";
                 }
                 catch { };
@@ -416,8 +411,7 @@ namespace ConfiguradorLinha2000.Forms
 
                 try
                 {
-                    Image timg = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
-                    startAquisicaoBtn.Image = timg;
+                    startAquisicaoBtn.Image = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
                     startAquisicaoToolstrip.Text = "Upload";
                 }
                 catch { };
@@ -435,8 +429,7 @@ namespace ConfiguradorLinha2000.Forms
 
                 try
                 {
-                    Image timg = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
-                    startAquisicaoBtn.Image = timg;
+                    startAquisicaoBtn.Image = Image.FromFile(Application.StartupPath + @"\ICO\up.png");
                     startAquisicaoToolstrip.Text = "Upload";
                 }
                 catch { };
@@ -520,20 +513,16 @@ namespace ConfiguradorLinha2000.Forms
 
                 try
                 {
-                    Image timg;
-
                     // The label flips on the local text alone; selecting the mode again resets it
                     // from registers 500 and 501.
                     if (startAquisicaoToolstrip.Text == "Start")
                     {
-                        timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "stop.png"));
-                        startAquisicaoBtn.Image = timg;
+                        startAquisicaoBtn.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "stop.png"));
                         startAquisicaoToolstrip.Text = "Stop";
                     }
                     else
                     {
-                        timg = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "play.png"));
-                        startAquisicaoBtn.Image = timg;
+                        startAquisicaoBtn.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ICO", "play.png"));
                         startAquisicaoToolstrip.Text = "Start";
                     }
                 }

@@ -21,8 +21,7 @@ namespace ConfiguradorLinha2000.Forms
 
         private void PopulateDataGrid()
         {
-            AquisicaoDAL adal = new AquisicaoDAL();
-            aquisicoesGrid.DataSource = adal.ObterAquisicoes();
+            aquisicoesGrid.DataSource = new AquisicaoDAL().ObterAquisicoes();
             aquisicoesGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             aquisicoesGrid.EditMode = DataGridViewEditMode.EditProgrammatically;
             // Columns["..."] returns null for a name the query doesn't return, so these names must
@@ -122,8 +121,7 @@ namespace ConfiguradorLinha2000.Forms
                 e.Cancel = true;
             }
 
-            HistorianDAL dal = new HistorianDAL();
-            dal.SalvarDataSetParaHistorico(ls, this.idAquisicao);
+            new HistorianDAL().SalvarDataSetParaHistorico(ls, this.idAquisicao);
         }
 
         private void loggerLoadThread_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)

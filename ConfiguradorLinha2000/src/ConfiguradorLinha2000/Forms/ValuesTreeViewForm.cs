@@ -76,8 +76,7 @@ namespace ConfiguradorLinha2000.Forms
 
             regs = registers;
             coils = coil;
-            ModeloDal mdd = new ModeloDal();
-            this._md = mdd.ObterModelosPorNome(modelo);
+            this._md = new ModeloDal().ObterModelosPorNome(modelo);
 
             IniciarLeitura(true);
         }
@@ -110,8 +109,7 @@ namespace ConfiguradorLinha2000.Forms
         /// </summary>
         private void PreencherComboDeConfiguracoes()
         {
-            ModeloDal mdd = new ModeloDal();
-            confCbo.DataSource = mdd.ObterModelosCadastrados();
+            confCbo.DataSource = new ModeloDal().ObterModelosCadastrados();
             confCbo.DisplayMember = "Model";
             confCbo.ValueMember = "Model";
             confCbo.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -134,14 +132,12 @@ namespace ConfiguradorLinha2000.Forms
         /// </summary>
         private void ObterRegistros()
         {
-            RegistroDal rDal = new RegistroDal();
-            lst = rDal.ObterRegistrosPorModelo(_md);
+            lst = new RegistroDal().ObterRegistrosPorModelo(_md);
         }
 
         private void ObterCoils()
         {
-            CoilDal rDal = new CoilDal();
-            coilLst = rDal.ObterRegistrosPorModelo(_md);
+            coilLst = new CoilDal().ObterRegistrosPorModelo(_md);
         }
 
         /// <summary>

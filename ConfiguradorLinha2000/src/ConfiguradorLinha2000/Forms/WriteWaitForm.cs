@@ -47,8 +47,7 @@ namespace ConfiguradorLinha2000.Forms
             this._start = start;
             this._stop = stop;
 
-            DAL.SQLCE.ModeloDal modelosdal = new DAL.SQLCE.ModeloDal();
-            md = modelosdal.ObterModelosPorNome(modelo);
+            md = new DAL.SQLCE.ModeloDal().ObterModelosPorNome(modelo);
             // IgnorarRegistros is semicolon-separated, and entries that don't parse are dropped:
             // "3;x;7" gives 3 and 7.
             var registros = md.IgnorarRegistros.Split(';');
