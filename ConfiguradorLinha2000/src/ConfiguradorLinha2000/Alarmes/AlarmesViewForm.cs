@@ -20,7 +20,7 @@ namespace ConfiguradorLinha2000.Alarmes
 
             // The delete buttons start hidden and are shown only when the user level, lowercased,
             // is "administrador".
-            if(SplashForm._usr.nivel.ToString().ToLower() == "administrador")
+            if(SplashForm._usr.nivel.ToLower() == "administrador")
             {
                 apagarLoginButton.Visible = true;
                 apagarFalhasButton.Visible = true;

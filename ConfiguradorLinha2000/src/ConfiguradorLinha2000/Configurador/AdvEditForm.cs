@@ -240,10 +240,10 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                 // The address is the position in the value list read from the device or the saved
                 // string, so every address must be below its length. r.valor is seeded here so a
                 // later save reproduces the values shown.
-                reg = Convert.ToString(values[(Convert.ToInt32(r.endereco))]);
+                reg = values[r.endereco];
                 r.valor = Convert.ToInt32(reg);
 
-                registrosDataGrid.Rows.Add(Convert.ToInt32(r.endereco), r.nome.ToString(), r.descricao.ToString(),
+                registrosDataGrid.Rows.Add(r.endereco, r.nome.ToString(), r.descricao.ToString(),
                                            reg);
                 // Only registers flagged with 1 get a tooltip listing their allowed values, one
                 // "valor - nome" per line.
@@ -261,8 +261,8 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
             foreach (Coil r in coilLst)
             {
                 // Only the character '1' counts as on; anything else shows as 0.
-                s = values2[(Convert.ToInt32(r.endereco))] == '1' ? "1" : "0";
-                r.valor = s == "1" ? ((int) 1) : ((int) 0);
+                s = values2[r.endereco] == '1' ? "1" : "0";
+                r.valor = s == "1" ? 1 : 0;
 
                 coilsDataGrid.Rows.Add(r.endereco.ToString(), r.nome.ToString(), r.descricao.ToString(),
                                        s);

@@ -238,7 +238,7 @@ namespace ConfiguradorLinha2000.Forms
                 {
                     // The register address is used as the index into the values read, so address 0
                     // is the first value of the reading.
-                    valorTexto = Convert.ToString(values[Convert.ToInt32(reg.endereco)]);
+                    valorTexto = values[reg.endereco];
 
                     // TreeNodeCollection returns null for a missing key. A register whose
                     // Categoria has no node from CriarCategorias therefore throws here, and the
@@ -265,7 +265,7 @@ namespace ConfiguradorLinha2000.Forms
                 catch
                 {
                     //adiciona no nodo unknown
-                    valorTextoUnknown = Convert.ToString(values[Convert.ToInt32(reg.endereco)]);
+                    valorTextoUnknown = values[reg.endereco];
                     registrosTreeView.Nodes["UNKNOWN"].Nodes.Add(reg.nome, reg.nome);
                     registrosTreeView.Nodes["UNKNOWN"].Nodes[reg.nome].Nodes.Add(reg.nome,
                         "Valor Atual: " + valorTextoUnknown);
@@ -285,7 +285,7 @@ namespace ConfiguradorLinha2000.Forms
                 try
                 {
                     // Coil addresses index values2 the same way register addresses index values.
-                    if (values2[Convert.ToInt32(coil.endereco)] == 0)
+                    if (values2[coil.endereco] == 0)
                     {
                         valorTexto = "FALSE";
                     }
@@ -304,7 +304,7 @@ namespace ConfiguradorLinha2000.Forms
                     // A failure here is logged and the loop goes on with the next coil.
                     try
                     {
-                        if (values2[Convert.ToInt32(coil.endereco)] == 0)
+                        if (values2[coil.endereco] == 0)
                         {
                             valorTextoUnknown = "FALSE";
                         }
