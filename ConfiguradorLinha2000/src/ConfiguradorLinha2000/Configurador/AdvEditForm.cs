@@ -19,7 +19,7 @@ namespace ConfiguradorLinha2000.Configurador
         List<Coil> coilLst;
         Modelo _md;
         List<string> values;
-        List<char> values2;
+        List<char> coilValues;
         string regs, coils;
         SaveConf configuracao;
         int qtdRegistros, qtdCoils;
@@ -37,8 +37,8 @@ namespace ConfiguradorLinha2000.Configurador
         /// <summary>
         /// Windows Forms timers, so ticks run on the UI thread and can touch the grids directly.
         /// </summary>
-        Timer rm = new Timer();
-        Timer coio = new Timer();
+        Timer registroTimer = new Timer();
+        Timer coilTimer = new Timer();
 
         public AdvEditForm()
         {
@@ -60,10 +60,10 @@ namespace ConfiguradorLinha2000.Configurador
             registrosDataGrid.KeyUp += new KeyEventHandler(registrosDataGrid_KeyUp);
             coilsDataGrid.KeyUp += new KeyEventHandler(coilsDataGrid_KeyUp);
             
-            rm.Tick += new EventHandler(TimerTick);
-            rm.Interval = 500;
-            coio.Tick += new EventHandler(CoioTimerTick);
-            coio.Interval = 500;
+            registroTimer.Tick += new EventHandler(TimerTick);
+            registroTimer.Interval = 500;
+            coilTimer.Tick += new EventHandler(CoilTimerTick);
+            coilTimer.Interval = 500;
         }
 
         /// <summary>
@@ -84,10 +84,10 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
             registrosDataGrid.KeyUp += new KeyEventHandler(registrosDataGrid_KeyUp);
             coilsDataGrid.KeyUp += new KeyEventHandler(coilsDataGrid_KeyUp);
             
-            rm.Tick += new EventHandler(TimerTick);
-            rm.Interval = 500;
-            coio.Tick += new EventHandler(CoioTimerTick);
-            coio.Interval = 500;
+            registroTimer.Tick += new EventHandler(TimerTick);
+            registroTimer.Interval = 500;
+            coilTimer.Tick += new EventHandler(CoilTimerTick);
+            coilTimer.Interval = 500;
 
             IniciarLeitura(true, true);
         }
@@ -258,13 +258,13 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
             registrosDataGrid.Rows.Add('\0', "-", "-", "-");
 
             string s;
-            foreach (Coil r in coilLst)
+            foreach (Coil c in coilLst)
             {
                 // Only the character '1' counts as on; anything else shows as 0.
-                s = values2[r.endereco] == '1' ? "1" : "0";
-                r.valor = s == "1" ? 1 : 0;
+                s = coilValues[c.endereco] == '1' ? "1" : "0";
+                c.valor = s == "1" ? 1 : 0;
 
-                coilsDataGrid.Rows.Add(r.endereco.ToString(), r.nome.ToString(), r.descricao.ToString(),
+                coilsDataGrid.Rows.Add(c.endereco.ToString(), c.nome.ToString(), c.descricao.ToString(),
                                        s);
 
             }
@@ -319,13 +319,13 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
             else
             {
                 counter = 0;
-                rm.Stop();
+                registroTimer.Stop();
                 registrosDataGrid.EditMode = DataGridViewEditMode.EditOnKeystroke;
                 registrosDataGrid.Enabled = true;
             }
         }
 
-        private void CoioTimerTick(object sender, EventArgs e)
+        private void CoilTimerTick(object sender, EventArgs e)
         {
             // Same flash for the coil cell: five toggles, then the grid is enabled again on the
             // sixth tick.
@@ -343,7 +343,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
             else
             {
                 counterCoil = 0;
-                coio.Stop();
+                coilTimer.Stop();
                 coilsDataGrid.EditMode = DataGridViewEditMode.EditOnKeystroke;
                 coilsDataGrid.Enabled = true;
             }
@@ -383,19 +383,19 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                         Reader r = new Reader();
                         try
                         {
-                            int rej;
+                            int retorno;
                             foiPara = registrosDataGrid.CurrentRow.Index;
                             // Enter commits the edit and moves the current cell one row down
                             // before KeyUp fires, so the edited row is the one above CurrentRow.
                             --foiPara;
                             // Commits any pending text so Value holds what was typed.
                             registrosDataGrid.EndEdit();
-                            rej = w.EscreverRegistro(Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["ender"].Index].Value),
+                            retorno = w.EscreverRegistro(Convert.ToInt32(registrosDataGrid.Rows[foiPara].Cells[registrosDataGrid.Columns["ender"].Index].Value),
                                                 Convert.ToInt32(
                                                     registrosDataGrid.Rows[foiPara].Cells[
                                                         registrosDataGrid.Columns["value"].Index].Value));
                             w = null;
-                            if (rej == 0)
+                            if (retorno == 0)
                             {
                                 // Writer.status is checked only when the write returns 0. The
                                 // read-back below still runs.
@@ -412,7 +412,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                                 registrosDataGrid.Enabled = false;
                                 // The device holds a different value than was written. The cell
                                 // shows what was read back and flashes.
-                                rm.Start();
+                                registroTimer.Start();
                             }
                         }
                         catch (Exception ex)
@@ -487,7 +487,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                                     coilsDataGrid.Rows[foiPara2].Cells[registrosDataGrid.Columns["value"].Index].Style.BackColor = Color.Red;
                                     coilsDataGrid.EditMode = DataGridViewEditMode.EditProgrammatically;
                                     coilsDataGrid.Enabled = false;
-                                    coio.Start();
+                                    coilTimer.Start();
                                 }
                             }
                             else
@@ -501,7 +501,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
                                 coilsDataGrid.Rows[foiPara2].Cells[registrosDataGrid.Columns["value"].Index].Style.BackColor = Color.Red;
                                 coilsDataGrid.EditMode = DataGridViewEditMode.EditProgrammatically;
                                 coilsDataGrid.Enabled = false;
-                                coio.Start();
+                                coilTimer.Start();
                             }
                         }
                         catch (Exception ex)
@@ -562,19 +562,19 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
 
         private void SalvarConfiguracaoOffLine()
         {
-            string[] b = GerarValores();
+            string[] valores = GerarValores();
             if (!isEdicao)
             {
                 // New configurations are handed to SavedConfForm with the model name from _md.
-                SavedConfForm s = new SavedConfForm(b[0], b[1], nomeTxt.Text, _md.Model, comentarioTxt.Text, localTxt.Text);
+                SavedConfForm s = new SavedConfForm(valores[0], valores[1], nomeTxt.Text, _md.Model, comentarioTxt.Text, localTxt.Text);
                 CatadorDeLixo.Lixo(s);
                 Mensageiro.Show("Configuração salva com sucesso!");
             }
             else
             {
                 SaveConf s = new SaveConf();
-                s.registros = b[0];
-                s.coils = b[1];
+                s.registros = valores[0];
+                s.coils = valores[1];
                 s.nome = nomeTxt.Text;
                 s.modelo = configuracao.modelo;
                 // Holding Shift alone while saving keeps the comment as typed. Otherwise an edit
@@ -651,7 +651,7 @@ Abaixo existem dois painéis: Registros e Coils; para alterar o valor, selecione
         private void GerarValores(string reg, string coils)
         {
             values = Auxiliar.SepararDados(reg);
-            values2 = Auxiliar.SepararDadosChar(coils);
+            coilValues = Auxiliar.SepararDadosChar(coils);
         }
 
         /// <summary>

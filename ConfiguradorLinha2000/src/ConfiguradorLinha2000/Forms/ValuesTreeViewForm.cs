@@ -19,7 +19,7 @@ namespace ConfiguradorLinha2000.Forms
         private Modelo _md;
         bool isAuto;
         private List<string> values;
-        private List<char> values2;
+        private List<char> coilValues;
         public int registroVersao { get; set; }
         public string regs, coils;
         private bool IS_IN_ERROR = false;
@@ -206,12 +206,12 @@ namespace ConfiguradorLinha2000.Forms
         /// <returns>Valor pré definido do registro</returns>
         private string ObterValorPreDefinidoDoRegistro(Registro r, int valor)
         {
-            ValoresPreDal daq = new ValoresPreDal();
+            ValoresPreDal vdal = new ValoresPreDal();
             string final = "";
             try
             {
                 // Any failure of the lookup falls back to the raw number as text.
-                final = daq.ObterValorPreDifinidoPorRegistro(r, valor);
+                final = vdal.ObterValorPreDifinidoPorRegistro(r, valor);
             }
             catch
             {
@@ -220,7 +220,7 @@ namespace ConfiguradorLinha2000.Forms
             finally
             {
                 // Runs whether or not the lookup threw.
-                CatadorDeLixo.Lixo(daq);
+                CatadorDeLixo.Lixo(vdal);
             }
             return final;
         }
@@ -284,8 +284,8 @@ namespace ConfiguradorLinha2000.Forms
             {
                 try
                 {
-                    // Coil addresses index values2 the same way register addresses index values.
-                    if (values2[coil.endereco] == 0)
+                    // Coil addresses index coilValues the same way register addresses index values.
+                    if (coilValues[coil.endereco] == 0)
                     {
                         valorTexto = "FALSE";
                     }
@@ -304,7 +304,7 @@ namespace ConfiguradorLinha2000.Forms
                     // A failure here is logged and the loop goes on with the next coil.
                     try
                     {
-                        if (values2[coil.endereco] == 0)
+                        if (coilValues[coil.endereco] == 0)
                         {
                             valorTextoUnknown = "FALSE";
                         }
@@ -706,11 +706,11 @@ namespace ConfiguradorLinha2000.Forms
         {
             if (IS_IN_ERROR)
             {
-                // After a failed read, values and values2 keep the previous reading.
+                // After a failed read, values and coilValues keep the previous reading.
                 return;
             }
             values = Auxiliar.SepararDados(reg);
-            values2 = Auxiliar.SepararDadosChar(coils);
+            coilValues = Auxiliar.SepararDadosChar(coils);
         }
 
         private void ValuesTreeViewForm_Load(object sender, EventArgs e)
