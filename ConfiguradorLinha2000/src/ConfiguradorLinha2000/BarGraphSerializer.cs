@@ -20,12 +20,12 @@ namespace ConfiguradorLinha2000 {
 		/// Throws if the file is absent or its XML does not match BGConf.
 		/// </summary>
 		public static BGConf DeSerializeToXML() {
-			BGConf m2;
+			BGConf bg;
 			XmlSerializer serializer = new XmlSerializer(typeof(BGConf));
 			StreamReader reader = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\movie.xml");
-			m2 = (BGConf)serializer.Deserialize(reader);
+			bg = (BGConf)serializer.Deserialize(reader);
 			reader.Close();
-			return m2;
+			return bg;
 		}
 	}
 }

@@ -9,10 +9,10 @@ namespace ConfiguradorLinha2000.Classes_Auxiliares
         public static DateTime ObterData(Point ponto)
         {
             DateTime dt;
-            CalendarioForm cmf = new CalendarioForm(ponto);
-            cmf.ShowDialog();
-            dt = cmf.dataSelecionada;
-            cmf.Dispose();
+            CalendarioForm form = new CalendarioForm(ponto);
+            form.ShowDialog();
+            dt = form.dataSelecionada;
+            form.Dispose();
             return dt;
         }
     }

@@ -23,7 +23,7 @@ namespace ConfiguradorLinha2000.Forms
             
             // The loading dialog runs modally on its own thread so it stays on screen while the
             // connection check in Load runs on the UI thread; Load starts and aborts it.
-            t = new Thread(Loading);
+            loadingThread = new Thread(Loading);
             InitializeComponent();
         }
 
@@ -99,13 +99,13 @@ namespace ConfiguradorLinha2000.Forms
         private void AquisicaoConfForm_Load(object sender, EventArgs e)
         {
            Reader r = new Reader();
-             t.Start();
+             loadingThread.Start();
              bool conectado = r.ChecarConexao();
              // The dialog's thread is ended before the fields are filled: under Mono a second
              // thread pumping X events takes the events this one waits for, and the form hangs.
-             t.Abort();
-             t.Join();
-             t = null;
+             loadingThread.Abort();
+             loadingThread.Join();
+             loadingThread = null;
 
              // Without a connection no timer runs and the fields stay unfilled, but the channel
              // list is still trimmed to the model below.
@@ -583,7 +583,7 @@ namespace ConfiguradorLinha2000.Forms
         }
 
         private short dayOfTheWeek;
-        private Thread t;
+        private Thread loadingThread;
 
         /// <summary>
         /// Unlike SalvarHora, the date comes first here: vals[0..2] hold day, month, year and

@@ -51,10 +51,10 @@ namespace ConfiguradorLinha2000.Forms
             // IgnorarRegistros is semicolon-separated, and entries that don't parse are dropped:
             // "3;x;7" gives 3 and 7.
             var registros = md.IgnorarRegistros.Split(';');
-            Int32 algo;
+            Int32 indice;
             foreach (var item in registros)
-                if (Int32.TryParse(item, out algo))
-                    registrosIgnorar.Add(algo);
+                if (Int32.TryParse(item, out indice))
+                    registrosIgnorar.Add(indice);
         }
 
         public WriteWaitForm(List<String> val, List<Char> coils, int start, int stop, String modelo, Boolean versaoSoftware)
@@ -71,10 +71,10 @@ namespace ConfiguradorLinha2000.Forms
             // The first version register listed for the model is used. An empty list throws here.
             registroVersao = registrosdal.ObterRegistrosVersaoPorModelo(md)[0];
             var registros = md.IgnorarRegistros.Split(';');
-            Int32 algo;
+            Int32 indice;
             foreach (var item in registros)
-                if (Int32.TryParse(item, out algo))
-                    registrosIgnorar.Add(algo);
+                if (Int32.TryParse(item, out indice))
+                    registrosIgnorar.Add(indice);
         }
         public WriteWaitForm(Int32 start, Int32 stop, List<ValWrite> registros, List<ValWrite> coils)
         {
@@ -143,8 +143,8 @@ namespace ConfiguradorLinha2000.Forms
                     // The format is "start:end". The default "0:0" pauses only at register 0, and
                     // a non-numeric part throws FormatException.
                     String intervalo = ConfigurationManager.AppSettings["range_delay"] ?? "0:0";
-                    var valoreD = intervalo.Split(':');
-                    delayInterval = new int[] { Convert.ToInt32(valoreD[0]), Convert.ToInt32(valoreD[1]) };
+                    var limites = intervalo.Split(':');
+                    delayInterval = new int[] { Convert.ToInt32(limites[0]), Convert.ToInt32(limites[1]) };
                 }
                 
 
