@@ -187,8 +187,8 @@ namespace ConfiguradorLinha2000.Forms
             this.nomeAqTxt.MaxLength = 20;
             this.nomeAqTxt.Name = "nomeAqTxt";
             this.nomeAqTxt.Size = new System.Drawing.Size(100, 16);
-            this.nomeAqTxt.DoubleClick += new System.EventHandler(this.dataInicialTextBox_DoubleClick);
-            this.nomeAqTxt.TextChanged += new System.EventHandler(this.dataInicialTextBox_TextChanged);
+            this.nomeAqTxt.DoubleClick += new System.EventHandler(this.nomeAqTxt_DoubleClick);
+            this.nomeAqTxt.TextChanged += new System.EventHandler(this.nomeAqTxt_TextChanged);
             // 
             // horaInicialLabel
             // 
@@ -204,7 +204,7 @@ namespace ConfiguradorLinha2000.Forms
             this.respTxt.MaxLength = 20;
             this.respTxt.Name = "respTxt";
             this.respTxt.Size = new System.Drawing.Size(100, 16);
-            this.respTxt.TextChanged += new System.EventHandler(this.horaInicialTextBox_TextChanged);
+            this.respTxt.TextChanged += new System.EventHandler(this.respTxt_TextChanged);
             // 
             // toolStripPanelItem1
             // 
@@ -234,8 +234,8 @@ namespace ConfiguradorLinha2000.Forms
             this.idTxt.MaxLength = 20;
             this.idTxt.Name = "idTxt";
             this.idTxt.Size = new System.Drawing.Size(100, 16);
-            this.idTxt.DoubleClick += new System.EventHandler(this.dataInicialTextBox_DoubleClick);
-            this.idTxt.TextChanged += new System.EventHandler(this.dataInicialTextBox_TextChanged);
+            this.idTxt.DoubleClick += new System.EventHandler(this.nomeAqTxt_DoubleClick);
+            this.idTxt.TextChanged += new System.EventHandler(this.nomeAqTxt_TextChanged);
             // 
             // saveBtn
             // 

@@ -187,14 +187,14 @@ namespace ConfiguradorLinha2000.Forms
                 Mensageiro.ShowError("Ocorreu um erro durante a remoção do registro!");
             }
         }
-        private void dataInicialTextBox_DoubleClick(object sender, EventArgs e)
+        private void nomeAqTxt_DoubleClick(object sender, EventArgs e)
         {
             
         }
 
-        private void dataInicialTextBox_TextChanged(object sender, EventArgs e)
+        private void nomeAqTxt_TextChanged(object sender, EventArgs e)
         { }
-        private void horaInicialTextBox_TextChanged(object sender, EventArgs e)
+        private void respTxt_TextChanged(object sender, EventArgs e)
         {  }
 
         private void AquisicaoSaveForm_FormClosed(object sender, FormClosedEventArgs e)
