@@ -220,8 +220,7 @@ namespace ConfiguradorLinha2000
             CarregarModelos(null);
         }
 
-        // Feitos por DAL.SQLCE.ModelImportExport em ModelosForm.ImportExport.cs, que fica fora da
-        // compilação junto com ModelImportExport.cs enquanto TrayNotification não compila.
+        // Feitos por DAL.SQLCE.ModelImportExport em ModelosForm.ImportExport.cs.
         partial void Copiar(string de, string para);
         partial void Exportar(Modelo md);
         partial void Importar();
