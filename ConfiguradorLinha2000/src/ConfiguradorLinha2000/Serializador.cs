@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
-using ConfiguradorLinha2000.Objetos;
-using System.Runtime.Serialization.Formatters.Binary;
 using ConfiguradorLinha2000.Logging;
 
 namespace ConfiguradorLinha2000

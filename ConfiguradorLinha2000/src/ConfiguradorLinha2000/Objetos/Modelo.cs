@@ -1,5 +1,3 @@
-using System;
-
 namespace ConfiguradorLinha2000.Objetos
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Data.SqlServerCe;
 using ConfiguradorLinha2000.Objetos;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Data.SqlServerCe;
 using System.Data;
-using ConfiguradorLinha2000.Objetos;
 
 namespace ConfiguradorLinha2000.DAL.SQLCE
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data.SqlServerCe;
 using System.Data;
-using ConfiguradorLinha2000.DAL.SQLCE;
 using ConfiguradorLinha2000.Objetos;
 namespace ConfiguradorLinha2000.DAL.SQLCE
 {

@@ -1,6 +1,4 @@
-using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 
 namespace ConfiguradorLinha2000.DAL.SQLCE
