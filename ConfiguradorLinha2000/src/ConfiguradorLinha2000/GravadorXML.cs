@@ -82,9 +82,7 @@ namespace ConfiguradorLinha2000
             {
                 StringReader stream = new StringReader(xml);
                 XmlSerializer ser = new XmlSerializer(type);
-                object obj = ser.Deserialize(stream);
-
-                return obj;
+                return ser.Deserialize(stream);
             }
             catch (Exception en)
             {

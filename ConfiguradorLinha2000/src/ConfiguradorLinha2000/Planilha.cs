@@ -100,7 +100,6 @@ namespace ConfiguradorLinha2000
                     col++;
                     xls.Excel.Worksheets[0].ImportArray(ConvertToArray(ds[kp].Tables[0]),6,col);
                 }
-                kp = 0;
                 for (kp = 0; kp < ds.Count; kp++)
                 {
                     try

@@ -111,8 +111,8 @@ namespace ConfiguradorLinha2000.Logger
                 // word must be no larger than 255, or Convert.ToByte throws an OverflowException.
                 missingSid += bytes[k].ToString("X2");
             }
-            int value = Int32.Parse(missingSid, System.Globalization.NumberStyles.HexNumber);
-            enderecoInicial = value; e2promInicial = valoresLidos[39];
+            enderecoInicial = Int32.Parse(missingSid, System.Globalization.NumberStyles.HexNumber);
+            e2promInicial = valoresLidos[39];
         }
         #region Methods
         /// <summary>

@@ -133,7 +133,6 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
             {
                 for (int i = 0; i < 12; i++)
                 {
-                    DataSet dataset = new DataSet();
                     comando = "DELETE FROM historian_ch" + (i + 1) + " WHERE id_aquisicao=@id";
                     SqlCeCommand s = new SqlCeCommand(comando, conn);
                     AddParameter(s, "id", id, SqlDbType.Int);
@@ -159,7 +158,6 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
                     SqlCeCommand cmd = new SqlCeCommand(comando, conn, trans);
-                    cmd.CommandText = comando;
                     // These rows are stored with id 0, meaning they are not tied to any saved
                     // acquisition.
                     AddParameter(cmd, "id_aquisicao", 0, SqlDbType.Int);
@@ -239,7 +237,6 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                     foreach (DataRow row in ds1.Tables[0].Rows)
                     {
                         SqlCeCommand cmd = new SqlCeCommand(comando, conn, trans);
-                        cmd.CommandText = comando;
                         AddParameter(cmd, "id_aquisicao", 0, SqlDbType.Int);
                         AddParameter(cmd, "date", Convert.ToDateTime(row["Date"]), SqlDbType.DateTime);
                         AddParameter(cmd, "value", Convert.ToDouble(row["Load"]), SqlDbType.Float);

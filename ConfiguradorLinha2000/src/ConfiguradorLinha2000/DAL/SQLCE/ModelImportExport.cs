@@ -229,8 +229,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                 c.AddParameter(cmd, "@endereco", Convert.ToInt32(dr["endereco"]), SqlDbType.Int);
                 DataSet ds = c.ExecuteDataSet(cmd);
                 ValorPre v = new ValorPre();
-                int rs = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
-                v.idRegistro = rs;
+                v.idRegistro = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
                 v.Nome = dr["nome"].ToString();
                 v.Valor = dr["valor"].ToString();
                 d.InserirValor(v);
