@@ -152,8 +152,8 @@ namespace ConfiguradorLinha2000
         public static void IniciarAquisicaoEntradaDigital(int intervaloBase) {
             Writer MyWriter = new Writer();
             ushort[] values = new ushort[3];
-            values[0] = Convert.ToUInt16(32);
-            values[1] = Convert.ToUInt16(1);
+            values[0] = 32;
+            values[1] = 1;
             // The interval is cut to its low 16 bits without an overflow check, so 70000 is sent
             // as 4464.
             values[2] = unchecked((ushort)intervaloBase);
@@ -225,8 +225,8 @@ namespace ConfiguradorLinha2000
         public static void SetarModoDataData(int intervaloBase) {
             Writer MyWriter = new Writer();
             ushort[] values = new ushort[3];
-            values[0] = Convert.ToUInt16(8);
-            values[1] = Convert.ToUInt16(1);
+            values[0] = 8;
+            values[1] = 1;
             values[2] = unchecked((ushort)intervaloBase);
             MyWriter.EscreverMultiplosRegistros(500, values, 3);
             MyWriter = null;

@@ -31,7 +31,7 @@ namespace ConfiguradorLinha2000
                     IWorksheet planilha1 = workbook.Worksheets[0];
                     // The true flag writes the column names as the header row, so data starts one
                     // row below row 3.
-                    planilha1.ImportDataTable((DataTable)ds.Tables[0], true, 3, 1);
+                    planilha1.ImportDataTable(ds.Tables[0], true, 3, 1);
 
                     //Salva a pasta de trabalho no caminho indicado
                     workbook.SaveAs(sflg.FileName);
@@ -92,7 +92,7 @@ namespace ConfiguradorLinha2000
                 int col = 1;
                 // The first table supplies both the timestamp column (A) and the first value
                 // column (B), with no header row. The post-increment leaves col at 2.
-                xls.Excel.Worksheets[0].ImportDataTable((DataTable)ds[0].Tables[0], false, 6, col++, true);
+                xls.Excel.Worksheets[0].ImportDataTable(ds[0].Tables[0], false, 6, col++, true);
                 for (kp = 1; kp < ds.Count ;kp++ )
                 {
                     // col is incremented before each import, so ds[1] lands in column 3 (C), ds[2]

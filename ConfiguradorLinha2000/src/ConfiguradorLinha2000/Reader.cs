@@ -273,12 +273,12 @@ namespace ConfiguradorLinha2000
             {
                 // retorna o valor convertendo para ponto flutuante (2 Complemento)
                 for (int i = 0; i < qtdRegistros; i++)
-                    retorno_int[i] = Convert.ToInt32(retorno[i] > 32767 ? retorno[i] - 65536 : retorno[i]);
+                    retorno_int[i] = retorno[i] > 32767 ? retorno[i] - 65536 : retorno[i];
             }
             else {
                 // retorna o valor sem convertendo para ponto flutuante (2 Complemento)
                 for (int i = 0; i < qtdRegistros; i++)
-                    retorno_int[i] = Convert.ToInt32(retorno[i]);
+                    retorno_int[i] = retorno[i];
             }
             return retorno_int;
         }
@@ -359,13 +359,13 @@ namespace ConfiguradorLinha2000
                     _md.OpenConnection();
 
                     //Reading serial responses.
-                    _md.ReadRegisters(Convert.ToInt32(endereco), registro, 1, registros);
+                    _md.ReadRegisters(endereco, registro, 1, registros);
                     _md.CloseConnection();  //close port.
                 }
                 else {
                     ModbusTCP _tcp = new ModbusTCP(tcp_address, timeout_tcp, 3);
                     _tcp.OpenConnection();
-                    _tcp.ReadRegisters(Convert.ToInt32(endereco), registro, 1, registros);
+                    _tcp.ReadRegisters(endereco, registro, 1, registros);
                     _tcp.CloseConnection();
                 }
 
@@ -400,10 +400,10 @@ namespace ConfiguradorLinha2000
             UInt16[] registros = new UInt16[1];
             if (tcp == false)
             {
-                _md.ReadRegisters(Convert.ToInt32(endereco), registro, 1, registros);
+                _md.ReadRegisters(endereco, registro, 1, registros);
             }
             else {
-                _tcp.ReadRegisters(Convert.ToInt32(endereco), registro, 1, registros);
+                _tcp.ReadRegisters(endereco, registro, 1, registros);
             }
             
             return registros[0];
@@ -415,10 +415,10 @@ namespace ConfiguradorLinha2000
             int retorno_modbus =0;
             if (tcp == false)
             {
-                retorno_modbus = _md.ReadRegisters(Convert.ToInt32(endereco), registro, 1, registros);
+                retorno_modbus = _md.ReadRegisters(endereco, registro, 1, registros);
             }
             else {
-                retorno_modbus = _tcp.ReadRegisters(Convert.ToInt32(endereco), registro, 1, registros);
+                retorno_modbus = _tcp.ReadRegisters(endereco, registro, 1, registros);
             }
             
             // The driver's return code is passed back as the register value, so 0 means the read

@@ -282,7 +282,7 @@ namespace ConfiguradorLinha2000.Logger
                             // The DataSetName is the 1-based channel number, so channel N is
                             // scaled by FATOR_DECIMAL[N-1]. For example, a raw value of 1234 with
                             // 2 decimal points gives 12.34.
-                            valores[1] = Convert.ToDouble(Convert.ToDouble(bufferDeLeitura[k + j]) / (Convert.ToDouble(FATOR_DECIMAL[Convert.ToInt32(ds[j].DataSetName) - 1])));
+                            valores[1] = Convert.ToDouble(bufferDeLeitura[k + j]) / Convert.ToDouble(FATOR_DECIMAL[Convert.ToInt32(ds[j].DataSetName) - 1]);
                             ds[j].Tables[0].Rows.Add(valores);
                         }
                     }
@@ -301,12 +301,12 @@ namespace ConfiguradorLinha2000.Logger
             ds.Clear();
             // Word 43 supplies the low 8 bits and word 42 the high 4 bits of the channel mask.
             // Both are zero-padded so that bit positions line up after concatenation.
-            inicioFinal[0] = Convert.ToString((int)valoresLidos[43], 2);
+            inicioFinal[0] = Convert.ToString(valoresLidos[43], 2);
             while (inicioFinal[0].Length < 8)
             {
                 inicioFinal[0] = '0' + inicioFinal[0];
             }
-            inicioFinal[1] = Convert.ToString((int)valoresLidos[42], 2);
+            inicioFinal[1] = Convert.ToString(valoresLidos[42], 2);
             while (inicioFinal[1].Length < 4)
             {
                 inicioFinal[1] = '0' + inicioFinal[1];
