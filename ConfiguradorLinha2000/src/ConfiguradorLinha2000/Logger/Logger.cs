@@ -104,14 +104,14 @@ namespace ConfiguradorLinha2000.Logger
             {
                 bytes[k] = Convert.ToByte(valoresLidos[40 + k]);
             }
-            string missingSid = string.Empty;
+            string textoHex = string.Empty;
             for (int k = 0; k < 2; k++)
             {
                 // This uses the same two-digit hex concatenation as ObterNumeroDeAquisicoes. Each
                 // word must be no larger than 255, or Convert.ToByte throws an OverflowException.
-                missingSid += bytes[k].ToString("X2");
+                textoHex += bytes[k].ToString("X2");
             }
-            enderecoInicial = Int32.Parse(missingSid, System.Globalization.NumberStyles.HexNumber);
+            enderecoInicial = Int32.Parse(textoHex, System.Globalization.NumberStyles.HexNumber);
             e2promInicial = valoresLidos[39];
         }
         #region Methods
@@ -189,15 +189,15 @@ namespace ConfiguradorLinha2000.Logger
                     bytes[k] = Convert.ToByte(valoresLidos[26 + k]);
                 }
             }
-            string missingSid = "";
+            string textoHex = "";
             for (int k = 0; k < 3; k++)
             {
                 // Each byte is formatted as two hex digits, so a byte of 0x05 contributes "05"
                 // rather than "5". The parsed number is therefore a fixed 24-bit big-endian
                 // value.
-                missingSid += bytes[k].ToString("X2");
+                textoHex += bytes[k].ToString("X2");
             }
-            qtdAquisicoes = Int32.Parse(missingSid, System.Globalization.NumberStyles.HexNumber);
+            qtdAquisicoes = Int32.Parse(textoHex, System.Globalization.NumberStyles.HexNumber);
         }
         private void ObterIntervaloBase()
         {
