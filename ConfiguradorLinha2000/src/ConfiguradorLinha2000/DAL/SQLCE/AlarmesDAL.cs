@@ -7,7 +7,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
 {
     public class AlarmesDAL
     {
-        public bool InserirAlarme(Alarme usr)
+        public bool InserirAlarme(Alarme alarme)
         {
             ConexaoSQLCE conexao = new ConexaoSQLCE();
             SqlCeCommand cmd = new SqlCeCommand();
@@ -16,7 +16,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
             // A recognition date of 01/01/1980 00:00:00 means "not yet acknowledged"; only a
             // different date writes data_reconhecimento, otherwise the column is left out of the
             // insert.
-            if (usr.UltimoReconhecimento !=  Convert.ToDateTime("01/01/1980 00:00:00"))
+            if (alarme.UltimoReconhecimento !=  Convert.ToDateTime("01/01/1980 00:00:00"))
             {
                 sql = "INSERT INTO alarmes(nome_alarme,tipo_alarme, set_point, data_ocorrencia,id_usuario,tag_pena,id_evento,data_reconhecimento) VALUES (@nome_alarme,@tipo_alarme,@set_point,@data_ocorrencia,@id_usuario,@tag_pena,@id_evento,@data_reconhecimento)";
             }
@@ -25,20 +25,20 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                 sql = "INSERT INTO alarmes(nome_alarme,tipo_alarme, set_point, data_ocorrencia,id_usuario,tag_pena,id_evento) VALUES (@nome_alarme,@tipo_alarme,@set_point,@data_ocorrencia,@id_usuario,@tag_pena,@id_evento)";
             }
             cmd.CommandText = sql;
-            conexao.AddParameter(cmd, "nome_alarme", usr.NomeDoAlarme, SqlDbType.NVarChar);
-            conexao.AddParameter(cmd, "tipo_alarme", usr.TipoDoAlarme, SqlDbType.Int);
-            conexao.AddParameter(cmd, "set_point", usr.SetPoint, SqlDbType.NVarChar);
-            conexao.AddParameter(cmd, "data_ocorrencia", usr.UltimaOcorrencia, SqlDbType.DateTime);
+            conexao.AddParameter(cmd, "nome_alarme", alarme.NomeDoAlarme, SqlDbType.NVarChar);
+            conexao.AddParameter(cmd, "tipo_alarme", alarme.TipoDoAlarme, SqlDbType.Int);
+            conexao.AddParameter(cmd, "set_point", alarme.SetPoint, SqlDbType.NVarChar);
+            conexao.AddParameter(cmd, "data_ocorrencia", alarme.UltimaOcorrencia, SqlDbType.DateTime);
             // This parameter is added on both paths, but the shorter INSERT has no
             // @data_reconhecimento placeholder.
-            conexao.AddParameter(cmd, "data_reconhecimento", usr.UltimoReconhecimento, SqlDbType.DateTime);
+            conexao.AddParameter(cmd, "data_reconhecimento", alarme.UltimoReconhecimento, SqlDbType.DateTime);
             // tag_pena is filled from NomeDoAlarme, not from the pen, so both columns always hold
             // the same text.
-            conexao.AddParameter(cmd, "tag_pena", usr.NomeDoAlarme, SqlDbType.NVarChar);
+            conexao.AddParameter(cmd, "tag_pena", alarme.NomeDoAlarme, SqlDbType.NVarChar);
             // The row is credited to the user held in SplashForm._usr, not to anyone on the Alarme
             // object.
             conexao.AddParameter(cmd, "id_usuario", SplashForm._usr.id, SqlDbType.Int);
-            conexao.AddParameter(cmd, "id_evento", usr.TipoDoEvento, SqlDbType.Int);
+            conexao.AddParameter(cmd, "id_evento", alarme.TipoDoEvento, SqlDbType.Int);
             // Success means exactly one row was inserted; any other count returns false.
             if (conexao.ExecuteNonQuery(cmd) != 1)
             {
@@ -51,7 +51,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         /// Inserts the whole list in one transaction: either every row is stored or none is.
         /// Acknowledgement dates are never written here.
         /// </summary>
-        public void InserirAlarmes(List<Alarme> usr)
+        public void InserirAlarmes(List<Alarme> alarmes)
         {
             // The connection must stay open across the loop so that every command joins the same
             // transaction.
@@ -59,7 +59,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
             SqlCeTransaction trans = conexao.getConexao().BeginTransaction();
             try
             {
-                for (int i = 0; i < usr.Count; i++)
+                for (int i = 0; i < alarmes.Count; i++)
                 {
                     SqlCeCommand cmd = new SqlCeCommand();
                     string sql = "INSERT INTO alarmes(nome_alarme,tipo_alarme, set_point, data_ocorrencia,id_usuario,tag_pena,id_evento) VALUES (@nome_alarme,@tipo_alarme,@set_point,@data_ocorrencia,@id_usuario,@tag_pena,@id_evento)";
@@ -67,13 +67,13 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                     // Each command must be enlisted explicitly, or it would run outside the
                     // transaction.
                     cmd.Transaction = trans;
-                    conexao.AddParameter(cmd, "nome_alarme", usr[i].NomeDoAlarme, SqlDbType.NVarChar);
-                    conexao.AddParameter(cmd, "tipo_alarme", usr[i].TipoDoAlarme, SqlDbType.Int);
-                    conexao.AddParameter(cmd, "set_point", usr[i].SetPoint, SqlDbType.NVarChar);
-                    conexao.AddParameter(cmd, "data_ocorrencia", usr[i].UltimaOcorrencia, SqlDbType.DateTime);
-                    conexao.AddParameter(cmd, "tag_pena", usr[i].NomeDoAlarme, SqlDbType.NVarChar);
+                    conexao.AddParameter(cmd, "nome_alarme", alarmes[i].NomeDoAlarme, SqlDbType.NVarChar);
+                    conexao.AddParameter(cmd, "tipo_alarme", alarmes[i].TipoDoAlarme, SqlDbType.Int);
+                    conexao.AddParameter(cmd, "set_point", alarmes[i].SetPoint, SqlDbType.NVarChar);
+                    conexao.AddParameter(cmd, "data_ocorrencia", alarmes[i].UltimaOcorrencia, SqlDbType.DateTime);
+                    conexao.AddParameter(cmd, "tag_pena", alarmes[i].NomeDoAlarme, SqlDbType.NVarChar);
                     conexao.AddParameter(cmd, "id_usuario", SplashForm._usr.id, SqlDbType.Int);
-                    conexao.AddParameter(cmd, "id_evento", usr[i].TipoDoEvento, SqlDbType.Int);
+                    conexao.AddParameter(cmd, "id_evento", alarmes[i].TipoDoEvento, SqlDbType.Int);
 
 
                     // The affected-row count is not checked; only an exception triggers the
@@ -212,7 +212,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         /// Overwrites every field except data_reconhecimento: that parameter is added, but the
         /// UPDATE has no placeholder for it, so the acknowledgement stays unchanged.
         /// </summary>
-        public bool AtualizarAlarme(Alarme x, int idDoEvento)
+        public bool AtualizarAlarme(Alarme alarme, int idDoEvento)
         {
             try
             {
@@ -221,14 +221,14 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                 string sql = "UPDATE alarmes SET nome_alarme=@nome_alarme,tipo_alarme=@tipo_alarme, set_point=@set_point, data_ocorrencia=@data_ocorrencia,id_usuario=@id_usuario,tag_pena=@tag_pena,id_evento=@id_evento where id=@id";
                 cmd.CommandText = sql;
 
-                conexao.AddParameter(cmd, "nome_alarme", x.NomeDoAlarme, SqlDbType.NVarChar);
-                conexao.AddParameter(cmd, "tipo_alarme", x.TipoDoAlarme, SqlDbType.Int);
-                conexao.AddParameter(cmd, "set_point", x.SetPoint, SqlDbType.NVarChar);
-                conexao.AddParameter(cmd, "data_ocorrencia", x.UltimaOcorrencia, SqlDbType.DateTime);
-                conexao.AddParameter(cmd, "data_reconhecimento", x.UltimoReconhecimento, SqlDbType.DateTime);
-                conexao.AddParameter(cmd, "tag_pena", x.NomeDoAlarme, SqlDbType.NVarChar);
+                conexao.AddParameter(cmd, "nome_alarme", alarme.NomeDoAlarme, SqlDbType.NVarChar);
+                conexao.AddParameter(cmd, "tipo_alarme", alarme.TipoDoAlarme, SqlDbType.Int);
+                conexao.AddParameter(cmd, "set_point", alarme.SetPoint, SqlDbType.NVarChar);
+                conexao.AddParameter(cmd, "data_ocorrencia", alarme.UltimaOcorrencia, SqlDbType.DateTime);
+                conexao.AddParameter(cmd, "data_reconhecimento", alarme.UltimoReconhecimento, SqlDbType.DateTime);
+                conexao.AddParameter(cmd, "tag_pena", alarme.NomeDoAlarme, SqlDbType.NVarChar);
                 conexao.AddParameter(cmd, "id_usuario", SplashForm._usr.id, SqlDbType.Int);
-                conexao.AddParameter(cmd, "id_evento", x.TipoDoEvento, SqlDbType.Int);
+                conexao.AddParameter(cmd, "id_evento", alarme.TipoDoEvento, SqlDbType.Int);
                 conexao.AddParameter(cmd, "id", idDoEvento, SqlDbType.Int);
                 conexao.ExecuteNonQuery(cmd);
                 return true;
