@@ -66,7 +66,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         /// Returns every preset for the register's id. The list is empty when the register has
         /// none, and null when the query or a conversion fails, so callers must check both cases.
         /// </summary>
-        public  System.Collections.Generic.List<Objetos.ValorPre> ObterValoresPorRegistro(Objetos.Registro md)
+        public  System.Collections.Generic.List<Objetos.ValorPre> ObterValoresPorRegistro(Objetos.Registro registro)
         {
             ConexaoSQLCE conn = new ConexaoSQLCE();
             SqlCeCommand command = new SqlCeCommand();
@@ -78,7 +78,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                 "where id_registro=@id_registro");
 
             command.CommandText = stb.ToString();
-            conn.AddParameter(command, "id_registro", md.id, SqlDbType.Int);
+            conn.AddParameter(command, "id_registro", registro.id, SqlDbType.Int);
 
             try
             {
@@ -86,12 +86,12 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                 ds = conn.ExecuteDataSet(command);
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    Objetos.ValorPre md1 = new Objetos.ValorPre();
-                    md1.id = System.Convert.ToInt32(dr["id"]);
-                    md1.idRegistro = System.Convert.ToInt32(dr["id_registro"]);
-                    md1.Valor = System.Convert.ToString(dr["valor"]);
-                    md1.Nome = System.Convert.ToString(dr["nome"]);
-                    values.Add(md1);
+                    Objetos.ValorPre item = new Objetos.ValorPre();
+                    item.id = System.Convert.ToInt32(dr["id"]);
+                    item.idRegistro = System.Convert.ToInt32(dr["id_registro"]);
+                    item.Valor = System.Convert.ToString(dr["valor"]);
+                    item.Nome = System.Convert.ToString(dr["nome"]);
+                    values.Add(item);
                 }
                 return values;
             }
@@ -105,7 +105,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         /// Looks up the display name for a numeric value. When no row matches, it returns the
         /// number as text, so 5 gives "5". It returns null only on error.
         /// </summary>
-        public string ObterValorPreDifinidoPorRegistro(Objetos.Registro md, int valor)
+        public string ObterValorPreDifinidoPorRegistro(Objetos.Registro registro, int valor)
         {
             ConexaoSQLCE conn = new ConexaoSQLCE();
             SqlCeCommand command = new SqlCeCommand();
@@ -117,7 +117,7 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
                 "where id_registro=@id_registro AND valor = @valor");
 
             command.CommandText = stb.ToString();
-            conn.AddParameter(command, "id_registro", md.id, SqlDbType.Int);
+            conn.AddParameter(command, "id_registro", registro.id, SqlDbType.Int);
             // The valor column is compared as text, so the value is converted with ToString. "05"
             // stored in the table would not match 5.
             conn.AddParameter(command, "valor", valor.ToString(), SqlDbType.NVarChar);
