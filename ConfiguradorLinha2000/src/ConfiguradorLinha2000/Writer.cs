@@ -107,21 +107,21 @@ namespace ConfiguradorLinha2000
         {
             // Maps a signed short onto its unsigned 16-bit pattern, e.g. -1 becomes 65535 and
             // -32768 becomes 32768. Non-negative values pass through unchanged.
-            int valor1 = valor < 0? valor + 65536 : valor;
+            int valorSemSinal = valor < 0? valor + 65536 : valor;
             // The conversion cannot overflow, because the line above keeps the value in the range
             // 0 to 65535.
-            UInt16 valor2 = Convert.ToUInt16(valor1);            
+            UInt16 palavra = Convert.ToUInt16(valorSemSinal);            
             int retorno;
 
             if (tcp == false)
             {
-                retorno = _mb1.WriteRegister(endereco, registro, valor2);
+                retorno = _mb1.WriteRegister(endereco, registro, palavra);
                 // Status is static, so it holds the result of the last write from any Writer
                 // instance.
                 status = _mb1.Status;
             }
             else {
-                retorno = _tcp.WriteRegister(endereco, registro, valor2);
+                retorno = _tcp.WriteRegister(endereco, registro, palavra);
                 status = _tcp.Status;
             }  
             return retorno;
@@ -137,14 +137,14 @@ namespace ConfiguradorLinha2000
         {
             // Uses the same two's complement mapping as the overload above. The endereco parameter
             // hides the field, so the write goes to the given node and status is not updated.
-            int valor1 = valor < 0 ? valor + 65536 : valor;
-            UInt16 valor2 = Convert.ToUInt16(valor1);
+            int valorSemSinal = valor < 0 ? valor + 65536 : valor;
+            UInt16 palavra = Convert.ToUInt16(valorSemSinal);
             if (tcp == false)
             {
-                return _mb1.WriteRegister(endereco, registro, valor2);
+                return _mb1.WriteRegister(endereco, registro, palavra);
             }
             else {
-                return _tcp.WriteRegister(endereco, registro, valor2);
+                return _tcp.WriteRegister(endereco, registro, palavra);
             }  
         }
         /// <summary>
