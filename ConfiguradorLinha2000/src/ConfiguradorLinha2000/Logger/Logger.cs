@@ -28,7 +28,7 @@ namespace ConfiguradorLinha2000.Logger
         private ushort[] valoresLidos { get; set; }
         private int totalDeRegistrosLidos { get; set; }
         private List<DataSet> ds = new List<DataSet>();
-        private List<Pena> _p;
+        private List<Pena> _penas;
         private LoadingForm waitForm = new LoadingForm();
         public Logger(List<DataSet> dataSetList, List<Pena> penas)
         {
@@ -37,7 +37,7 @@ namespace ConfiguradorLinha2000.Logger
             t = new Thread(new ThreadStart(Loading));
             t.Start();
             ds = dataSetList;
-            _p = penas;
+            _penas = penas;
             Iniciar();
         }
         public Logger(List<DataSet> dataSetList)
@@ -325,8 +325,8 @@ namespace ConfiguradorLinha2000.Logger
                 if (invertido[i] == '1')
                 {
                     DataSet s = new DataSet(Convert.ToString(i + 1));
-                    if (_p != null)
-                        _p[i].nomeDaPena = "Canal" + Convert.ToString(i + 1);
+                    if (_penas != null)
+                        _penas[i].nomeDaPena = "Canal" + Convert.ToString(i + 1);
                     s.DataSetName = Convert.ToString(i + 1);
                     s.Tables.Add((i + 1).ToString());
                     s.Tables[(i + 1).ToString()].Columns.Add("Date", typeof(DateTime));
