@@ -24,14 +24,14 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         {
             ConexaoSQLCE con = new ConexaoSQLCE();
             SqlCeCommand cmd = new SqlCeCommand();
-            StringBuilder restriction = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
             // The column list and the VALUES list must stay in the same order. The closing
             // parenthesis runs straight into VALUES, which SQL accepts without a space.
-            restriction.Append("INSERT INTO coils (idDoModelo,nome,descricao,endereco,valor, allow,cat)");
-            restriction.Append("VALUES (@idDoModelo,@nome,@descricao,@endereco,@valor,@allow,@cat)");
+            sql.Append("INSERT INTO coils (idDoModelo,nome,descricao,endereco,valor, allow,cat)");
+            sql.Append("VALUES (@idDoModelo,@nome,@descricao,@endereco,@valor,@allow,@cat)");
 
-            cmd.CommandText = restriction.ToString();
+            cmd.CommandText = sql.ToString();
 
             con.AddParameter(cmd, "idDoModelo", rg.idDoModelo, System.Data.SqlDbType.NVarChar);
             con.AddParameter(cmd, "nome", rg.nome, System.Data.SqlDbType.NVarChar);
@@ -61,11 +61,11 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         {
             ConexaoSQLCE con = new ConexaoSQLCE();
             SqlCeCommand cmd = new SqlCeCommand();
-            StringBuilder restriction = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
-            restriction.Append("DELETE FROM coils WHERE idDoModelo = @idDoModelo");
+            sql.Append("DELETE FROM coils WHERE idDoModelo = @idDoModelo");
 
-            cmd.CommandText = restriction.ToString();
+            cmd.CommandText = sql.ToString();
 
             con.AddParameter(cmd, "idDoModelo", rg.Model, System.Data.SqlDbType.NVarChar);
 
@@ -91,12 +91,12 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         {
             ConexaoSQLCE con = new ConexaoSQLCE();
             SqlCeCommand cmd = new SqlCeCommand();
-            StringBuilder restriction = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
-            restriction.Append("UPDATE coils SET idDoModelo=@idDoModelo,nome=@nome,descricao=@descricao,endereco=@endereco,valor=@valor, allow=@allow,cat=@cat");
-            restriction.Append(" WHERE id=@id");
+            sql.Append("UPDATE coils SET idDoModelo=@idDoModelo,nome=@nome,descricao=@descricao,endereco=@endereco,valor=@valor, allow=@allow,cat=@cat");
+            sql.Append(" WHERE id=@id");
 
-            cmd.CommandText = restriction.ToString();
+            cmd.CommandText = sql.ToString();
 
             con.AddParameter(cmd, "idDomodelo", rg.idDoModelo, System.Data.SqlDbType.NVarChar);
             con.AddParameter(cmd, "nome", rg.nome, System.Data.SqlDbType.NVarChar);
@@ -126,11 +126,11 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
         {
             ConexaoSQLCE con = new ConexaoSQLCE();
             SqlCeCommand cmd = new SqlCeCommand();
-            StringBuilder restriction = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
-            restriction.Append("DELETE FROM coils WHERE id = " + rg.id);
+            sql.Append("DELETE FROM coils WHERE id = " + rg.id);
 
-            cmd.CommandText = restriction.ToString();
+            cmd.CommandText = sql.ToString();
 
             try
             {
@@ -152,11 +152,11 @@ namespace ConfiguradorLinha2000.DAL.SQLCE
             ConexaoSQLCE con = new ConexaoSQLCE();
             SqlCeCommand cmd = new SqlCeCommand();
             System.Data.DataSet ds = new System.Data.DataSet();
-            StringBuilder restriction = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
-            restriction.Append("SELECT * FROM coils where idDoModelo=@idDoModelo ORDER BY endereco ASC");
+            sql.Append("SELECT * FROM coils where idDoModelo=@idDoModelo ORDER BY endereco ASC");
 
-            cmd.CommandText = restriction.ToString();
+            cmd.CommandText = sql.ToString();
 
             con.AddParameter(cmd, "idDoModelo", md.Model, System.Data.SqlDbType.NVarChar);
 
