@@ -496,20 +496,20 @@ namespace ConfiguradorLinha2000
 
             //Reading serial responses.
             ushort[] retorno = new ushort[1];
-            ushort _y = 0;
+            ushort enderecoTestado = 0;
             int status = 1;
 
-            // Any failure, such as a timeout, also ends the loop. With ushort _y it wraps after 65535.
+            // Any failure, such as a timeout, also ends the loop. With ushort enderecoTestado it wraps after 65535.
             while (status == 1)
             {
-                status = _md.ReadRegisters(endereco, _y, 1, retorno);
-                _y++;
+                status = _md.ReadRegisters(endereco, enderecoTestado, 1, retorno);
+                enderecoTestado++;
             }
             _md.CloseConnection();  //close port.       
 
-            // _y is incremented once past the failing address. Example: addresses 0 to 9 read and
-            // 10 fails, so _y = 11 and the method returns 10.
-            return _y - 1;
+            // enderecoTestado is incremented once past the failing address. Example: addresses 0 to 9 read and
+            // 10 fails, so enderecoTestado = 11 and the method returns 10.
+            return enderecoTestado - 1;
         }
 
         /// 
@@ -525,18 +525,18 @@ namespace ConfiguradorLinha2000
 
             //Reading serial responses.
             byte[] retorno = new byte[1];
-            short _y = 0;
+            short enderecoTestado = 0;
             int status = 1;
 
             while (status == 1)
             {
-                status = _md.ReadCoils(endereco, _y, 1, retorno);
-                _y++;
+                status = _md.ReadCoils(endereco, enderecoTestado, 1, retorno);
+                enderecoTestado++;
             }
             _md.CloseConnection();  //close port.       
 
             // Counted as the registers are. The short counter turns negative after 32767.
-            return _y - 1;
+            return enderecoTestado - 1;
         }
 
         /// <summary>
