@@ -1,6 +1,5 @@
 using System;
 using System.Net.Sockets;
-using System.Text;
 
 namespace ConfiguradorLinha2000
 {

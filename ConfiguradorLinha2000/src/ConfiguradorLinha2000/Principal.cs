@@ -1,21 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using System.Threading;
 using System.Linq;
 using ConfiguradorLinha2000.DAL.SQLCE;
 using AlarmesDAL = ConfiguradorLinha2000.DAL.SQLCE.AlarmesDAL;
-using Syncfusion;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms;
-using Syncfusion.Drawing;
-using Syncfusion.Windows.Forms;
-using ConfiguradorLinha2000;
 using ConfiguradorLinha2000.Alarmes;
 using ConfiguradorLinha2000.Debug;
 using ConfiguradorLinha2000.Especial;
@@ -26,8 +19,6 @@ using ConfiguradorLinha2000.Objetos;
 using ConfiguradorLinha2000.Properties;
 using Velsarix.ZIP;
 using Grafico;
-using Win= Syncfusion.Windows.Forms;
-using System.Management;
 
 namespace ConfiguradorLinha2000
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ConfiguradorLinha2000.Logging;
-using ConfiguradorLinha2000.DAL.SQLCE;
 
 namespace ConfiguradorLinha2000
 {
