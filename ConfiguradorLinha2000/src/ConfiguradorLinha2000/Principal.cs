@@ -28,7 +28,7 @@ namespace ConfiguradorLinha2000
     public class Principal : RibbonForm
     {
         public static GraficoOnLine _gr;
-        #region bla bla
+        #region Inicialização, menu e status
         private bool isLogoff;
         private bool closingSystem;
         /// <summary>
