@@ -644,7 +644,7 @@ namespace ConfiguradorLinha2000
         private void tcpIpApplyBtn_Click(object sender, EventArgs e)
         {
             Settings.Default.ip = ipTxt.Text;
-            Settings.Default.timeout_tcp = Convert.ToString(timeoutTcpTxt.Text);
+            Settings.Default.timeout_tcp = timeoutTcpTxt.Text;
             Settings.Default.Save();
         }
         /// <summary>
