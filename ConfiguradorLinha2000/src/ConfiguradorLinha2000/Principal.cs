@@ -2580,8 +2580,8 @@ namespace ConfiguradorLinha2000
                 // is i.
                 for (int i = 0; i < ret.Length; i++)
                 {
-                    Registro aux = GetRegister.ObterRegistroPeloEndereco(rg, i);
-                    sb.AppendLine(i + "\t" + Convert.ToString(ret[i]) + "\t" + aux.nome + " - " + aux.descricao);
+                    Registro registro = GetRegister.ObterRegistroPeloEndereco(rg, i);
+                    sb.AppendLine(i + "\t" + Convert.ToString(ret[i]) + "\t" + registro.nome + " - " + registro.descricao);
                 }
                 sb.AppendLine(@"----------Fim do arquivo log");
                 LogViewForm lvf = new LogViewForm(sb.ToString()) { Text = @"Log de leitura dos registros", MdiParent = this };
@@ -2614,9 +2614,9 @@ namespace ConfiguradorLinha2000
                 sb.AppendLine("\r\nNUM\tVALOR\tCOIL\r\n");
                 for (int i = 0; i < ret.Length; i++)
                 {
-                    Coil aux = GetRegister.ObterCoilPeloEndereco(coio, i);
+                    Coil coil = GetRegister.ObterCoilPeloEndereco(coio, i);
                     string bol = ret[i] ? @"TRUE" : @"FALSE";
-                    sb.AppendLine(i + "\t" + bol + "\t" + aux.nome + " - " + aux.descricao);
+                    sb.AppendLine(i + "\t" + bol + "\t" + coil.nome + " - " + coil.descricao);
                 }
                 sb.AppendLine(@"----------Fim do arquivo log");
                 LogViewForm lvf = new LogViewForm(sb.ToString()) { Text = @"Log de leitura dos coils", MdiParent = this };
@@ -2655,13 +2655,13 @@ namespace ConfiguradorLinha2000
             int res;
             // The same address box serves both register and coil tests.
             if (endRegTxt.Text == "" || !int.TryParse(endRegTxt.Text, out res)) { return; }
-            Coil reg = new Coil();
-            reg.endereco = Convert.ToInt32(endRegTxt.Text);
-            reg.descricao = "TesteCOM";
-            reg.Categoria = "TesteCOM";
-            WriteRegForm ww1 = new WriteRegForm(reg);
+            Coil coil = new Coil();
+            coil.endereco = Convert.ToInt32(endRegTxt.Text);
+            coil.descricao = "TesteCOM";
+            coil.Categoria = "TesteCOM";
+            WriteRegForm ww1 = new WriteRegForm(coil);
             ww1.ShowDialog();
-            CatadorDeLixo.Lixo(reg);
+            CatadorDeLixo.Lixo(coil);
             CatadorDeLixo.Lixo(ww1);
         }
         public delegate void alterarStatusParaErro();
