@@ -12,9 +12,9 @@ namespace ConfiguradorLinha2000.Especial
         /// Returns the first coil at the address; when none matches, returns a new Coil with
         /// descricao "NaC" instead of null.
         /// </summary>
-        public static Coil ObterCoilPeloEndereco(List<Coil> c, int endereco)
+        public static Coil ObterCoilPeloEndereco(List<Coil> coils, int endereco)
         {
-            foreach (Coil coil in c)
+            foreach (Coil coil in coils)
             {
                 if (coil.endereco == endereco)
                 {
@@ -27,9 +27,9 @@ namespace ConfiguradorLinha2000.Especial
         /// Same as the coil lookup; a miss yields a new Registro with descricao "NaR", so callers
         /// test descricao rather than null.
         /// </summary>
-        public static Registro ObterRegistroPeloEndereco(List<Registro> c, int endereco)
+        public static Registro ObterRegistroPeloEndereco(List<Registro> registros, int endereco)
         {
-            foreach (Registro reg in c)
+            foreach (Registro reg in registros)
             {
                 if (reg.endereco == endereco)
                 {
