@@ -67,7 +67,7 @@ namespace Velsarix.ZIP {
 			byte[] sourceBytes = File.ReadAllBytes(fileName);
 
 			using(GZipStream compStream = new GZipStream(new MemoryStream(sourceBytes), CompressionMode.Decompress)) {
-				byte[] quartetoBytes = new byte[4096];
+				byte[] buffer = new byte[4096];
 
 				using(MemoryStream ms = new MemoryStream()) {
 					int size = 0;
@@ -75,10 +75,10 @@ namespace Velsarix.ZIP {
 					// Read returns zero only at end of stream; smaller positive counts are normal,
 					// so only size bytes are copied.
 					do {
-						size = compStream.Read(quartetoBytes, 0, 4096);
+						size = compStream.Read(buffer, 0, 4096);
 
 						if(size > 0) {
-							ms.Write(quartetoBytes, 0, size);
+							ms.Write(buffer, 0, size);
 						}
 
 					} while(size > 0);
