@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Linq;
 using ConfiguradorLinha2000.DAL.SQLCE;
-using AlarmesDAL = ConfiguradorLinha2000.DAL.SQLCE.AlarmesDAL;
 using Syncfusion.Windows.Forms.Tools;
 using ConfiguradorLinha2000.Alarmes;
 using ConfiguradorLinha2000.Debug;
