@@ -186,7 +186,7 @@ namespace ConfiguradorLinha2000
         /// </summary>
         /// <param name="sender">sender</param>
         /// <param name="e">e</param>
-        private void advBtn_Click(object sender, EventArgs e)
+        private void systemConsoleBtn_Click(object sender, EventArgs e)
         {
             ConsoleForm cf = new ConsoleForm();
             cf.TopMost = true;
@@ -2005,7 +2005,7 @@ namespace ConfiguradorLinha2000
             this.systemConsoleBtn.Text = "Console do Sistema";
             this.RibbonPrincipal.SetUseInCustomQuickAccessDialog(this.systemConsoleBtn, false);
             this.systemConsoleBtn.Visible = false;
-            this.systemConsoleBtn.Click += new System.EventHandler(this.advBtn_Click);
+            this.systemConsoleBtn.Click += new System.EventHandler(this.systemConsoleBtn_Click);
             // 
             // licBtn
             // 
