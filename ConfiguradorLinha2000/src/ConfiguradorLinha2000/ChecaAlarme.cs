@@ -75,7 +75,7 @@ namespace ConfiguradorLinha2000
 
                                 // TAG links this alarme to the copy stored when it triggered; if
                                 // no copy has that TAG, alre is null.
-                                Alarme alre = SplashForm.alarmesDisparados.Where(i => i.TAG == alarme.TAG ).ToList().FirstOrDefault();
+                                Alarme alre = SplashForm.alarmesDisparados.FirstOrDefault(i => i.TAG == alarme.TAG);
 
                                 if (alre != null)
                                 {
@@ -127,7 +127,7 @@ namespace ConfiguradorLinha2000
                                     alarme.UltimaOcorrencia = DateTime.Now;
                                     alarme.TipoDoEvento = 1;
 
-                                    Alarme alx = SplashForm.alarmesDisparados.Where(i => i.TAG == alarme.TAG ).ToList().FirstOrDefault();
+                                    Alarme alx = SplashForm.alarmesDisparados.FirstOrDefault(i => i.TAG == alarme.TAG);
                                     if (alx != null)
                                     {
                                         alx.Normalizado = true;
